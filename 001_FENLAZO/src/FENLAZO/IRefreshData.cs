@@ -1,0 +1,7 @@
+namespace FENLAZO
+{
+    public interface IRefreshData
+    {
+        void RefreshData();
+    }
+}

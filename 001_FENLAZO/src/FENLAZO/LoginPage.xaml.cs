@@ -1,0 +1,9 @@
+namespace FENLAZO;
+public partial class LoginPage : ContentPage
+{
+    public LoginPage()
+    {
+        InitializeComponent();
+        BindingContext = new LoginViewModel();
+    }
+}

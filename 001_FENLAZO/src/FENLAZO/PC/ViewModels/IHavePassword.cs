@@ -1,0 +1,9 @@
+using System.Security;
+
+namespace FENLAZO.PC.ViewModels
+{
+    public interface IHavePassword
+    {
+        SecureString Password { get; }
+    }
+}

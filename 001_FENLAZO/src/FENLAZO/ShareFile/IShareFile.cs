@@ -1,0 +1,7 @@
+namespace FENLAZO.ShareFile
+{
+    public interface IShareFile
+    {
+        void Share(string fileName, string contentType, string content);
+    }
+}

@@ -1,0 +1,6 @@
+namespace FENLAZO;
+
+public class CanSyncModel
+{
+	public required string DeviceSerialNumber { get; set; }
+}

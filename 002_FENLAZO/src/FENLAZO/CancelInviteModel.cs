@@ -1,0 +1,6 @@
+namespace FENLAZO;
+
+public class CancelInviteModel
+{
+	public int AccountUserID { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace FENLAZO;
+
+public class RemoveSupportTeamMemberModel
+{
+	public int SupportMemberUserID { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace FENLAZO;
+
+public class UpdateDeviceModel
+{
+	public required string DeviceSerialNumber { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace FENLAZO;
+
+public class UpdateHCPModel
+{
+	public int HcpID { get; set; }
+}

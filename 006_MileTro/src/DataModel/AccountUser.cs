@@ -1,0 +1,51 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using MileTro.Interfaces.DataModel;
+
+namespace MileTro.DataModel
+{
+	[Table( "Accounts.AccountUser" )]
+	public class AccountUser : IAccountUser
+	{
+		[Key]
+		[DatabaseGenerated( DatabaseGeneratedOption.Identity )]
+		public int ID { get; set; }
+
+		[StringLength( 128)]
+		[StringIsUnicode( false )]
+		[Index]
+		public string CustomKey { get; set; }
+
+		[Column( TypeName = "smalldatetime" )]
+		public DateTime CreatedDate { get; set; }
+
+		[Column( TypeName = "smalldatetime" )]
+		[Index]
+		[DontMapListing]
+		public DateTime? UpdatedDate { get; set; }
+
+		[Index]
+		public bool Active { get; set; }
+
+		[InverseProperty( "ID" )]
+		[ForeignKey( "Account" )]
+		public int AccountID { get; set; }
+		public virtual Account Account { get; set; }
+
+		[InverseProperty( "ID" )]
+		[ForeignKey( "User" )]
+		public int UserID { get; set; }
+		public virtual User User { get; set; }
+
+		[InverseProperty( "ID" )]
+		[ForeignKey( "Type" )]
+		public int TypeID { get; set; }
+		public virtual AccountUserType Type { get; set; }
+
+		[InverseProperty( "ID" )]
+		[ForeignKey( "Status" )]
+		public int StatusID { get; set; }
+		public virtual AccountUserStatus Status { get; set; }
+	}
+}

@@ -1,0 +1,58 @@
+/*
+ * Stores one cart item status as a lookup row: the shared key, custom key, date and active header,
+ * plus names and an ordering value.
+ */
+namespace MileTro.DataModel
+{
+	[System.ComponentModel.DataAnnotations.Schema.Table( "Shopping.CartItemStatus" )]
+	public class CartItemStatus : Interfaces.DataModel.ICartItemStatus
+	{
+		[System.ComponentModel.DataAnnotations.Key]
+		[System.ComponentModel.DataAnnotations.Schema.DatabaseGenerated( System.ComponentModel.DataAnnotations.Schema.DatabaseGeneratedOption.Identity )]
+		public int ID { get; set; }
+
+		[System.ComponentModel.DataAnnotations.StringLength( 128 )]
+		[StringIsUnicode( false )]
+		[System.ComponentModel.DataAnnotations.Schema.Index]
+		public string CustomKey { get; set; }
+
+		[System.ComponentModel.DataAnnotations.Schema.Column( TypeName = "smalldatetime" )]
+		public System.DateTime CreatedDate { get; set; }
+
+		[System.ComponentModel.DataAnnotations.Schema.Column( TypeName = "smalldatetime" )]
+		[System.ComponentModel.DataAnnotations.Schema.Index]
+		[DontMapListing]
+		public System.DateTime? UpdatedDate { get; set; }
+
+		[System.ComponentModel.DataAnnotations.Schema.Index]
+		public bool Active { get; set; }
+
+		/// <summary>
+		/// Name and DisplayName are capped at 256 so they can be indexed. Neither index is unique,
+		/// so two statuses may share a name, and longer values fail validation on save.
+		/// </summary>
+		[System.ComponentModel.DataAnnotations.StringLength( 256 )]
+		[StringIsUnicode( false )]
+		[System.ComponentModel.DataAnnotations.Schema.Index]
+		public string Name { get; set; }
+
+		/// <summary>
+		/// Description has no length limit and no index, so it maps to an unbounded column.
+		/// </summary>
+		[StringIsUnicode( false )]
+		[DontMapListing]
+		public string Description { get; set; }
+
+		[System.ComponentModel.DataAnnotations.StringLength( 256 )]
+		[StringIsUnicode( false )]
+		[System.ComponentModel.DataAnnotations.Schema.Index]
+		public string DisplayName { get; set; }
+
+		/// <summary>
+		/// SortOrder is nullable, and in an ascending SQL Server sort, NULL rows come before
+		/// numbered ones.
+		/// </summary>
+		[System.ComponentModel.DataAnnotations.Schema.Index]
+		public int? SortOrder { get; set; }
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using MileTro.Interfaces.DataModel;
+
+namespace MileTro.DataModel
+{
+	[Table("Messaging.EmailType")]
+	public class EmailType : IEmailType
+	{
+		[Key]
+		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+		public int ID { get; set; }
+
+		[StringLength(128), StringIsUnicode(false)]
+		[Index]
+		public string CustomKey { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		public DateTime CreatedDate { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		[DontMapListing]
+		[Index]
+		public DateTime? UpdatedDate { get; set; }
+
+		[Index]
+		public bool Active { get; set; }
+
+		[StringLength(256), StringIsUnicode(false)]
+		[Index]
+		public string Name { get; set; }
+
+		[StringIsUnicode(false), DontMapListing]
+		public string Description { get; set; }
+
+		[StringLength(256), StringIsUnicode(false)]
+		[Index]
+		public string DisplayName { get; set; }
+
+		[Index]
+		public int? SortOrder { get; set; }
+	}
+}

@@ -1,0 +1,28 @@
+namespace MileTro.DataModel.Migrations
+{
+    using System.CodeDom.Compiler;
+    using System.Data.Entity.Migrations;
+    using System.Data.Entity.Migrations.Infrastructure;
+    using System.Resources;
+    
+    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
+    public sealed partial class SalesOrderFees : IMigrationMetadata
+    {
+        private readonly ResourceManager Resources = new ResourceManager(typeof(SalesOrderFees));
+        
+        string IMigrationMetadata.Id
+        {
+            get { return "201512032350517_SalesOrderFees"; }
+        }
+        
+        string IMigrationMetadata.Source
+        {
+            get { return null; }
+        }
+        
+        string IMigrationMetadata.Target
+        {
+            get { return Resources.GetString("Target"); }
+        }
+    }
+}

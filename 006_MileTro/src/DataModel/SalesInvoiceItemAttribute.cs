@@ -1,0 +1,47 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using MileTro.Interfaces.DataModel;
+
+namespace MileTro.DataModel
+{
+	[Table("Invoicing.SalesInvoiceItemAttribute")]
+	public class SalesInvoiceItemAttribute : ISalesInvoiceItemAttribute
+	{
+		[Key]
+		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+		public int ID { get; set; }
+
+		[StringLength(128), StringIsUnicode(false)]
+		[Index]
+		public string CustomKey { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		public DateTime CreatedDate { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		[DontMapListing]
+		[Index]
+		public DateTime? UpdatedDate { get; set; }
+
+		[Index]
+		public bool Active { get; set; }
+
+		public int? SortOrder { get; set; }
+
+		[StringIsUnicode(false)]
+		public string Value { get; set; }
+
+		[ForeignKey("Attribute")]
+		[InverseProperty("ID")]
+		public int AttributeID { get; set; }
+
+		public virtual GeneralAttribute Attribute { get; set; }
+
+		[ForeignKey("Master")]
+		[InverseProperty("ID")]
+		public int MasterID { get; set; }
+
+		public virtual SalesInvoiceItem Master { get; set; }
+	}
+}

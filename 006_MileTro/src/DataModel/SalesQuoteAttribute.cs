@@ -1,0 +1,48 @@
+namespace MileTro.DataModel
+{
+	using System;
+	using System.ComponentModel.DataAnnotations;
+	using System.ComponentModel.DataAnnotations.Schema;
+	using Interfaces.DataModel;
+
+	[Table("Quoting.SalesQuoteAttribute")]
+	public class SalesQuoteAttribute : ISalesQuoteAttribute, IObjectAttributeBase<SalesQuote>
+	{
+		[Key]
+		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+		public int ID { get; set; }
+
+		[StringLength(128)]
+		[StringIsUnicode(false)]
+		[Index]
+		public string CustomKey { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		public DateTime CreatedDate { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		[Index]
+		[DontMapListing]
+		public DateTime? UpdatedDate { get; set; }
+
+		[Index]
+		public bool Active { get; set; }
+
+		public int? SortOrder { get; set; }
+
+		[StringIsUnicode(false)]
+		public string Value { get; set; }
+
+		[InverseProperty(nameof(GeneralAttribute.ID))]
+		[ForeignKey(nameof(Attribute))]
+		public int AttributeID { get; set; }
+
+		public virtual GeneralAttribute Attribute { get; set; }
+
+		[InverseProperty(nameof(SalesQuote.ID))]
+		[ForeignKey(nameof(Master))]
+		public int MasterID { get; set; }
+
+		public virtual SalesQuote Master { get; set; }
+	}
+}

@@ -1,0 +1,17 @@
+/*
+ * Describes a report type that keeps its template as raw bytes.
+ */
+namespace MileTro.Interfaces.DataModel
+{
+	using System.Xml.Serialization;
+	using Utilities;
+
+	/// <summary>
+	/// The type of a report, holding its template
+	/// </summary>
+	public interface IReportType
+		: ITypableBase, INameableBase, IBase
+	{
+		byte[] Template { get; set; }
+	}
+}

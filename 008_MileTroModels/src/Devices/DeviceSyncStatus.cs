@@ -1,0 +1,9 @@
+namespace MileTro.Models.Devices
+{
+	public enum DeviceSyncStatus
+	{
+		Error,
+		NewDevice,
+		OK
+	}
+}

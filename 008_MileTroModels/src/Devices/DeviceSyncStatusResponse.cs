@@ -1,0 +1,8 @@
+namespace MileTro.Models.Devices
+{
+	public class DeviceSyncStatusResponse
+	{
+		public DeviceSyncStatus DeviceSyncStatus { get; set; }
+		public int UserID { get; set; }
+	}
+}

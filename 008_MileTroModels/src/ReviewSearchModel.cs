@@ -1,0 +1,13 @@
+namespace MileTro.Models
+{
+	public class ReviewSearchModel : NameableBaseSearchModel, Interfaces.Models.IReviewSearchModel
+	{
+		#region Constructors
+
+		public ReviewSearchModel()
+		{
+		}
+
+		#endregion Constructors
+	}
+}

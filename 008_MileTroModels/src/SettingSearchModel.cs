@@ -1,0 +1,35 @@
+using MileTro.Interfaces.Models;
+using ServiceStack;
+
+namespace MileTro.Models
+{
+    public class SettingSearchModel : BaseSearchModel, ISettingSearchModel
+    {
+        [ApiMember(Name = "TypeID", DataType = "int?", ParameterType = "body", IsRequired = false, Description = "The Type ID for objects")]
+        public int? TypeID { get; set; }
+        [ApiMember(Name = "ExcludedTypeID", DataType = "int?", ParameterType = "body", IsRequired = false, Description = "The Type ID for objects to specifically exclude")]
+        public int? ExcludedTypeID { get; set; }
+        [ApiMember(Name = "ExcludedTypeIDs", DataType = "int?[]", ParameterType = "body", IsRequired = false, Description = "The Type IDs for objects to specifically exclude")]
+        public int?[] ExcludedTypeIDs { get; set; }
+        [ApiMember(Name = "TypeKey", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Key for objects")]
+        public string TypeKey { get; set; }
+        [ApiMember(Name = "ExcludedTypeKey", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Key for objects to specifically exclude")]
+        public string ExcludedTypeKey { get; set; }
+        [ApiMember(Name = "ExcludedTypeKeys", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Keys for objects to specifically exclude")]
+        public string[] ExcludedTypeKeys { get; set; }
+        [ApiMember(Name = "TypeName", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Name for objects")]
+        public string TypeName { get; set; }
+        [ApiMember(Name = "ExcludedTypeName", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Name for objects to specifically exclude")]
+        public string ExcludedTypeName { get; set; }
+        [ApiMember(Name = "ExcludedTypeNames", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Names for objects to specifically exclude")]
+        public string[] ExcludedTypeNames { get; set; }
+        [ApiMember(Name = "TypeDisplayName", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Display Name for objects")]
+        public string TypeDisplayName { get; set; }
+        [ApiMember(Name = "ExcludedTypeDisplayName", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Display Name for objects to specifically exclude")]
+        public string ExcludedTypeDisplayName { get; set; }
+        [ApiMember(Name = "TypeDisplayName", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
+        public string[] ExcludedTypeDisplayNames { get; set; }
+        [ApiMember]
+        public string Value { get; set; }
+    }
+}

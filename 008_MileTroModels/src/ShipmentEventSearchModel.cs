@@ -1,0 +1,13 @@
+namespace MileTro.Models
+{
+	public class ShipmentEventSearchModel : BaseSearchModel, Interfaces.Models.IShipmentEventSearchModel
+	{
+		#region Constructors
+
+		public ShipmentEventSearchModel()
+		{
+		}
+
+		#endregion Constructors
+	}
+}

@@ -1,0 +1,13 @@
+namespace MileTro.Models
+{
+	public class VendorManufacturerSearchModel : BaseSearchModel, Interfaces.Models.IVendorManufacturerSearchModel
+	{
+		#region Constructors
+
+		public VendorManufacturerSearchModel()
+		{
+		}
+
+		#endregion Constructors
+	}
+}

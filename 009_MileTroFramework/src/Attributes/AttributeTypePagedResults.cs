@@ -1,0 +1,8 @@
+using MileTro.Models;
+
+namespace MileTro.Framework.Attributes
+{
+	public class AttributeTypePagedResults : PagedResults<TypeModel>
+	{
+	}
+}

@@ -1,0 +1,6 @@
+using MileTro.Models;
+
+namespace MileTro.Framework.Categories
+{
+	public class CategoryTypePagedResults : PagedResults<CategoryTypeModel> { }
+}

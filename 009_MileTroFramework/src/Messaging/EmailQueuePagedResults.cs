@@ -1,0 +1,6 @@
+using MileTro.Models;
+
+namespace MileTro.Framework.Messaging
+{
+	public class EmailQueuePagedResults : PagedResults<EmailQueueModel> { }
+}

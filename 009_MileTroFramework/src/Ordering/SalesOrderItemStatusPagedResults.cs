@@ -1,0 +1,6 @@
+using MileTro.Models;
+
+namespace MileTro.Framework.Ordering
+{
+	public class SalesOrderItemStatusPagedResults : PagedResults<StatusModel> { }
+}

@@ -1,0 +1,6 @@
+using MileTro.Models;
+
+namespace MileTro.Framework.Ordering
+{
+	public class SalesOrderTypePagedResults : PagedResults<TypeModel> { }
+}

@@ -1,0 +1,8 @@
+using MileTro.Models;
+
+namespace MileTro.Framework.Patients
+{
+	public class PatientCaseStatusPagedResults : PagedResults<StatusModel>
+	{
+	}
+}

@@ -1,0 +1,9 @@
+#region
+
+using MileTro.Workflow;
+
+#endregion
+
+namespace MileTro.Framework.Payments
+{
+}

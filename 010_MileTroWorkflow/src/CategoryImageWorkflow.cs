@@ -1,0 +1,38 @@
+using System;
+using System.Data.Entity;
+
+using MileTro.Caching;
+using MileTro.DataModel;
+using MileTro.Interfaces.DataModel;
+using MileTro.Interfaces.Models;
+using MileTro.Interfaces.Searching;
+using MileTro.Interfaces.Workflow;
+using MileTro.Mapper;
+using MileTro.Providers;
+using MileTro.Utilities;
+using MileTro.Interfaces.Providers;
+
+
+namespace MileTro.Workflow
+{
+	public class CategoryImageWorkflow : WorkflowForBases<IFileModel, IFileSearchModel, ICategoryImage, CategoryImage>, ICategoryImageWorkflow
+	{
+		public CategoryImageWorkflow() : base() { }
+		public CategoryImageWorkflow(IMileTroEntities context) : base(context) { }
+		public CategoryImageWorkflow(IMileTroEntities context, IMileTroEntities altContext) : base(context, altContext) { }
+
+
+		protected override IDbSet<CategoryImage> GetDbSet()
+		{
+			return EntityContext.CategoryImages;
+		}
+
+		public override Func<CategoryImage, IFileModel> MapFromConcreteFull => BaseModelMapper.MapCategoryImageModelFromEntityFull;
+		public override Func<CategoryImage, IFileModel> MapFromConcreteLite => BaseModelMapper.MapCategoryImageModelFromEntityLite;
+		public override Func<CategoryImage, IFileModel> MapFromConcreteList => BaseModelMapper.MapCategoryImageModelFromEntityList;
+
+
+
+
+	}
+}

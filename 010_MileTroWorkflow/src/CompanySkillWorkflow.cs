@@ -1,0 +1,38 @@
+using System;
+using System.Data.Entity;
+
+using MileTro.Caching;
+using MileTro.DataModel;
+using MileTro.Interfaces.DataModel;
+using MileTro.Interfaces.Models;
+using MileTro.Interfaces.Searching;
+using MileTro.Interfaces.Workflow;
+using MileTro.Mapper;
+using MileTro.Providers;
+using MileTro.Utilities;
+using MileTro.Interfaces.Providers;
+
+
+namespace MileTro.Workflow
+{
+	public class CompanySkillWorkflow : WorkflowForNameableBases<ICompanySkillModel, ICompanySkillSearchModel , ICompanySkill, CompanySkill>, ICompanySkillWorkflow
+	{
+		public CompanySkillWorkflow() : base() { }
+		public CompanySkillWorkflow(IMileTroEntities context) : base(context) { }
+		public CompanySkillWorkflow(IMileTroEntities context, IMileTroEntities altContext) : base(context, altContext) { }
+
+
+		protected override IDbSet<CompanySkill> GetDbSet()
+		{
+			return EntityContext.CompanySkills;
+		}
+
+		public override Func<CompanySkill, ICompanySkillModel> MapFromConcreteFull => BaseModelMapper.MapCompanySkillModelFromEntityFull;
+		public override Func<CompanySkill, ICompanySkillModel> MapFromConcreteLite => BaseModelMapper.MapCompanySkillModelFromEntityLite;
+		public override Func<CompanySkill, ICompanySkillModel> MapFromConcreteList => BaseModelMapper.MapCompanySkillModelFromEntityList;
+
+
+
+
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+
+internal delegate bool _JniMarshal_PPB_Z(IntPtr jnienv, IntPtr klass, sbyte p0);
+internal delegate bool _JniMarshal_PPI_Z(IntPtr jnienv, IntPtr klass, int p0);
+internal delegate void _JniMarshal_PPLB_V(IntPtr jnienv, IntPtr klass, IntPtr p0, sbyte p1);
+internal delegate bool _JniMarshal_PPLB_Z(IntPtr jnienv, IntPtr klass, IntPtr p0, sbyte p1);
+internal delegate void _JniMarshal_PPLIL_V(IntPtr jnienv, IntPtr klass, IntPtr p0, int p1, IntPtr p2);
+internal delegate void _JniMarshal_PPLI_V(IntPtr jnienv, IntPtr klass, IntPtr p0, int p1);
+internal delegate void _JniMarshal_PPLL_V(IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+internal delegate bool _JniMarshal_PPLL_Z(IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1);
+internal delegate void _JniMarshal_PPLZ_V(IntPtr jnienv, IntPtr klass, IntPtr p0, bool p1);
+internal delegate IntPtr _JniMarshal_PPL_L(IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate void _JniMarshal_PPL_V(IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate bool _JniMarshal_PPL_Z(IntPtr jnienv, IntPtr klass, IntPtr p0);
+internal delegate bool _JniMarshal_PPS_Z(IntPtr jnienv, IntPtr klass, short p0);
+internal delegate bool _JniMarshal_PPZL_Z(IntPtr jnienv, IntPtr klass, bool p0, IntPtr p1);
+internal delegate void _JniMarshal_PPZZ_V(IntPtr jnienv, IntPtr klass, bool p0, bool p1);
+internal delegate void _JniMarshal_PPZ_V(IntPtr jnienv, IntPtr klass, bool p0);
+internal delegate bool _JniMarshal_PPZ_Z(IntPtr jnienv, IntPtr klass, bool p0);
+internal delegate IntPtr _JniMarshal_PP_L(IntPtr jnienv, IntPtr klass);
+internal delegate void _JniMarshal_PP_V(IntPtr jnienv, IntPtr klass);
+internal delegate bool _JniMarshal_PP_Z(IntPtr jnienv, IntPtr klass);
