@@ -1,3 +1,4 @@
+using System;
 using MileTro.Interfaces.Models;
 using System.Collections.Generic;
 using System.Text;

@@ -1,0 +1,14 @@
+/*
+ * A review a user submits, with its type and the user who approved it.
+ */
+using MileTro.Interfaces.Models;
+
+namespace MileTro.Models
+{
+	public class ReviewModel : NameableBaseModel, IReviewModel
+	{
+		public int? TypeID { get; set; }
+		public int? SubmittedByUserID { get; set; }
+		public int? ApprovedByUserID { get; set; }
+	}
+}
