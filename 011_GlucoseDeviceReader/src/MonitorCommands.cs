@@ -115,7 +115,8 @@ namespace GlucoseDeviceReader
                 return true;
             });
 
-            return records[0];
+            // An empty record set has no header either.
+            return records.Length > 0 ? records[0] : string.Empty;
         }
         public static CurrentValueModel ParseCurrent(string current)
         {

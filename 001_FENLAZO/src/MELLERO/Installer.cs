@@ -24,21 +24,20 @@ namespace MELLERO
 
         protected override void OnAfterInstall(IDictionary savedState)
         {
-            // The folder comes from the assemblypath installer parameter. PROCESSOR_ARCHITEW6432
-            // is set only for a 32-bit process on 64-bit Windows; an empty value selects the x86
-            // build. Process.Start does not wait, so the driver setup may still be running when
-            // this method returns.
+            // The folder comes from the assemblypath installer parameter. The driver build follows
+            // the operating system (PROCESSOR_ARCHITEW6432 is set only for a 32-bit process on
+            // 64-bit Windows, so it picked x86 for a 64-bit installer), and the install waits for it.
             base.OnAfterInstall(savedState);
             // Get the Silicon Labs driver path
             var driverPath = Path.Combine(
                 Path.GetDirectoryName(Context.Parameters["assemblypath"]),
                 "CP210x_Universal_Windows_Driver",
-                string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432"))
+                !Environment.Is64BitOperatingSystem
                     ? "CP210xVCPInstaller_x86.exe"
                     : "CP210xVCPInstaller_x64.exe");
 
             // Start process to install the driver
-            Process.Start(driverPath);
+            Process.Start(driverPath)?.WaitForExit();
         }
 
         protected override void Dispose(bool disposing)

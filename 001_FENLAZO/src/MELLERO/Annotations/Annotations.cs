@@ -5,7 +5,7 @@
  * another kind of element is a compile error.
  */
 using System;
-namespace MELLERO.Annotations
+namespace FENLAZO.PC.Annotations
 {
     /// <summary>
     /// Indicates that the value of the marked element could be <c>null</c> sometimes,
@@ -48,7 +48,7 @@ namespace MELLERO.Annotations
     [AttributeUsage(
         AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct |
         AttributeTargets.Interface)]
-    public sealed class ImplicitNotNullAttribute : Attribute { }
+    public sealed partial class ImplicitNotNullAttribute : Attribute { }
 
     /// <summary>
     /// Indicates that marked method builds string by format pattern and (optional) arguments
@@ -94,5 +94,5 @@ namespace MELLERO.Annotations
     /// information.
     /// </summary>
     [AttributeUsage(AttributeTargets.Parameter)]
-    public sealed class InvokerParameterNameAttribute : Attribute { }
+    public sealed partial class InvokerParameterNameAttribute : Attribute { }
 }

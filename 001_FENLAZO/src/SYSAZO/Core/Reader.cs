@@ -10,9 +10,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO.Ports;
-using System.Reflection.Emit;
-using System.Runtime.Remoting.Messaging;
+using System.Configuration;
 using System.Threading;
+using FENLAZO.PC.Core;
 using GlucoseDeviceReader;
 using MileTro.Models;
 using System.Management;
@@ -62,6 +62,75 @@ namespace SYSAZO.Core
         }
 
         public List<DeviceReadingModel> Log => commandSet.Log;
+
+        /// <summary>
+        /// Asks the meter for its ID with the D set's command. A reply means the D set; silence (or a
+        /// port that can't be opened) gives null, and ProtocalManager then picks the A set.
+        /// </summary>
+        public string InterrogateMonitorToDetermineProtocal()
+        {
+            return Interrogate(() => Query(commandSet.GetMeterID, commandSet.ParseID));
+        }
+
+        /// <summary>
+        /// The meter ID, with the command set ProtocalManager chose; null when there is no answer.
+        /// </summary>
+        public string InterrogateMonitorForID()
+        {
+            var protocal = ProtocalManager.GetInstance();
+            return Interrogate(() => Query(protocal.GetMeterID.ToArray(), commandSet.ParseID));
+        }
+
+        /// <summary>
+        /// Reads the meter's ID, name, config (US or not, for the LO flags) and records into the
+        /// DeviceModel to upload. Null when the meter doesn't answer, or on a bad CRC, so callers retry.
+        /// </summary>
+        public DeviceModel InterrogateMonitor()
+        {
+            var protocal = ProtocalManager.GetInstance();
+            return Interrogate(() =>
+            {
+                var id = Query(protocal.GetMeterID.ToArray(), commandSet.ParseID);
+                if (string.IsNullOrEmpty(id))
+                {
+                    return null;
+                }
+                var name = Query(protocal.GetMeterName.ToArray(), commandSet.ParseName);
+                Query(protocal.GetConfig.ToArray(), commandSet.ParseConfig);
+                var header = Query(protocal.UploadRecords.ToArray(), commandSet.ParseRecords);
+                if (header == null)
+                {
+                    return null;
+                }
+                return new DeviceModel
+                {
+                    CustomKey = id,
+                    Name = name,
+                    DeviceReadings = Log ?? new List<DeviceReadingModel>()
+                };
+            });
+        }
+
+        /// <summary>
+        /// Opens the port, runs the queries and closes it again. Any failure (no port, a second CRC
+        /// error, a bad reply) gives default(T).
+        /// </summary>
+        private T Interrogate<T>(Func<T> queries)
+        {
+            try
+            {
+                Open();
+                return queries();
+            }
+            catch (Exception)
+            {
+                return default(T);
+            }
+            finally
+            {
+                Close();
+            }
+        }
 
         /// <summary>
         /// Send request to device and receive response.
@@ -168,7 +237,8 @@ namespace SYSAZO.Core
         {
             var firstSpace = search.IndexOf(" ");
             var prefix = search.Substring(0, firstSpace).Trim();
-            var delimiter = search.IndexOf("\u0006");
+            // Ordinal: a culture-sensitive IndexOf of this control character gives 0 under ICU.
+            var delimiter = search.IndexOf('\u0006');
             var content = search.Substring(firstSpace, delimiter - firstSpace).Trim();
             var checksum = search.Substring(delimiter).Trim();
 
@@ -201,6 +271,15 @@ namespace SYSAZO.Core
         public static List<KeyValuePair<string, string>> GetComPortsInfo()
         {
             var result = new List<KeyValuePair<string, string>>();
+
+            // A port named in the meterPort setting (e.g. a pseudo-terminal, where WMI finds nothing)
+            // is taken as the meter's Silicon Labs port.
+            var meterPort = ConfigurationManager.AppSettings["meterPort"];
+            if (!string.IsNullOrEmpty(meterPort))
+            {
+                result.Add(new KeyValuePair<string, string>(meterPort, "Silicon Labs port from the meterPort setting"));
+                return result;
+            }
 
             try
             {

@@ -6,16 +6,15 @@ namespace FENLAZO.PC.Annotations
   /// Indicates that the value of the marked type (or its derivatives)
   /// cannot be <c>null</c>.
   /// </summary>
-  [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface)]
-  public sealed class ImplicitNotNullAttribute : Attribute { }
+  // Joined with MELLERO's half (MELLERO/Annotations/Annotations.cs), which carries its AttributeUsage.
+  public sealed partial class ImplicitNotNullAttribute : Attribute { }
 
   /// <summary>
   /// Indicates that the function argument should be string literal and match one 
   /// of the parameters of the caller function. For example, <see cref="ArgumentNullException"/>
   /// has such parameter.
   /// </summary>
-  [AttributeUsage(AttributeTargets.Parameter)]
-  public sealed class InvokerParameterNameAttribute : Attribute { }
+  public sealed partial class InvokerParameterNameAttribute : Attribute { }
 
   [AttributeUsage(AttributeTargets.All)]
   public sealed class LocalizationRequiredAttribute : Attribute
@@ -96,4 +95,10 @@ namespace FENLAZO.PC.Annotations
 
   [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method)]
   public sealed class AspMvcSuppressViewErrorAttribute : Attribute { }
+
+  /// <summary>
+  /// Indicates that the method raises INotifyPropertyChanged.PropertyChanged for the property it is given.
+  /// </summary>
+  [AttributeUsage(AttributeTargets.Method)]
+  public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute { }
 }

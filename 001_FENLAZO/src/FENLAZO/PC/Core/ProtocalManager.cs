@@ -7,6 +7,7 @@
  * runs.
  */
 using GlucoseDeviceReader;
+using SYSAZO.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;

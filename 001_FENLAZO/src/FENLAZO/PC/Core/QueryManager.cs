@@ -1,16 +1,13 @@
 /*
  * Sends the desktop app's requests to the shop's web API and turns the JSON replies into models.
  * LoginUser, CanSyncDevice and SyncDevice each serialize their input with JSonSerializer, post it
- * through SendPostRequest and deserialize the body. They return null, or an empty DeviceModel for
- * SyncDevice, when no body comes back. All posts share one CookieContainer, so the session cookie
- * received at sign-in travels with later posts from the same instance.
+ * through SendPostRequest and deserialize the body. They return null when no body comes back. All
+ * posts share one CookieContainer, so the session cookie received at sign-in travels with later
+ * posts from the same instance.
  */
 using FENLAZO.PC.Models;
 using MileTro.Models;
-using MileTro.Models.Authors;
 using MileTro.Models.Devices;
-using MileTro.Models.Products;
-using MileTro.Models.Subscriptions;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Configuration;
@@ -121,6 +118,12 @@ namespace FENLAZO.PC.Core
             return null;
         }
 
+        /// <summary>
+        /// Copies a cookie into WPF's (WinINet's) store. A replaceable seam, so the requests also run
+        /// where WPF can't load (tests under Mono).
+        /// </summary>
+        public static Action<Uri, string> SetAppCookie = (uri, cookie) => System.Windows.Application.SetCookie(uri, cookie);
+
         private async Task<string> SendPostRequest(string url, string data)
         {
             // Sharing CookieJar through this handler is what lets the sign-in session carry over
@@ -155,7 +158,7 @@ namespace FENLAZO.PC.Core
                     }
 
                     // Set the cookie for current WPF acess
-                    System.Windows.Application.SetCookie(new Uri(BaseUrl), $"ss-id={ssId}");
+                    SetAppCookie(new Uri(BaseUrl), $"ss-id={ssId}");
 
                     if (response.IsSuccessStatusCode && response.StatusCode == HttpStatusCode.OK)
                     {
@@ -200,8 +203,8 @@ namespace FENLAZO.PC.Core
 
         public async Task<DeviceModel> SyncDevice(DeviceModel model)
         {
-            // A failed post returns this empty model rather than null. A body that cannot be
-            // deserialized still yields null, because DeserializeObject returns default.
+            // A failed post, or a body that cannot be deserialized, yields null, so the caller
+            // does not take it for a stored upload.
             var response = new DeviceModel();
             try
             {
@@ -216,7 +219,7 @@ namespace FENLAZO.PC.Core
             catch (Exception)
             {
             }
-            return response;
+            return null;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -10,7 +11,10 @@ using FENLAZO.PC.Core;
 using FENLAZO.PC.Models;
 using FENLAZO.PC.Views;
 using MileTro.Models;
+using MileTro.Models.Devices;
+using MobileShared;
 using ServiceStack;
+using SYSAZO.Core;
 
 namespace FENLAZO.PC.ViewModels
 {
@@ -117,13 +121,8 @@ namespace FENLAZO.PC.ViewModels
             OpacitySetting = 0.5;
             CanLogin = false;
             LoginSpinner = true;
-            if (p is PasswordBox box)
-            {
-                var pwdBox = box;
-
-                PasswordText = pwdBox.Password;
-
-            }
+            if (p != null)
+                ReadPassword(p);
             var loginUserM = new LoginUserModel() {UserName = LoginText, Password = PasswordText};
 
             var ret = await QueryManager.GetInstance().LoginUser(loginUserM);
@@ -132,7 +131,8 @@ namespace FENLAZO.PC.ViewModels
             {
 
 
-                bool canRead = await ReadDevice().ConfigureAwait(false);
+                // The meter is read off the UI thread (2 s to open the port, 0.5 s a query); the view is shown back on it.
+                bool canRead = await Task.Run(() => ReadDevice());
 
                 if (!canRead)
                 {
@@ -147,8 +147,7 @@ namespace FENLAZO.PC.ViewModels
 
 
 
-                var syncView = new SyncView();
-                MainWindowViewModel.GetInstance().ChangeView(syncView);
+                ShowSyncView();
             }
             else
             {
@@ -163,6 +162,24 @@ namespace FENLAZO.PC.ViewModels
 
         }
 
+        // DoLogin reaches WPF types only through these two helpers, so it also runs where WPF can't load (tests under Mono).
+        private void ReadPassword(object p)
+        {
+            if (p is PasswordBox box)
+            {
+                var pwdBox = box;
+
+                PasswordText = pwdBox.Password;
+
+            }
+        }
+
+        private static void ShowSyncView()
+        {
+            var syncView = new SyncView();
+            MainWindowViewModel.GetInstance().ChangeView(syncView);
+        }
+
         private async Task<bool> ReadDevice()
         {
             var reader = new Reader();
@@ -170,12 +187,11 @@ namespace FENLAZO.PC.ViewModels
 
             var result = Reader.GetComPortsInfo();
 
+            // The Reader only uses a Silicon Labs (CP210x) port, so without one there is no meter to ask.
+            if (!result.Any(kvp => kvp.Value.Contains("Silicon")))
+                return false;
 
             await ProtocalManager.GetInstance().DetermineProtocal(reader);
-
-
-            if (result.IsNullOrEmpty())
-                return false;
 
 
 
@@ -192,7 +208,8 @@ namespace FENLAZO.PC.ViewModels
         {
             var canSync = await QueryManager.GetInstance().CanSyncDevice(serial).ConfigureAwait(false);
 
-            if (string.IsNullOrEmpty(canSync?.DeviceSyncStatus.ToString()))
+            // No reply, or a status outside the enum (ToString() is never empty, so it can't be the test).
+            if (canSync == null || !Enum.IsDefined(typeof(DeviceSyncStatus), canSync.DeviceSyncStatus))
                 return false;
             
             UserManager.GetInstance().SetUserCanSync(canSync.DeviceSyncStatus.ToString());

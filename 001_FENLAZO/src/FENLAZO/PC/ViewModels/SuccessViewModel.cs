@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Windows.Input;
 using FENLAZO.PC.Core;
 using FENLAZO.PC.Views;
+using MobileShared;
 
 namespace FENLAZO.PC.ViewModels
 {

@@ -8,6 +8,9 @@ using FENLAZO.I18N;
 using FENLAZO.PC.Core;
 using FENLAZO.PC.Views;
 using MileTro.Models;
+using MileTro.Models.Devices;
+using MobileShared;
+using SYSAZO.Core;
 
 namespace FENLAZO.PC.ViewModels
 {
@@ -111,7 +114,8 @@ namespace FENLAZO.PC.ViewModels
 
             var reader = new Reader();
 
-            await ProtocalManager.GetInstance().DetermineProtocal(reader);
+            // Serial I/O off the UI thread.
+            await Task.Run(() => ProtocalManager.GetInstance().DetermineProtocal(reader));
 
             
             if (SyncTitle == PCResources.syncTitle2)
@@ -181,7 +185,8 @@ namespace FENLAZO.PC.ViewModels
         {
             var canSync = await QueryManager.GetInstance().CanSyncDevice(serial).ConfigureAwait(false);
 
-            if (string.IsNullOrEmpty(canSync?.DeviceSyncStatus.ToString()))
+            // No reply, or a status outside the enum (ToString() is never empty, so it can't be the test).
+            if (canSync == null || !Enum.IsDefined(typeof(DeviceSyncStatus), canSync.DeviceSyncStatus))
                 return false;
 
             UserManager.GetInstance().SetUserCanSync(canSync.DeviceSyncStatus.ToString());
