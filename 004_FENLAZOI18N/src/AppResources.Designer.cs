@@ -1615,5 +1615,149 @@ namespace FENLAZO.I18N {
                 return ResourceManager.GetString("yesButton", resourceCulture);
             }
         }
+        
+        public static string EUGDPRPrivacyPolicy {
+            get {
+                return ResourceManager.GetString("EUGDPRPrivacyPolicy", resourceCulture);
+            }
+        }
+        
+        public static string EUGDPRText1 {
+            get {
+                return ResourceManager.GetString("EUGDPRText1", resourceCulture);
+            }
+        }
+        
+        public static string EUGDPRText2 {
+            get {
+                return ResourceManager.GetString("EUGDPRText2", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportA1 {
+            get {
+                return ResourceManager.GetString("FaqSupportA1", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportQ1 {
+            get {
+                return ResourceManager.GetString("FaqSupportQ1", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportQ2 {
+            get {
+                return ResourceManager.GetString("FaqSupportQ2", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportQ3 {
+            get {
+                return ResourceManager.GetString("FaqSupportQ3", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportTailLabel {
+            get {
+                return ResourceManager.GetString("FaqSupportTailLabel", resourceCulture);
+            }
+        }
+        
+        public static string GKINoDataSelected {
+            get {
+                return ResourceManager.GetString("GKINoDataSelected", resourceCulture);
+            }
+        }
+        
+        public static string ReadingType_Glucose {
+            get {
+                return ResourceManager.GetString("ReadingType_Glucose", resourceCulture);
+            }
+        }
+        
+        public static string ReadingType_Ketone {
+            get {
+                return ResourceManager.GetString("ReadingType_Ketone", resourceCulture);
+            }
+        }
+        
+        public static string agreeTermsAndConditions1 {
+            get {
+                return ResourceManager.GetString("agreeTermsAndConditions1", resourceCulture);
+            }
+        }
+        
+        public static string agreeTermsAndConditions2 {
+            get {
+                return ResourceManager.GetString("agreeTermsAndConditions2", resourceCulture);
+            }
+        }
+        
+        public static string averageRangeMessageNote {
+            get {
+                return ResourceManager.GetString("averageRangeMessageNote", resourceCulture);
+            }
+        }
+        
+        public static string exitButton {
+            get {
+                return ResourceManager.GetString("exitButton", resourceCulture);
+            }
+        }
+        
+        public static string logbookDataTypeTitle {
+            get {
+                return ResourceManager.GetString("logbookDataTypeTitle", resourceCulture);
+            }
+        }
+        
+        public static string logbookMeterIdTitle {
+            get {
+                return ResourceManager.GetString("logbookMeterIdTitle", resourceCulture);
+            }
+        }
+        
+        public static string logbookReadingTitle {
+            get {
+                return ResourceManager.GetString("logbookReadingTitle", resourceCulture);
+            }
+        }
+        
+        public static string myPasswordClickLabel {
+            get {
+                return ResourceManager.GetString("myPasswordClickLabel", resourceCulture);
+            }
+        }
+        
+        public static string privacyPolicyPageTitle {
+            get {
+                return ResourceManager.GetString("privacyPolicyPageTitle", resourceCulture);
+            }
+        }
+        
+        public static string supportA8 {
+            get {
+                return ResourceManager.GetString("supportA8", resourceCulture);
+            }
+        }
+        
+        public static string supportQ8 {
+            get {
+                return ResourceManager.GetString("supportQ8", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportA2 {
+            get {
+                return ResourceManager.GetString("FaqSupportA2", resourceCulture);
+            }
+        }
+        
+        public static string FaqSupportA3 {
+            get {
+                return ResourceManager.GetString("FaqSupportA3", resourceCulture);
+            }
+        }
     }
 }

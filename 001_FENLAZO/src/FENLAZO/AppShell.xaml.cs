@@ -1,6 +1,6 @@
 using FENLAZO.Core;
 using FENLAZO.Ble;
-using FENLAZO.Ble.GlucoseMeter;
+using static FENLAZO.Ble.GlucoseMeter;
 using FENLAZO.I18N;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

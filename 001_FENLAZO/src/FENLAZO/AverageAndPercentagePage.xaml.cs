@@ -1,5 +1,4 @@
 using FENLAZO.Core;
-using FENLAZO.Core.Models;
 using FENLAZO.I18N;
 using Microsoft.Maui.ApplicationModel;
 

@@ -42,8 +42,8 @@ public class DefaultLogger(string tag) : ILogger
 
     #region FileLogger
 
-    private static Task? logTask = Task.Run(ProcessLogQueue);
     private static BlockingCollection<string>? logQueue = new(1024);
+    private static Task? logTask = Task.Run(ProcessLogQueue);
 
     private static void ProcessLogQueue()
     {

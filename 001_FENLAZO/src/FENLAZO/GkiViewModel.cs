@@ -1,6 +1,5 @@
 using FENLAZO.Core;
 using FENLAZO.I18N;
-using FENLAZO.View;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Maui.Controls;
@@ -68,7 +67,7 @@ namespace FENLAZO
             OnPropertyChanged(nameof(GlucoseText));
         }
 
-        public void Update(IEnumerable<CEF.DeviceReadingModel> selected)
+        public void Update(IEnumerable<MileTro.Models.DeviceReadingModel> selected)
         {
             var g = selected.Where(x => !x.IsKetone && !x.ManualEntry);
             var k = selected.Where(x => x.IsKetone && !x.ManualEntry);
@@ -126,7 +125,7 @@ namespace FENLAZO
             HasResult = false;
         }
 
-        private static double? Average(IEnumerable<CEF.DeviceReadingModel> readings)
+        private static double? Average(IEnumerable<MileTro.Models.DeviceReadingModel> readings)
         {
             double result = readings.Select(x => Utils.ReadingValue(x.Reading)).DefaultIfEmpty(double.NaN).Average();
             return double.IsNaN(result) ? null : result;

@@ -2,7 +2,9 @@ using FENLAZO.I18N;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+#if ANDROID
 using Android.App;
+#endif
 
 namespace FENLAZO;
 
@@ -25,10 +27,14 @@ public static class LocalizationHelper
     public static void Initialize()
     {
         var preferredLanguages = new List<string>();
+#if ANDROID
         var configurationLocales = Application.Context?.Resources?.Configuration?.Locales;
         if (configurationLocales != null)
             for (var i = 0; i < configurationLocales.Size(); i++)
                 preferredLanguages.Add(configurationLocales.Get(i)?.ToLanguageTag() ?? "");
+#else
+        preferredLanguages.Add(CultureInfo.CurrentUICulture.Name);
+#endif
 
         var currentLanguage = GetFirstSupportedLanguage(preferredLanguages);
         if (currentLanguage.Equals(lastUseLanguage)) return; // 重複執行

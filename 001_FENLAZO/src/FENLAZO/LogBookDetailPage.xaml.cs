@@ -1,6 +1,6 @@
 namespace FENLAZO;
 
-using FENLAZO.CEF;
+using MileTro.Models;
 using FENLAZO.I18N;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Maui.Controls;

@@ -3,7 +3,7 @@
  * display-ready properties. Weekday, meal marker, activity and insulin labels are looked up in
  * AppResources, and each falls back to the model's raw value when no resource matches.
  */
-using FENLAZO.CEF;
+using MileTro.Models;
 using FENLAZO.I18N;
 
 namespace FENLAZO;

@@ -10,7 +10,7 @@ namespace FENLAZO
 {
     public partial class LogBookViewModel : ABaseDataViewModel
     {
-        public RangeObservableCollection<CEF.DeviceReadingModel> Readings { get; set; } = new();
+        public RangeObservableCollection<MileTro.Models.DeviceReadingModel> Readings { get; set; } = new();
         public GkiViewModel GkiViewModel { get; } = new GkiViewModel();
 
         public LogBookViewModel(MyDataViewModel vm) : base(vm)
@@ -41,16 +41,16 @@ namespace FENLAZO
 
         public void UpdateGKI(IReadOnlyList<object> selected)
         {
-            GkiViewModel.Update(selected.Where(x => x is CEF.DeviceReadingModel).Cast<CEF.DeviceReadingModel>());
+            GkiViewModel.Update(selected.Where(x => x is MileTro.Models.DeviceReadingModel).Cast<MileTro.Models.DeviceReadingModel>());
         }
 
-        private async Task<List<CEF.DeviceReadingModel>> LoadExportData()
+        private async Task<List<MileTro.Models.DeviceReadingModel>> LoadExportData()
         {
             var model = vm.GetSearchModel();
             model.Action = "export";
             var queryManager = MobileShared.QueryManager.GetInstance();
             var result = await queryManager.GetUserReadings(model);
-            return result?.Results ?? new List<CEF.DeviceReadingModel>();
+            return result?.Results ?? new List<MileTro.Models.DeviceReadingModel>();
         }
 
         [RelayCommand]

@@ -181,6 +181,14 @@ public class MainActivity : MauiAppCompatActivity
     {
         isBluetoothReady = true;
         logger.Info("所需权限已申请完毕，启动蓝牙服务。");
+        // 自动绑定: registered once only (from 003's MainActivity), a second registration crashes.
+        if (BleAutoBond.bleAutoBond == null)
+        {
+            BleAutoBond.bleAutoBond = new BleAutoBond();
+            var filter = new Android.Content.IntentFilter(Android.Bluetooth.BluetoothDevice.ActionPairingRequest);
+            filter.AddAction(Android.Bluetooth.BluetoothDevice.ActionBondStateChanged);
+            ApplicationContext.RegisterReceiver(BleAutoBond.bleAutoBond, filter);
+        }
         StartScan();
         IBluetooth.Init(new DroidBluetooth(this));
     }

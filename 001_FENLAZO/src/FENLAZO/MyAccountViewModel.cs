@@ -10,7 +10,7 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using FENLAZO.Models;
-using FENLAZO.CEF;
+using MileTro.Models;
 using FENLAZO.StaticValues;
 using MobileShared;
 using System.Collections.ObjectModel;

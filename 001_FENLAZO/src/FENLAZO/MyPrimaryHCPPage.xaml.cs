@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using FENLAZO.CEF;
+using MileTro.Models;
 
 namespace FENLAZO;
 

@@ -1,5 +1,4 @@
 using FENLAZO.I18N;
-using FENLAZO.Views.Settings;
 
 namespace FENLAZO;
 

@@ -1,11 +1,10 @@
-using FENLAZO.CEF;
+using MileTro.Models;
 using FENLAZO.Core;
 using FENLAZO.I18N;
 using FENLAZO.Models;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.Input;
 using MobileShared;
-using MobileShared.Infrastructure;
 
 namespace FENLAZO;
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using FENLAZO.CEF;
+using MileTro.Models;
 
 namespace FENLAZO;
 

@@ -1,5 +1,6 @@
 using FENLAZO;
-using FENLAZO.CEF;
+using MileTro.Models;
+using MileTro.Models.Devices;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -13,9 +14,10 @@ namespace MobileShared;
 
 public class QueryManager
 {
-	public static readonly string BaseUrl = "https://portal.example";
+	/// <summary>The server; the host may point it elsewhere (e.g. a local API) before the first request.</summary>
+	public static string BaseUrl { get; set; } = "https://portal.example";
 
-	private static readonly string ApiUrl = BaseUrl + "/DesktopModules/MileTro/API";
+	private static string ApiUrl => BaseUrl + "/DesktopModules/MileTro/API";
 
 	private readonly string URL_GetCurrentUser = "/CurrentUser/Mobile";
 
@@ -64,6 +66,8 @@ public class QueryManager
 	private readonly string URL_VerificationCode = "/User/VerificationCode";
 
 	private readonly string URL_ReConsentTerms = "/User/ReConsentTerms";
+
+	private readonly string URL_Regions = "/Regions/Connect";
 
 	private readonly string _contentType;
 
@@ -273,7 +277,8 @@ public class QueryManager
 			string s = await SendPostRequest(URL_CancelInvitation, data);
 			if (s != null)
 			{
-				return JSonSerializer.DeserializeObject<bool>(s);
+				// The API answers with the cancelled AccountUserModel.
+				return JSonSerializer.DeserializeObject<AccountUserModel>(s) != null;
 			}
 		}
 		catch (Exception)
@@ -493,7 +498,7 @@ public class QueryManager
 	{
 		try
 		{
-			string s = await SendGetRequest(URL_SyncDevice);
+			string s = await SendGetRequest(URL_Regions);
 			if (s != null)
 			{
 				return JSonSerializer.DeserializeObject<List<RegionModel>>(s) ?? new List<RegionModel>();

@@ -1,4 +1,4 @@
-using FENLAZO.CEF;
+using MileTro.Models;
 
 namespace MobileShared;
 

@@ -11,7 +11,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity.Spatial;
 using System.Diagnostics.CodeAnalysis;
 using MileTro.Interfaces.DataModel;
-using MileTro.Utilities;
 
 namespace MileTro.DataModel
 {

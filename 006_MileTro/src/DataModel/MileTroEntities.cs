@@ -9,6 +9,7 @@ using MileTro.DataModel.Migrations;
 using MileTro.Interfaces.DataModel;
 using System.Data.Entity.Validation;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace MileTro.DataModel
 {
@@ -185,6 +186,24 @@ namespace MileTro.DataModel
 
 			ImplementDecimalPrecisionAttributes(modelBuilder);
 			ImplementStringIsUnicodeAttributes(modelBuilder);
+			ImplementMySqlMappings(modelBuilder);
+		}
+
+		private void ImplementMySqlMappings(DbModelBuilder modelBuilder)
+		{
+			// MySQL/MariaDB (MySql.Data.Entity) has no schemas, smalldatetime, varbinary(max) or numeric, and names end at 64 characters: each
+			// "Schema.Name" table becomes Schema_Name (its DDL leaves reserved bare names such as Group unquoted), and such columns take the
+			// nearest type. Strings are all varchar, which holds full Unicode here (utf8mb4), as the nvarchar it makes is utf8mb3, which MySql.Data 6.9 can't read.
+			if (Database.Connection.GetType().Namespace != "MySql.Data.MySqlClient") return;
+			modelBuilder.Conventions.Remove<TableAttributeConvention>();
+			modelBuilder.Types().Where(t => t.GetCustomAttribute<TableAttribute>() != null)
+				.Configure(c => c.ToTable(c.ClrType.GetCustomAttribute<TableAttribute>().Name.Replace('.', '_')));
+			var types = new Dictionary<string, string> { { "smalldatetime", "datetime" }, { "varbinary(max)", "longblob" }, { "numeric", "decimal" } };
+			modelBuilder.Conventions.Remove<ColumnAttributeConvention>();
+			modelBuilder.Properties().Having(p => p.GetCustomAttribute<ColumnAttribute>()?.TypeName)
+				.Configure((c, type) => c.HasColumnType(types.ContainsKey(type) ? types[type] : type));
+			modelBuilder.Properties<string>().Configure(c => c.IsUnicode(false));
+			modelBuilder.Properties().Where(p => p.Name.Length > 64).Configure(c => c.HasColumnName(c.ClrPropertyInfo.Name.Substring(0, 64)));
 		}
 
 		private static void ImplementStringIsUnicodeAttributes(DbModelBuilder modelBuilder)

@@ -5,7 +5,6 @@ namespace MileTro.DataModel
   using System.ComponentModel.DataAnnotations;
   using System.ComponentModel.DataAnnotations.Schema;
   using Interfaces.DataModel;
-  using Utilities;
 
   [Table("Patients.PatientCaseItem")]
   public class PatientCaseItem : IPatientCaseItem

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data.Entity;
 using System.Diagnostics.Contracts;
-using MileTro.Utilities;
 
 namespace MileTro.Extensions
 {

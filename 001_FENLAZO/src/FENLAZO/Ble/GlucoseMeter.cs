@@ -1,5 +1,4 @@
-using FENLAZO.CEF;
-using FENLAZO.CEF.Types;
+using MileTro.Models;
 using Plugin.BLE.Abstractions.Contracts;
 using System;
 using System.Collections.Generic;
@@ -62,7 +61,7 @@ namespace FENLAZO.Ble
             {
                 return DeviceMeasurementType.BeforeMeal;
             }
-            if ((result & 0x00000012) != 0)
+            if ((result & 12) != 0)
             {
                 return DeviceMeasurementType.MarkControl;
             }
@@ -221,6 +220,87 @@ namespace FENLAZO.Ble
             logger.Info($"meter name: {meterName}");
             return meterName;
         }
+
+        #region Config and readings
+        public static readonly string UNIT_READ_HEADER = "&F) ";
+
+        public static readonly byte[] MF_UNIT_READ = ToMeter(UNIT_READ_HEADER);
+
+        /// <summary>Replies that carry readings: the older "&DZ" and the fuller "&GZ".</summary>
+        public static readonly string[] READING_HEADERS = { UPLOAD_LOG_HEADER, UPLOAD_LOG_HEADER2 };
+
+        private const int GLUCOSE_US_LO = 39;
+        private const int GLUCOSE_OUS_LO = 9;
+        private const int GLUCOSE_HI = 601;
+        private const int KETONE_LO = 0;
+        private const int KETONE_HI = 81;
+
+        /// <summary>Asks for the last <paramref name="count"/> readings, or all of them for 0.</summary>
+        public static byte[] UploadLog(int count) => count > 0 ? ToMeter($"{UPLOAD_LOG_HEADER2.TrimEnd()}{count} ") : MF_UPLOAD_LOG2;
+
+        public static bool IsMatch(byte[] data, byte[][] headers)
+        {
+            return headers.Any(h => data.Length >= h.Length && data.AsSpan(0, h.Length).SequenceEqual(h));
+        }
+
+        /// <summary>"&F) config": bit 1 the US version, bit 2 the unit (1: mg/dL).</summary>
+        public static MeterConfigModel? ParseConfig(byte[] data)
+        {
+            var target = Encoding.UTF8.GetString(data, 0, data.Length);
+            if (!target.StartsWith(UNIT_READ_HEADER, StringComparison.Ordinal))
+            {
+                return null;
+            }
+            var value = target[UNIT_READ_HEADER.Length..target.IndexOf('\u0006')].Trim();
+            uint config = uint.Parse(value.Length > 0 ? value : "0");
+            var result = new MeterConfigModel
+            {
+                IsUSVersion = ((config >> 1) & 0x01) == 1,
+                Unit = ((config >> 2) & 0x01) == 0 ? "mmol/L" : "mg/dL"
+            };
+            logger.Info($"meter config: {result}");
+            return result;
+        }
+
+        /// <summary>
+        /// Readings of a "&DZ" or "&GZ" reply. "&GZ" rows are "MMddyyHHmm reading mark s current";
+        /// bit 12 of current marks a ketone reading (value/10), and LO/HI flags come from the limits.
+        /// </summary>
+        public static List<DeviceReadingModel>? ParseData(byte[] data, bool isUSVersion)
+        {
+            var target = Encoding.UTF8.GetString(data, 0, data.Length);
+            if (!target.StartsWith(UPLOAD_LOG_HEADER2, StringComparison.Ordinal))
+            {
+                return ParseData(data);
+            }
+            var result = new List<DeviceReadingModel>();
+            var records = target[UPLOAD_LOG_HEADER2.Length..target.IndexOf('\u0006')].Split('\u001E', StringSplitOptions.RemoveEmptyEntries);
+            foreach (var row in records.Skip(1))
+            {
+                var i = row.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                if (i.Length < 3) continue;
+                var type = ParseMark(i[2]);
+                if (type == DeviceMeasurementType.Mark || type == DeviceMeasurementType.MarkControl) continue;
+                bool isKetone = i.Length >= 5 && ((uint.Parse(i[4]) >> 12) & 0x01) != 0;
+                var reading = i[1];
+                int value = int.Parse(reading);
+                int max = isKetone ? KETONE_HI : GLUCOSE_HI;
+                int min = isKetone ? KETONE_LO : isUSVersion ? GLUCOSE_US_LO : GLUCOSE_OUS_LO;
+                result.Add(new DeviceReadingModel
+                {
+                    Active = true,
+                    CreatedDate = DateTime.UtcNow,
+                    Reading = isKetone ? (value / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture) : reading,
+                    IsKetone = isKetone,
+                    LHFlag = value <= min ? "LO" : value >= max ? "HI" : null,
+                    ReadingDate = DateTime.ParseExact(i[0], "MMddyyHHmm", System.Globalization.CultureInfo.InvariantCulture),
+                    Type = new DeviceReadingTypeModel { Name = type.ToString(), Value = i[2] }
+                });
+            }
+            logger.Info($"readings: {result.Count} of {records.FirstOrDefault()}");
+            return result;
+        }
+        #endregion
 
         public delegate void BleDeviceDisconnectedDelegate(IDevice device);
 

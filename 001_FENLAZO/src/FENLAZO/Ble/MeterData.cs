@@ -1,4 +1,4 @@
-using FENLAZO.CEF;
+using MileTro.Models;
 using System;
 using System.Collections.Generic;
 using System.IO;

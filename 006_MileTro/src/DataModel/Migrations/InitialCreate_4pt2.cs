@@ -6,6 +6,8 @@ namespace MileTro.DataModel.Migrations
 {
     public sealed partial class InitialCreate_4pt2 : DbMigration, IMigrationMetadata
     {
+        public override void Up() { }
+
         public override void Down()
         {
             this.DropForeignKey("Generics.TemplateData", "TemplatePropertyID", "Generics.TemplateProperty", null);

@@ -6,6 +6,7 @@
 using System;
 using System.Configuration;
 using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
 using MileTro.DataModel.DataSets;
 
 namespace MileTro.DataModel.Migrations
@@ -29,6 +30,18 @@ namespace MileTro.DataModel.Migrations
 		private static bool EnableDeltaData
 		{
 			get { return "true".Equals(ConfigurationManager.AppSettings["MileTro.EnableDeltaData"] ?? String.Empty, StringComparison.CurrentCultureIgnoreCase); }
+		}
+
+		/// <summary>
+		/// Creates the database from the model itself, not through the migrations (whose history
+		/// cannot rebuild this schema and is SQL Server only), then seeds it.
+		/// </summary>
+		public override void InitializeDatabase(MileTroEntities context)
+		{
+			if (context.Database.Exists()) return;
+			((IObjectContextAdapter)context).ObjectContext.CreateDatabase();
+			Seed(context);
+			context.SaveChanges();
 		}
 
 		/// <summary>

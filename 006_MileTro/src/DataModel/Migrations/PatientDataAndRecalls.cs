@@ -7,6 +7,8 @@ namespace MileTro.DataModel.Migrations
     [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class PatientDataAndRecalls : DbMigration, IMigrationMetadata
     {
+        public override void Up() { }
+
         public override void Down()
         {
             DropForeignKey("Products.RecallNoticeProduct", "RecallNoticeID", "Products.RecallNotice");

@@ -5,7 +5,6 @@ namespace MileTro.DataModel.Migrations
     using System.Data.Entity.Migrations;
     using System.Data.Entity.Migrations.Infrastructure;
     
-    [GeneratedCode("EntityFramework.Migrations", "6.1.3-40302")]
     public sealed partial class ShippingEnhancements : DbMigration, IMigrationMetadata
     {
         public override void Up()

@@ -43,19 +43,19 @@ namespace MileTro.Interfaces.DataModel
         Int64? VendorHash { get; set; }
 
         Int32? CompanyID { get; set; }
-        Ecommerce.DataModel.Company Company { get; set; }
+        MileTro.DataModel.Company Company { get; set; }
 
         Int32? AddressID { get; set; }
-        Ecommerce.DataModel.Address Address { get; set; }
+        MileTro.DataModel.Address Address { get; set; }
 
         Int32? ContactMethodID { get; set; }
-        Ecommerce.DataModel.ContactMethod ContactMethod { get; set; }
+        MileTro.DataModel.ContactMethod ContactMethod { get; set; }
 
         Int32? ShipViaID { get; set; }
-        Ecommerce.DataModel.ShipVia ShipVia { get; set; }
+        MileTro.DataModel.ShipVia ShipVia { get; set; }
 
         Int32? TermID { get; set; }
-        Ecommerce.DataModel.Term Term { get; set; }
+        MileTro.DataModel.Term Term { get; set; }
 
         ICollection<PurchaseOrder> PurchaseOrders { get; set; }
         ICollection<Shipment> Shipments { get; set; }

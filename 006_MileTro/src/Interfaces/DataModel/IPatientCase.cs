@@ -6,7 +6,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
+	using MileTro.DataModel;
 
 	public interface IPatientCase
 		: ISalesCollectionBase

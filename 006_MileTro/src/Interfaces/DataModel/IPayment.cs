@@ -9,7 +9,7 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Every Sales Collection (Sales Order, Invoice, Quote) that has a pre-tax, ship and handling total should have one or more payment records attached.

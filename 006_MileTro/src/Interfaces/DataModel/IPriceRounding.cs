@@ -5,7 +5,6 @@
 namespace MileTro.Interfaces.DataModel
 {
 	using System.Xml.Serialization;
-	using Utilities;
 
 	/// <summary>
 	/// If product pricing needs to accomodate alternate rounding rules, this table is optionally used to change rounding behavior by PricePoint/Product/UnitOfMeasure combination

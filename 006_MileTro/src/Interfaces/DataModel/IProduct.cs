@@ -11,10 +11,8 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
+	using MileTro.DataModel;
 	using Interfaces.DataModel;
-	using Interfaces.Utility;
-	using Utilities;
 
 	/// <summary>
 	/// Structure of a sellable

@@ -5,8 +5,7 @@
 namespace MileTro.Interfaces.DataModel
 {
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Defines the relationship between one Product entity and another associated Product entity.

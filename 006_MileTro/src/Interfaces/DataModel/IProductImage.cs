@@ -5,8 +5,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// This is the a type of Library Item that is joined to the product table.

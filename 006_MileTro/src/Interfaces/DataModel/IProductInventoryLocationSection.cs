@@ -5,8 +5,7 @@
 namespace MileTro.Interfaces.DataModel
 {
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Quantities of product at each inventory location section.

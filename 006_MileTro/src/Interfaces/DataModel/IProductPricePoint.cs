@@ -6,8 +6,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Defines pricing for a given product for a given currency and unit of measure.

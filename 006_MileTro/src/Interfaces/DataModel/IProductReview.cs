@@ -5,8 +5,7 @@
 namespace MileTro.Interfaces.DataModel
 {
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// A child entity for adding product reviews to a product. Reviews for products are tracked in the Product Reviews database table.

@@ -8,8 +8,7 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Each row represents a line item on an existing purchase order.

@@ -8,8 +8,7 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Notice that is sent out to notify all companies involved in a sale of a product or single product in the order they want to recall

@@ -6,8 +6,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Products in a given recall notice

@@ -6,8 +6,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Defines Regions that may conform to the user's Country/State/District/Province/State name/format

@@ -6,8 +6,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// A report to be run after an import

@@ -4,7 +4,6 @@
 namespace MileTro.Interfaces.DataModel
 {
 	using System.Xml.Serialization;
-	using Utilities;
 
 	/// <summary>
 	/// The type of a report, holding its template

@@ -9,7 +9,7 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Base entity type for sales collections: quotes, sales orders, purchase orders, payments, invoices
@@ -32,5 +32,30 @@ namespace MileTro.Interfaces.DataModel
 		/// </summary>
 		ICollection<TSalesItem> SalesItems { get; set; }
 		ICollection<TDiscount> Discounts { get; set; }
+	}
+
+	public interface ISalesCollectionBase
+		: IBase, IHaveANullableTypeBase, IHaveANullableStatusBase, IHaveNotesBase
+	{
+		DateTime? DueDate { get; set; }
+		decimal SubtotalItems { get; set; }
+		decimal SubtotalShipping { get; set; }
+		decimal SubtotalTaxes { get; set; }
+		decimal SubtotalFees { get; set; }
+		decimal SubtotalHandling { get; set; }
+		decimal SubtotalDiscounts { get; set; }
+		decimal Total { get; set; }
+		bool? ShippingSameAsBilling { get; set; }
+		int? BillingContactID { get; set; }
+		Contact BillingContact { get; set; }
+		int? ShippingContactID { get; set; }
+		Contact ShippingContact { get; set; }
+		string StatusKey { get; set; }
+		string TypeKey { get; set; }
+		int? UserID { get; set; }
+		User User { get; set; }
+		int? AccountID { get; set; }
+		string AccountKey { get; set; }
+		Account Account { get; set; }
 	}
 }

@@ -8,7 +8,7 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// A list of products or services that a customer (or other external entity) is to pay in the case of sales quotes (not yet authorized) and sales invoices (authorized).

@@ -10,9 +10,8 @@ namespace MileTro.Interfaces.DataModel
 	using System;
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
+	using MileTro.DataModel;
 	using Interfaces.DataModel;
-	using Utilities;
 
 	/// <summary>
 	/// Entity type for sales collection line items

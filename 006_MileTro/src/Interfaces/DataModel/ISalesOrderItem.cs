@@ -6,8 +6,7 @@ namespace MileTro.Interfaces.DataModel
 {
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Line items for sales orders, each row represents a line item on an existing sales order.

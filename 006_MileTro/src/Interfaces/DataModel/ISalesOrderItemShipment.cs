@@ -5,8 +5,7 @@
 namespace MileTro.Interfaces.DataModel
 {
 	using System.Xml.Serialization;
-	using Ecommerce.DataModel;
-	using Utilities;
+	using MileTro.DataModel;
 
 	/// <summary>
 	/// Joins a sales order item to a shipment

@@ -19,7 +19,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.SalesInvoice SalesInvoice { get; set; }
+		MileTro.DataModel.SalesInvoice SalesInvoice { get; set; }
 
 		/// <summary>
 		/// Gets or sets the sales order identifier.
@@ -35,6 +35,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.SalesOrder SalesOrder { get; set; }
+		MileTro.DataModel.SalesOrder SalesOrder { get; set; }
 	}
 }

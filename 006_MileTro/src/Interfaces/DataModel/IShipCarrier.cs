@@ -96,7 +96,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Address Address { get; set; }
+		MileTro.DataModel.Address Address { get; set; }
 
 		/// <summary>
 		/// Gets or sets the purchase orders.
@@ -104,7 +104,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The purchase orders.
 		/// </value>
-		ICollection<Ecommerce.DataModel.PurchaseOrder> PurchaseOrders { get; set; }
+		ICollection<MileTro.DataModel.PurchaseOrder> PurchaseOrders { get; set; }
 
 		/// <summary>
 		/// Gets or sets the ship carrier methods.
@@ -112,7 +112,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The ship carrier methods.
 		/// </value>
-		ICollection<Ecommerce.DataModel.ShipCarrierMethod> ShipCarrierMethods { get; set; }
+		ICollection<MileTro.DataModel.ShipCarrierMethod> ShipCarrierMethods { get; set; }
 
 		/// <summary>
 		/// Gets or sets the shipments.
@@ -120,7 +120,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The shipments.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Shipment> Shipments { get; set; }
+		ICollection<MileTro.DataModel.Shipment> Shipments { get; set; }
 
 		/// <summary>
 		/// Gets or sets the ship vias.
@@ -128,7 +128,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The ship vias.
 		/// </value>
-		ICollection<Ecommerce.DataModel.ShipVia> ShipVias { get; set; }
+		ICollection<MileTro.DataModel.ShipVia> ShipVias { get; set; }
 
 		/// <summary>
 		/// Gets or sets the carrier origins.
@@ -136,7 +136,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The carrier origins.
 		/// </value>
-		ICollection<Ecommerce.DataModel.CarrierOrigin> CarrierOrigins { get; set; }
+		ICollection<MileTro.DataModel.CarrierOrigin> CarrierOrigins { get; set; }
 
 		/// <summary>
 		/// Gets or sets the carrier invoices.

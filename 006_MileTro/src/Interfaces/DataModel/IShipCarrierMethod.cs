@@ -19,6 +19,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.ShipCarrier ShipCarrier { get; set; }
+		MileTro.DataModel.ShipCarrier ShipCarrier { get; set; }
 	}
 }

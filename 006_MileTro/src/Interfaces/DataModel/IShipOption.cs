@@ -37,6 +37,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.ShipCarrierMethod ShipCarrierMethod { get; set; }
+		MileTro.DataModel.ShipCarrierMethod ShipCarrierMethod { get; set; }
 	}
 }

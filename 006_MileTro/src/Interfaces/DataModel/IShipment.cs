@@ -9,7 +9,7 @@ namespace MileTro.Interfaces.DataModel
 	/// </summary>
 	/// <seealso cref="MileTro.Interfaces.DataModel.IHaveANullableStatusBase{MileTro.DataModel.ShipmentStatus}" />
 	/// <seealso cref="MileTro.Interfaces.DataModel.IHaveANullableTypeBase{MileTro.DataModel.ShipmentType}" />
-	public partial interface IShipment : IHaveANullableTypeBase<ShipmentType>, IHaveANullableStatusBase<ShipmentStatus>
+	public partial interface IShipment : IHaveANullableTypeBase<ShipmentType>, IHaveANullableStatusBase<ShipmentStatus>, IBase
 	{
 		/// <summary>
 		/// Gets or sets the reference1.
@@ -122,7 +122,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Contact DestinationContact { get; set; }
+		MileTro.DataModel.Contact DestinationContact { get; set; }
 
 		/// <summary>
 		/// Gets or sets the origin contact identifier.
@@ -138,7 +138,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Contact OriginContact { get; set; }
+		MileTro.DataModel.Contact OriginContact { get; set; }
 
 		/// <summary>
 		/// Gets or sets the ship carrier identifier.
@@ -154,7 +154,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.ShipCarrier ShipCarrier { get; set; }
+		MileTro.DataModel.ShipCarrier ShipCarrier { get; set; }
 
 		/// <summary>
 		/// Gets or sets the ship carrier method identifier.
@@ -170,7 +170,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.ShipCarrierMethod ShipCarrierMethod { get; set; }
+		MileTro.DataModel.ShipCarrierMethod ShipCarrierMethod { get; set; }
 
 		/// <summary>
 		/// Gets or sets the vendor identifier.
@@ -187,7 +187,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Vendor Vendor { get; set; }
+		MileTro.DataModel.Vendor Vendor { get; set; }
 
 		/// <summary>
 		/// Gets or sets the sales order item shipments.
@@ -195,7 +195,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The sales order item shipments.
 		/// </value>
-		ICollection<Ecommerce.DataModel.SalesOrderItemShipment> SalesOrderItemShipments { get; set; }
+		ICollection<MileTro.DataModel.SalesOrderItemShipment> SalesOrderItemShipments { get; set; }
 
 		/// <summary>
 		/// Gets or sets the shipment events.
@@ -203,6 +203,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The shipment events.
 		/// </value>
-		ICollection<Ecommerce.DataModel.ShipmentEvent> ShipmentEvents { get; set; }
+		ICollection<MileTro.DataModel.ShipmentEvent> ShipmentEvents { get; set; }
 	}
 }

@@ -37,7 +37,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Address Address { get; set; }
+		MileTro.DataModel.Address Address { get; set; }
 
 		/// <summary>
 		/// Gets or sets the shipment identifier.
@@ -53,6 +53,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Shipment Shipment { get; set; }
+		MileTro.DataModel.Shipment Shipment { get; set; }
 	}
 }

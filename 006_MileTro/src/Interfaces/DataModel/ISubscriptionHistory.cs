@@ -53,7 +53,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Payment Payment { get; set; }
+		MileTro.DataModel.Payment Payment { get; set; }
 
 		/// <summary>
 		/// Gets or sets the subscription identifier.
@@ -69,6 +69,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Subscription Subscription { get; set; }
+		MileTro.DataModel.Subscription Subscription { get; set; }
 	}
 }

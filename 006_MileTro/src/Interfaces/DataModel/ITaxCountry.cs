@@ -27,6 +27,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Country Country { get; set; }
+		MileTro.DataModel.Country Country { get; set; }
 	}
 }

@@ -27,6 +27,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.District District { get; set; }
+		MileTro.DataModel.District District { get; set; }
 	}
 }

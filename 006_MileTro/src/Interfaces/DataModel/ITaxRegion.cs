@@ -27,6 +27,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Region Region { get; set; }
+		MileTro.DataModel.Region Region { get; set; }
 	}
 }

@@ -35,7 +35,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.VendorTerm VendorTerm { get; set; }
+		MileTro.DataModel.VendorTerm VendorTerm { get; set; }
 
 		/// <summary>
 		/// Gets or sets the created by user identifier.
@@ -51,7 +51,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.User CreatedByUser { get; set; }
+		MileTro.DataModel.User CreatedByUser { get; set; }
 
 		/// <summary>
 		/// Gets or sets the updated by user identifier.
@@ -67,6 +67,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.User UpdatedByUser { get; set; }
+		MileTro.DataModel.User UpdatedByUser { get; set; }
 	}
 }

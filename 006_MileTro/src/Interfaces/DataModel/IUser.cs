@@ -86,7 +86,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The favorites.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Favorite> Favorites { get; set; }
+		ICollection<MileTro.DataModel.Favorite> Favorites { get; set; }
 
 		/// <summary>
 		/// Gets or sets the sales invoices.
@@ -94,7 +94,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The sales invoices.
 		/// </value>
-		ICollection<Ecommerce.DataModel.SalesInvoice> SalesInvoices { get; set; }
+		ICollection<MileTro.DataModel.SalesInvoice> SalesInvoices { get; set; }
 
 		/// <summary>
 		/// Gets or sets the notification messages.
@@ -102,7 +102,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The notification messages.
 		/// </value>
-		ICollection<Ecommerce.DataModel.NotificationMessage> NotificationMessages { get; set; }
+		ICollection<MileTro.DataModel.NotificationMessage> NotificationMessages { get; set; }
 
 		/// <summary>
 		/// Gets or sets the notes created.
@@ -110,7 +110,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The notes created.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Note> NotesCreated { get; set; }
+		ICollection<MileTro.DataModel.Note> NotesCreated { get; set; }
 
 		/// <summary>
 		/// Gets or sets the notes updated.
@@ -118,7 +118,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The notes updated.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Note> NotesUpdated { get; set; }
+		ICollection<MileTro.DataModel.Note> NotesUpdated { get; set; }
 
 		/// <summary>
 		/// Gets or sets the notifications.
@@ -126,7 +126,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The notifications.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Notification> Notifications { get; set; }
+		ICollection<MileTro.DataModel.Notification> Notifications { get; set; }
 
 		/// <summary>
 		/// Gets or sets the sales quotes.
@@ -134,7 +134,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The sales quotes.
 		/// </value>
-		ICollection<Ecommerce.DataModel.SalesQuote> SalesQuotes { get; set; }
+		ICollection<MileTro.DataModel.SalesQuote> SalesQuotes { get; set; }
 
 		/// <summary>
 		/// Gets or sets the reviews submitted.
@@ -142,7 +142,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The reviews submitted.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Review> ReviewsSubmitted { get; set; }
+		ICollection<MileTro.DataModel.Review> ReviewsSubmitted { get; set; }
 
 		/// <summary>
 		/// Gets or sets the reviews approved.
@@ -150,7 +150,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The reviews approved.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Review> ReviewsApproved { get; set; }
+		ICollection<MileTro.DataModel.Review> ReviewsApproved { get; set; }
 
 		/// <summary>
 		/// Gets or sets the sales orders.
@@ -158,7 +158,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The sales orders.
 		/// </value>
-		ICollection<Ecommerce.DataModel.SalesOrder> SalesOrders { get; set; }
+		ICollection<MileTro.DataModel.SalesOrder> SalesOrders { get; set; }
 
 		/// <summary>
 		/// Gets or sets the subscriptions.
@@ -166,7 +166,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The subscriptions.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Subscription> Subscriptions { get; set; }
+		ICollection<MileTro.DataModel.Subscription> Subscriptions { get; set; }
 
 		/// <summary>
 		/// Gets or sets the user reviews.
@@ -174,7 +174,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The user reviews.
 		/// </value>
-		ICollection<Ecommerce.DataModel.UserReview> UserReviews { get; set; }
+		ICollection<MileTro.DataModel.UserReview> UserReviews { get; set; }
 
 		/// <summary>
 		/// Gets or sets the account users.
@@ -190,7 +190,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The user groups.
 		/// </value>
-		ICollection<Ecommerce.DataModel.UserGroup> UserGroups { get; set; }
+		ICollection<MileTro.DataModel.UserGroup> UserGroups { get; set; }
 
 		/// <summary>
 		/// Gets or sets the groups.
@@ -198,7 +198,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The groups.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Group> Groups { get; set; }
+		ICollection<MileTro.DataModel.Group> Groups { get; set; }
 
 		/// <summary>
 		/// Gets or sets the devices.
@@ -206,6 +206,6 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The devices.
 		/// </value>
-		ICollection<Ecommerce.DataModel.Device> Devices { get; set; }
+		ICollection<MileTro.DataModel.Device> Devices { get; set; }
 	}
 }

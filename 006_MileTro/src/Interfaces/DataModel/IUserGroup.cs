@@ -21,7 +21,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.User User { get; set; }
+		MileTro.DataModel.User User { get; set; }
 
 		/// <summary>
 		/// Gets or sets the group identifier.
@@ -37,7 +37,7 @@ namespace MileTro.Interfaces.DataModel
 		/// <value>
 		/// The type of the database entity.
 		/// </value>
-		Ecommerce.DataModel.Group Group { get; set; }
+		MileTro.DataModel.Group Group { get; set; }
 
 		/// <summary>
 		/// Gets or sets the last seen date.

@@ -1,0 +1,62 @@
+/*
+ * Adds the lookup rows (types and statuses) that the workflows and services look up by name, all
+ * stamped with one fixed created date. Each step adds rows only if its table is empty. Populate
+ * calls the steps in order and saves once at the end.
+ */
+using System;
+using System.Data.Entity;
+using System.Linq;
+using MileTro.Interfaces.DataModel;
+
+namespace MileTro.DataModel.DataSets
+{
+	/// <summary>
+	/// Defines the <see cref="DefaultData" />
+	/// </summary>
+	public class DefaultData
+	{
+		private readonly MileTroEntities context;
+		private DateTime createdDate;
+
+		public DefaultData(MileTroEntities context)
+		{
+			this.context = context;
+		}
+
+		/// <summary>
+		/// Adds one active row per name, with the name as both Name and CustomKey, unless the table has rows.
+		/// </summary>
+		private void Add<T>(IDbSet<T> set, params string[] names) where T : class, INameableBase, new()
+		{
+			if (set.Any()) return;
+			foreach (var name in names)
+				set.Add(new T { Active = true, CustomKey = name, Name = name, CreatedDate = createdDate });
+		}
+
+		public void Populate()
+		{
+			createdDate = new DateTime(2016, 01, 01);
+			// Ordered as the Core enums UserStatus, UserType and ContactType, so the IDs match them.
+			Add(context.UserStatuses, "Registered", "EmailSent", "EmailVerified");
+			Add(context.UserTypes, "Customer", "Affiliate", "Administrator", "NoAccess", "Patient", "Healthcare Provider", "Support Team");
+			Add(context.ContactTypes, "User", "Billing", "Shipping", "Account");
+			Add(context.AccountTypes, "Standard");
+			Add(context.AccountStatuses, "Active");
+			Add(context.AccountUserTypes, "Patient", "Healthcare Provider", "Support Team");
+			Add(context.AccountUserStatuses, "Pending", "Active", "Disabled");
+			Add(context.AttributeTypes, "General");
+			Add(context.NoteTypes, "General");
+			Add(context.ProductTypes, "Kit");
+			Add(context.DeviceTypes, "GlucoseMeter");
+			Add(context.DeviceReadingTypes, "BeforeMeal", "AfterMeal");
+			Add(context.EmailTypes, "General");
+			Add(context.EmailStatuses, "Unprocessed", "Processing", "Processed");
+			Add(context.SalesOrderTypes, "Web", "Sales Order Child");
+			Add(context.SalesOrderStatuses, "new", "Submitted");
+			Add(context.SalesOrderItemStatuses, "Processing", "Completed", "Split Off");
+			Add(context.SalesInvoiceStatuses, "Unpaid");
+			Add(context.PatientCaseItemStatuses, "Processing");
+			context.SaveChanges();
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using MileTro.Interfaces.DataModel;
+
+namespace MileTro.DataModel
+{
+	[Table("Inventory.InventoryLocationSection")]
+	public class InventoryLocationSection : IInventoryLocationSection
+	{
+		public InventoryLocationSection()
+		{
+			ProductInventoryLocationSections = new HashSet<ProductInventoryLocationSection>();
+		}
+
+		[Key]
+		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+		public int ID { get; set; }
+
+		[StringLength(128)]
+		[StringIsUnicode(false)]
+		[Index]
+		public string CustomKey { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		public DateTime CreatedDate { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		[Index]
+		[DontMapListing]
+		public DateTime? UpdatedDate { get; set; }
+
+		[Index]
+		public bool Active { get; set; }
+
+		[StringLength(256)]
+		[StringIsUnicode(false)]
+		[Index]
+		public string Name { get; set; }
+
+		[StringIsUnicode(false)]
+		[DontMapListing]
+		public string Description { get; set; }
+
+		[ForeignKey("InventoryLocation")]
+		public int InventoryLocationID { get; set; }
+		public virtual InventoryLocation InventoryLocation { get; set; }
+
+		public virtual ICollection<ProductInventoryLocationSection> ProductInventoryLocationSections { get; set; }
+	}
+}

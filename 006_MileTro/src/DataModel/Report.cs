@@ -1,0 +1,51 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using MileTro.Interfaces.DataModel;
+
+namespace MileTro.DataModel
+{
+	[Table("Reporting.Reports")]
+	public class Report : IReport
+	{
+		[ForeignKey("Type")]
+		public int TypeID { get; set; }
+		public virtual ReportType Type { get; set; }
+
+		[Key]
+		[DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+		public int ID { get; set; }
+
+		[StringLength(128)]
+		[StringIsUnicode(false)]
+		[Index]
+		public string CustomKey { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		public DateTime CreatedDate { get; set; }
+
+		[Column(TypeName = "smalldatetime")]
+		[Index]
+		[DontMapListing]
+		public DateTime? UpdatedDate { get; set; }
+
+		[Index]
+		public bool Active { get; set; }
+
+		[StringLength(256)]
+		[StringIsUnicode(false)]
+		[Index]
+		public string Name { get; set; }
+
+		[StringIsUnicode(false)]
+		[DontMapListing]
+		public string Description { get; set; }
+
+		[StringIsUnicode(false)]
+		public string ResultsData { get; set; }
+
+		[ForeignKey("RunByUser")]
+		public int RunByUserID { get; set; }
+		public virtual User RunByUser { get; set; }
+	}
+}

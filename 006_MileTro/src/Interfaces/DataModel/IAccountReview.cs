@@ -1,0 +1,15 @@
+namespace MileTro.Interfaces.DataModel
+{
+	using MileTro.DataModel;
+
+	/// <summary>
+	/// The purpose of this class is to provide an interface to the corresponding data model.
+	/// </summary>
+	public partial interface IAccountReview : IBase
+	{
+		int ReviewedAccountID { get; set; }
+		Account ReviewedAccount { get; set; }
+		int ReviewID { get; set; }
+		Review Review { get; set; }
+	}
+}

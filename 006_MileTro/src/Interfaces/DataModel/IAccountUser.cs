@@ -1,0 +1,15 @@
+namespace MileTro.Interfaces.DataModel
+{
+	using MileTro.DataModel;
+
+	/// <summary>
+	/// The purpose of this class is to provide an interface to the corresponding data model.
+	/// </summary>
+	public partial interface IAccountUser : IHaveATypeBase<AccountUserType>, IHaveAStatusBase<AccountUserStatus>, IBase
+	{
+		int AccountID { get; set; }
+		Account Account { get; set; }
+		int UserID { get; set; }
+		User User { get; set; }
+	}
+}

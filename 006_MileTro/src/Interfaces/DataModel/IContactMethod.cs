@@ -1,0 +1,10 @@
+namespace MileTro.Interfaces.DataModel
+{
+
+	/// <summary>
+	/// The purpose of this class is to provide an interface to the corresponding data model.
+	/// </summary>
+	public partial interface IContactMethod : ITypableBase
+	{
+	}
+}

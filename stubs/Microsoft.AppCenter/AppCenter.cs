@@ -1,0 +1,21 @@
+// Stand-in for Microsoft.AppCenter, Analytics and Crashes (a carrier service, not served): Start
+// records nothing and sends nothing.
+using System;
+
+namespace Microsoft.AppCenter
+{
+    public static class AppCenter
+    {
+        public static void Start(string appSecret, params Type[] services) { }
+    }
+}
+
+namespace Microsoft.AppCenter.Analytics
+{
+    public class Analytics { }
+}
+
+namespace Microsoft.AppCenter.Crashes
+{
+    public class Crashes { }
+}
