@@ -11,7 +11,6 @@ namespace MileTro.Interfaces.Workflow
 	public interface IPatientCaseWorkflow : IWorkflowForSalesCollectionBases<IPatientCaseModel, IPatientCaseSearchModel, IPatientCase, PatientCase, PatientCaseStatus, PatientCaseType, IPatientCaseItem, PatientCaseItem, PatientCaseItemStatus, AppliedPatientCaseDiscount, PatientCaseAttribute>
 	{
 		List<IPatientCaseModel> SearchForConnect(IPatientCaseSearchModel search);
-		IPatientCaseModel CreateViaCheckoutProcess(ICheckoutModel checkout, string accountPricePointKey, IUserModel user);
 	}
 
 }

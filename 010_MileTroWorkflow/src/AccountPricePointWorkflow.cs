@@ -6,7 +6,6 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Searching;
-using Expressions = MileTro.Searching.AccountPricePointExtensions;
 using MapFromConcrete = System.Func<MileTro.DataModel.AccountPricePoint, MileTro.Interfaces.Models.IAccountPricePointModel>;
 
 namespace MileTro.Workflow

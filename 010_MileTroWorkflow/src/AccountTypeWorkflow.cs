@@ -6,7 +6,6 @@ using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Mapper;
 using MileTro.Interfaces.Workflow;
-using MileTro.Utilities;
 
 namespace MileTro.Workflow
 {

@@ -12,7 +12,6 @@ using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Models;
 using MileTro.Searching;
-using MileTro.Utilities;
 using LinqKit;
 
 namespace MileTro.Workflow

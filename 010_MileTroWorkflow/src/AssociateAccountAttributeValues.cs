@@ -15,7 +15,6 @@ namespace MileTro.Workflow {
 	using System.Linq;
 	using Searching;
 	using JetBrains.Annotations;
-	using Utilities;
 
 	/// <summary>A associate account attribute values.</summary>
 	public class AssociateAccountAttributeValues : AssociateAttributeValuesWorkflowBase<IAccountModel, IAccount, Account, IAccountAttribute, AccountAttribute>, IAssociateAccountAttributeValues {
@@ -61,10 +60,10 @@ namespace MileTro.Workflow {
 				newItem.CustomKey = key;
 				newItem.Name = name;
 
-				GetEntityCollectionForTypes()
+				((IDbSet<GeneralAttribute>)GetEntityCollectionForTypes())
 					.Add((GeneralAttribute)newItem);
 
-				AlternateContext.SaveChanges();
+				EntityContext.SaveChanges();
 
 				i++;
 			}

@@ -7,7 +7,9 @@
  * AssociateAccountAttributeValues.GetOrAddObjectTypeID searches and adds to.
  */
 namespace MileTro.Workflow {
+	using System;
 	using System.Collections.Generic;
+	using System.Linq;
 	using Interfaces.DataModel;
 	using Interfaces.Models;
 	using Interfaces.Workflow;
@@ -92,6 +94,25 @@ namespace MileTro.Workflow {
 			return entity.AttributeValue.Value.Trim() == model.Value.Trim()
 			       && entity.SortOrder == model.SortOrder
 			       && entity.AttributeValueID == model.ValueID;
+		}
+
+		/// <summary>Links a new row to the model's attribute value: the one with its value ID, else the value of the
+		/// attribute (by ID, else by name and key through GetOrAddObjectTypeID), added when missing.</summary>
+		/// <param name="model">    The model.</param>
+		/// <param name="timestamp">The timestamp.</param>
+		/// <returns>The new link.</returns>
+		protected override TISlaveEntity ModelToNewObject(IAttributeModel model, DateTime timestamp) {
+			var result = new TSlaveEntity { CustomKey = model.CustomKey, Active = true, CreatedDate = timestamp, SortOrder = model.SortOrder };
+			if (model.ValueID > 0) {
+				result.AttributeValueID = model.ValueID.Value;
+				return result;
+			}
+
+			var attributeID = model.AttributeID > 0 ? model.AttributeID : GetOrAddObjectTypeID(model.Name, model.CustomKey, timestamp);
+			var value = model.Value.Trim();
+			result.AttributeValue = EntityContext.AttributeValues.FirstOrDefault(v => v.AttributeID == attributeID && v.Value == value)
+				?? new DataModel.AttributeValue { AttributeID = attributeID, Value = value, Active = true, CreatedDate = timestamp };
+			return result;
 		}
 
 		/// <summary>Gets the objects collection.</summary>

@@ -62,8 +62,8 @@ namespace MileTro.Workflow
 					obj.CustomKey = key;
 					obj.Name = name;
 				}
-				GetEntityCollectionForTypes().Add((GeneralAttribute)obj);
-				AlternateContext.SaveChanges();
+				((IDbSet<GeneralAttribute>)GetEntityCollectionForTypes()).Add((GeneralAttribute)obj);
+				EntityContext.SaveChanges();
 
 				retryCount++;
 			}

@@ -46,8 +46,8 @@ namespace MileTro.Workflow
 				attribute.CreatedDate = timestamp;
 				attribute.CustomKey = key;
 				attribute.Name = name;
-				GetEntityCollectionForTypes().Add((GeneralAttribute)attribute);
-				((IDbContext)AlternateContext).SaveChanges();
+				((IDbSet<GeneralAttribute>)GetEntityCollectionForTypes()).Add((GeneralAttribute)attribute);
+				((IDbContext)EntityContext).SaveChanges();
 				attempts++;
 			}
 			return 1;

@@ -7,7 +7,6 @@ namespace MileTro.Workflow
 	using MileTro.Interfaces.DataModel;
 	using MileTro.Interfaces.Models;
 	using MileTro.Interfaces.Providers;
-	using MileTro.Interfaces.Providers.Mapping;
 	using MileTro.Interfaces.Workflow;
 
 	public class AssociateProductFilesWorkflow
@@ -73,7 +72,7 @@ namespace MileTro.Workflow
 			result.CustomKey = model.CustomKey;
 			result.Active = true;
 			result.CreatedDate = timestamp;
-			result.FileAccessTypeID = (Int32)Interfaces.File.FileAccessType.Private;
+			result.FileAccessTypeID = (Int32)FileAccessTypeEnum.Private;
 			result.Name = model.Name ?? string.Empty;
 			result.SeoUrl = ( model.Name ?? model.FileName )?.Replace( " ", "-" ).Replace( "/", "-" ) ?? string.Empty;
 			result.File = new File

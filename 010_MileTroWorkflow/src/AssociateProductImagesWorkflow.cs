@@ -7,9 +7,7 @@ namespace MileTro.Workflow
 	using Interfaces.DataModel;
 	using Interfaces.Models;
 	using Interfaces.Providers;
-	using Interfaces.Providers.Mapping;
 	using Interfaces.Workflow;
-	using Utilities;
 
 	public class AssociateProductImagesWorkflow
 		: AssociateObjectsWorkflowBase<IProductModel, IProduct, IFileModel, IProductImage, ProductImage>
@@ -85,13 +83,13 @@ namespace MileTro.Workflow
 			{
 				Active = true,
 				CreatedDate = timestamp,
-				TypeID = (int)Interfaces.Library.EntityChildType.Image,
+				TypeID = (int)LibraryTypeEnum.Image,
 				Name = model.Name ?? string.Empty,
 				Image = new Image
 				{
 					Active = true,
 					CreatedDate = timestamp,
-					FormatID = (int)Interfaces.Image.FormatType.Jpg,
+					FormatID = (int)ImageFormatEnum.Jpg,
 					FullFile = new File
 					{
 						Active = true,

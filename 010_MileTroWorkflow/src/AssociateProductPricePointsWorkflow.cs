@@ -8,10 +8,8 @@ namespace MileTro.Workflow
 	using Interfaces.DataModel;
 	using Interfaces.Models;
 	using Interfaces.Providers;
-	using Interfaces.Providers.Mapping;
 	using Interfaces.Workflow;
 	using Searching;
-	using Utilities;
 
 	public class AssociateProductPricePointsWorkflow
 		: AssociateObjectsWorkflowBase<IProductModel, IProduct, IProductPricePointModel, IProductPricePoint, ProductPricePoint>

@@ -17,7 +17,6 @@ using MileTro.Integration.Shipping;
 using MileTro.Mapper;
 using MileTro.Models;
 using MileTro.Searching;
-using MileTro.Utilities;
 using DM = MileTro.DataModel;
 using IDM = MileTro.Interfaces.DataModel;
 
@@ -527,7 +526,7 @@ namespace MileTro.Workflow
             }
             if (!foundConcernedProducts) return;
 
-            bool didMeetMinimum = totalCount >= meet || totalCount >= meetAfterMet;
+            bool didMeetMinimum = totalCount >= meet || (minAfterMet != null && totalCount >= meetAfterMet);
             if (!didMeetMinimum)
             {
                 string warningMessageTemp = warningMessage?.Value;

@@ -1,15 +1,11 @@
 using System;
 using System.Data.Entity;
 
-using MileTro.Caching;
 using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
-using MileTro.Interfaces.Searching;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
-using MileTro.Providers;
-using MileTro.Utilities;
 using MileTro.Interfaces.Providers;
 
 

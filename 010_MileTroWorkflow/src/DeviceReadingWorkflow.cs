@@ -11,7 +11,6 @@ using MileTro.Interfaces.Models.Devices;
 using MileTro.Mapper;
 using MileTro.Models;
 using MileTro.Models.Devices;
-using MileTro.Utilities;
 using MileTro.Interfaces.Workflow;
 using MileTro.Searching;
 using Group = MileTro.DataModel.Group;

@@ -210,7 +210,7 @@ namespace MileTro.Workflow
             var user = UserWorkflow.Get(userId);
             if (user == null)
             {
-                return new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.NeedsSubscription };
+                return new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.Error };
             }
 
             IDeviceModel device = this.Get(deviceSerialNumber);
@@ -220,7 +220,7 @@ namespace MileTro.Workflow
             {
                 // Case 1: There is no device with such serial number and this user id has no devices.
                 // Then no sync nor subscribe required. He could work in offline mode.
-                var response = new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.Ok, UserID = userId };
+                var response = new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.NewDevice, UserID = userId };
                 return response;
             }
 
@@ -231,13 +231,13 @@ namespace MileTro.Workflow
                 // are signing into a device associated with another user.
                 if (device == null)
                 {
-                    return new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.NeedsSubscription };
+                    return new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.Error };
                 }
 
                 bool deviceBelongsToCaller = user.Devices != null && user.Devices.Any(d => d.ID == device.ID);
                 return new DeviceSyncStatusResponse
                 {
-                    DeviceSyncStatus = deviceBelongsToCaller ? DeviceSyncStatus.NeedsSync : DeviceSyncStatus.NeedsSubscription,
+                    DeviceSyncStatus = deviceBelongsToCaller ? DeviceSyncStatus.OK : DeviceSyncStatus.Error,
                     UserID = userId
                 };
             }
@@ -245,7 +245,7 @@ namespace MileTro.Workflow
             if (user.Type.Name != "Healthcare Provider")
             {
                 // Case 3: Users that are neither patients nor healthcare providers cannot sync
-                return new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.NeedsSubscription };
+                return new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.Error };
             }
 
             // Case 4: The alleged PROVIDER wants to log in.  So far nothing prevents a Conzumer use from masquerading as a
@@ -254,8 +254,8 @@ namespace MileTro.Workflow
             var ownedUsers = EntityContext.UserGroups.Where(us => us.Group.UserID == userId).Select(us => us.UserID ).ToList();
             var deviceOwnerOk = device?.UserID != null && ownedUsers.Contains(device.UserID.Value);
             return deviceOwnerOk
-                ? new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.NeedsSync, UserID = (int)device.UserID }
-                : new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.NeedsSubscription };
+                ? new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.OK, UserID = (int)device.UserID }
+                : new DeviceSyncStatusResponse { DeviceSyncStatus = DeviceSyncStatus.Error };
         }
 
         /// <summary>

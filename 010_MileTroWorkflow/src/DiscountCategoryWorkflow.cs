@@ -4,7 +4,6 @@ using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
-using MileTro.Mapping;
 using MileTro.Mapper;
 
 namespace MileTro.Workflow

@@ -118,7 +118,8 @@ namespace MileTro.Workflow
 			foreach (var discountGroup in groupedDiscounts)
 			{
 				var discountRulesValidator = GetDiscountValidator((DiscountType)discountGroup.Key);
-				_invalidDiscounts = discountRulesValidator.ValidateCurrentDiscounts();
+				foreach (var invalid in discountRulesValidator.ValidateCurrentDiscounts())
+					_invalidDiscounts[invalid.Key] = _invalidDiscounts.ContainsKey(invalid.Key) ? _invalidDiscounts[invalid.Key].Concat(invalid.Value).ToList() : invalid.Value;
 			}
 			
 			//Then deactivate them by finding the discount Resolver

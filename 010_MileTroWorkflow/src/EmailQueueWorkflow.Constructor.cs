@@ -3,7 +3,6 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;
-using MileTro.Providers;
 using StructureMap;
 using DataModel = MileTro.DataModel;
 using M = MileTro.Models;

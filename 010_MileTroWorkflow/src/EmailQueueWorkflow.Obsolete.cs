@@ -7,9 +7,7 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Models;
-using MileTro.Providers;
 using MileTro.Searching;
-using MileTro.Utilities;
 using LinqKit;
 using static System.Diagnostics.Contracts.Contract;
 

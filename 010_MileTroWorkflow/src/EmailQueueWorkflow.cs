@@ -11,9 +11,7 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Models;
-using MileTro.Providers;
 using MileTro.Searching;
-using MileTro.Utilities;
 using LinqKit;
 
 namespace MileTro.Workflow
@@ -117,11 +115,14 @@ namespace MileTro.Workflow
 					Active = true,
 					CreatedDate = timestamp,
 					CustomKey = "General",
-					Name = "General"
+					Name = "General",
+					Subject = "{{Subject}}",
+					Body = "{{Body}}"
 				});
 			}
 
-			var template = EmailTemplateWorkflow.Resolve(model.TypeID, model.EmailTemplate?.CustomKey, model.EmailTemplate?.Name);
+			var template = EmailTemplateWorkflow.Resolve(model.EmailTemplateID, model.EmailTemplate?.CustomKey, model.EmailTemplate?.Name)
+				?? EmailTemplateWorkflow.Cache.First(x => x.Name == "General");
 
 			if (template.ID.HasValue)
 				entity.EmailTemplateID = template.ID.Value;
@@ -221,10 +222,7 @@ namespace MileTro.Workflow
 
 			var now = DateExtensions.GenDateTime;
 
-			var smtp = new SmtpClient();
-			smtp.SendCompleted += SmtpClientSendCompleted;
-
-			foreach (var item in queue)
+			foreach (var item in queue.ToList())
 			{
 				if (item.Attempts > MaxAttempts)
 				{
@@ -237,21 +235,25 @@ namespace MileTro.Workflow
 				item.Attempts++;
 				item.HasError = false;
 
+				// one send at a time, each reported to the send-completed handler with its queue ID
+				var smtp = new SmtpClient();
 				try
 				{
-					var mail = new MailMessage(item.AddressFrom, item.AddressesTo, item.Subject, item.Body)
-					{
-						CC = { item.AddressesCc },
-						Bcc = { item.AddressesBcc },
-						IsBodyHtml = item.IsHtml
-					};
+					var mail = new MailMessage(item.AddressFrom, item.AddressesTo, item.Subject, item.Body) { IsBodyHtml = item.IsHtml };
+					if (!string.IsNullOrWhiteSpace(item.AddressesCc)) mail.CC.Add(item.AddressesCc);
+					if (!string.IsNullOrWhiteSpace(item.AddressesBcc)) mail.Bcc.Add(item.AddressesBcc);
 
-					// NOTE: the result of this method is unimportant; the client behaviors will be based on the events associated with the client instance and the context of this operation
-					// hence, we can fire and forget and handle the results later via the event handlers.
-					smtp.SendMailAsync(mail);
+					smtp.Send(mail);
+					SmtpClientSendCompleted(smtp, new AsyncCompletedEventArgs(null, false, item.ID));
 				}
-				catch (Exception)
-				{ }
+				catch (Exception ex)
+				{
+					SmtpClientSendCompleted(smtp, new AsyncCompletedEventArgs(ex, false, item.ID));
+				}
+				finally
+				{
+					smtp.Dispose();
+				}
 			}
 
 			var ret = SavePrimaryUnitOfWork();

@@ -6,10 +6,7 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
-using MileTro.Providers;
 using MileTro.Searching;
-using MileTro.Utilities;
-using MileTro.Workflows;
 using System.Data.Entity;
 
 namespace MileTro.Workflow

@@ -93,7 +93,7 @@ namespace MileTro.Workflow
             catch(Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                return null;
+                return Enumerable.Empty<AreaModel>();
             }
         }
 
@@ -282,18 +282,18 @@ namespace MileTro.Workflow
                 var folder = ConfigurationManager.AppSettings["ExplodedViewSource"];
                 var file = Path.Combine(folder, sourceDoc + ".htm");
 
-                if (File.Exists(file))
+                if (System.IO.File.Exists(file))
                 {
-                    lastUpdated = File.GetLastWriteTime(file);
-                    return File.ReadAllText(file);
+                    lastUpdated = System.IO.File.GetLastWriteTime(file);
+                    return System.IO.File.ReadAllText(file);
                 }
 
                 file = Path.Combine(folder, sourceDoc + ".html");
 
-                if (File.Exists(file))
+                if (System.IO.File.Exists(file))
                 {
-                    lastUpdated = File.GetLastWriteTime(file);
-                    return File.ReadAllText(file);
+                    lastUpdated = System.IO.File.GetLastWriteTime(file);
+                    return System.IO.File.ReadAllText(file);
                 }
             }
 

@@ -8,7 +8,6 @@ using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Searching;
 using StructureMap;
-using MileTro.Utilities;
 
 namespace MileTro.Workflow
 {

@@ -5,7 +5,6 @@ using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;
-using MileTro.Utilities;
 using File = MileTro.DataModel.File;
 using FileData = MileTro.DataModel.FileData;
 

@@ -6,7 +6,6 @@ using MileTro.Interfaces.Providers;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Searching;
-using MileTro.Workflows;
 using System.Data.Entity;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
-using MileTro.Utilities;
 using System.Data.Entity;
 using System.Linq;
 using MileTro.Searching;

@@ -4,8 +4,6 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using MileTro.Models;
-using MileTro.Providers;
-using MileTro.Utilities;
 using MoreLinq;
 using System;
 using System.Collections.Generic;

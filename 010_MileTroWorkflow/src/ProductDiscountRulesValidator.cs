@@ -74,7 +74,7 @@ namespace MileTro.Workflow
 
 		public override decimal GetDiscountImpact(IDiscountModel discount)
 		{
-			var value = discount.ValueType == (int)DiscountValueType.Currency ? discount.Value : _currentCartItem.UnitCorePrice * (discount.Value / 100);
+			var value = discount.ValueType == (int)DiscountValueType.Ammount ? discount.Value : _currentCartItem.UnitCorePrice * (discount.Value / 100);
 			return value ;
 		}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data.Entity;
 using System.Linq;
-using MileTro.Business;
 using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
@@ -22,9 +21,9 @@ namespace MileTro.Workflow
 				.FilterByInventoryLocationSectionID(search.InventoryLocationSectionID)
 				.FilterByInventoryLocationSectionKey(search.InventoryLocationSectionKey)
 				.FilterByInventoryLocationSectionName(search.InventoryLocationSectionName)
-				.FilterByProductID(search.InventoryLocationSectionID)
-				.FilterByProductKey(search.InventoryLocationSectionKey)
-				.FilterByProductName(search.InventoryLocationSectionName)
+				.FilterByProductID(search.ProductID)
+				.FilterByProductKey(search.ProductKey)
+				.FilterByProductName(search.ProductName)
 				.FilterByHasQuantityBroken(search.HasBrokenQuantity);
 		}
 

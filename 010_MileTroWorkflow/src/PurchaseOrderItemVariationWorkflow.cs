@@ -2,7 +2,6 @@ using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Mapper;
-using MileTro.Utilities;
 using System.Data.Entity;
 using System;
 using MileTro.Interfaces.Workflow;

@@ -76,7 +76,7 @@ namespace MileTro.Workflow
 			base.AssignAdditionalProperties(entity, model, timestamp);
 
 			// Additional properties
-			entity.EstimatedReceiptDate			= model.ActualReceiptDate;
+			entity.EstimatedReceiptDate			= model.EstimatedReceiptDate;
 			entity.SubtotalItems				= model.Totals.SubTotal;
 			entity.SubtotalShipping				= model.Totals.Shipping;
 			entity.SubtotalHandling				= model.Totals.Handling;
@@ -274,7 +274,7 @@ namespace MileTro.Workflow
 		/// Key: Vendor ID
 		/// Value: Enumerable of ISalesItemBaseModels
 		/// </returns>
-		private static Dictionary<int, List<ISalesItemBaseModel>> SeparateItemsByVendor(IEnumerable<ISalesItemBaseModel> collection)
+		private Dictionary<int, List<ISalesItemBaseModel>> SeparateItemsByVendor(IEnumerable<ISalesItemBaseModel> collection)
 		{
 			var toReturn = new Dictionary<int, List<ISalesItemBaseModel>>();
 			foreach (var item in collection.Where(x => x.Active
@@ -282,9 +282,10 @@ namespace MileTro.Workflow
 				&& x.StatusID == 1)) // Cart
 			{
 				List<ISalesItemBaseModel> listForVendor;
-				if (!toReturn.TryGetValue(item.VendorProductID.Value, out listForVendor))
+				var vendorID = EntityContext.VendorProducts.Where(v => v.ID == item.VendorProductID).Select(v => v.VendorID).First();
+				if (!toReturn.TryGetValue(vendorID, out listForVendor))
 				{
-					toReturn[item.VendorProductID.Value] = listForVendor = new List<ISalesItemBaseModel>();
+					toReturn[vendorID] = listForVendor = new List<ISalesItemBaseModel>();
 				}
 
 				listForVendor.Add(item);

@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
+using MileTro.Searching;
 
 using EntityFramework = System.Data.Entity;
 
@@ -28,6 +31,18 @@ namespace MileTro.Workflow
         {
             base.AssignAdditionalProperties(entity, model, timestamp);
             BaseModelMapper.UpdateRecallNoticeFromModel(entity, model, timestamp, timestamp);
+        }
+
+        /// <summary>
+        /// Gets the active recall notices that match the search, newest first.
+        /// </summary>
+        public List<IRecallNoticeModel> GetForConnect(IRecallNoticeSearchModel searchModel)
+        {
+            return FilterQueryByModelExtension(GetDbSet().FilterByActive(), searchModel)
+                .OrderByDescending(x => x.CreatedDate)
+                .ToList()
+                .Select(MapFromConcreteLite)
+                .ToList();
         }
     }
 

@@ -2,8 +2,6 @@ using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
-using MileTro.Interfaces.Providers.Logging;
-using MileTro.Interfaces.Utilities;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using System;

@@ -5,7 +5,6 @@ using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Mapper;
-using MileTro.Utilities;
 using MileTro.Interfaces.Workflow;
 using MileTro.Workflow;
 

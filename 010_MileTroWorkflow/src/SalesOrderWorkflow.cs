@@ -88,9 +88,10 @@ namespace MileTro.Workflow
 					var variantProductIDs = soi.VariantIDs.ToArray();
 					var getVariants = EntityContext.Products.Where(p => variantProductIDs.Contains(p.ID)).Select(p => new { p.Name, p.CustomKey, ProductTypeName = p.Type.Name }).ToList();
 
+					soi.Sku = soi.ProductKey;
 					foreach (var v in getVariants)
 					{
-						soi.Sku = soi.ProductKey.Replace($"{{{v.ProductTypeName}}}", v.CustomKey);
+						soi.Sku = soi.Sku.Replace($"{{{v.ProductTypeName}}}", v.CustomKey);
 					}
 
 					// set the new productname
@@ -133,7 +134,7 @@ namespace MileTro.Workflow
 			billing.TypeID = 2;
 
 			var shipping = checkout.IsSameAsBilling ? billing : BaseModelMapper.CreateEntity(checkout.Shipping, timestamp);
-			shipping.TypeID = 3;
+			if (shipping != billing) shipping.TypeID = 3;
 
 			var salesOrder = new SalesOrder()
 			{

@@ -4,7 +4,6 @@ using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using System;
 using System.Data.Entity;
-using MileTro.Utilities;
 using StructureMap;
 using ShipCarrierMethod = MileTro.DataModel.ShipCarrierMethod;
 

@@ -23,7 +23,7 @@ namespace MileTro.Workflow
 		public override decimal GetDiscountImpact(IDiscountModel discount)
 		{
 			var val = 0.00m;
-			val =  (discount.ValueType == (int) DiscountValueType.Currency)
+			val =  (discount.ValueType == (int) DiscountValueType.Ammount)
 				? discount.Value
 				: Cart.Totals.Shipping*(discount.Value/100);
 			return val;

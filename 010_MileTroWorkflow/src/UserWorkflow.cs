@@ -5,18 +5,13 @@ using System.Data.Entity;
 using System.Linq;
 using System.Text.RegularExpressions;
 using MileTro.DataModel;
-using MileTro.Encryption;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
-using MileTro.Interfaces.Utility;
 using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
-using MileTro.Mapping;
 using MileTro.Models;
-using MileTro.Providers;
 using MileTro.Searching;
 using MileTro.Service;
-using MileTro.Utilities;
 using LinqKit;
 
 namespace MileTro.Workflow

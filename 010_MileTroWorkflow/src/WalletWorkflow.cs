@@ -10,11 +10,7 @@ using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
 using MileTro.Mapper;
 using MileTro.Models;
-using MileTro.Providers;
 using MileTro.Searching;
-using MileTro.Utilities;
-using MileTro.XrefModels;
-using Expressions = MileTro.Searching.WalletExtensions;
 
 namespace MileTro.Workflow
 {

@@ -56,7 +56,7 @@ namespace MileTro.Workflow
 
 		#region Resolve
 
-		public virtual TIModel ResolveWithAutoGenerate(int? byID, TIModel model, bool doThrowIfNull)
+		public override TIModel ResolveWithAutoGenerate(int? byID, TIModel model, bool doThrowIfNull)
 		{
 			// This call is virtual, so a derived class that overrides the three-argument Resolve
 			// changes what is tried here.

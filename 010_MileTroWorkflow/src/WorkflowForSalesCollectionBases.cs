@@ -6,6 +6,7 @@
  */
 using System;
 using System.Data.Entity;
+using System.Linq;
 using System.Security.Principal;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
@@ -43,5 +44,86 @@ namespace MileTro.Workflow
 		protected WorkflowForSalesCollectionBases() { }
 		protected WorkflowForSalesCollectionBases(IMileTroEntities context) : base(context) { }
 		protected WorkflowForSalesCollectionBases(IMileTroEntities context, IMileTroEntities altContext) : base(context, altContext) { }
+
+		#region Assignment
+
+		/// <summary>
+		/// Copies what all sales collections share: the due date, the totals of model.Totals, the user and account, the
+		/// billing and shipping contacts (created, or updated in place), and relates the status and type.
+		/// </summary>
+		protected override void AssignAdditionalProperties(TIEntity entity, TIModel model, DateTime timestamp)
+		{
+			base.AssignAdditionalProperties(entity, model, timestamp);
+			entity.DueDate = model.DueDate;
+			if (model.Totals != null)
+			{
+				entity.SubtotalItems = model.Totals.SubTotal;
+				entity.SubtotalShipping = model.Totals.Shipping;
+				entity.SubtotalHandling = model.Totals.Handling;
+				entity.SubtotalFees = model.Totals.Fees;
+				entity.SubtotalDiscounts = model.Totals.Discounts;
+				entity.SubtotalTaxes = model.Totals.Tax;
+				entity.Total = model.Totals.Total;
+			}
+
+			entity.ShippingSameAsBilling = model.ShippingSameAsBilling;
+			entity.UserID = model.UserID;
+			entity.AccountID = model.AccountID;
+			entity.AccountKey = model.AccountKey;
+			entity.BillingContact = AssignContact(entity.BillingContact, model.BillingContact, timestamp);
+			entity.ShippingContact = AssignContact(entity.ShippingContact, model.ShippingContact, timestamp);
+			RelateStatus(model.StatusID, model.Status, entity, timestamp);
+			RelateType(model.TypeID, model.Type, entity, timestamp);
+		}
+
+		private static DataModel.Contact AssignContact(DataModel.Contact entity, IContactModel model, DateTime timestamp)
+		{
+			if (entity == null || model == null) { return entity ?? Mapper.BaseModelMapper.CreateEntity(model, timestamp); }
+			Mapper.BaseModelMapper.UpdateFromModel(entity, model, timestamp);
+			return entity;
+		}
+
+		#endregion
+
+		#region Relations
+
+		/// <summary>
+		/// Points the record at the status with the ID, else with the model's custom key or name, and adds that status
+		/// when none matches and the model names one.
+		/// </summary>
+		protected void RelateStatus(int? statusID, IStatusModel status, TIEntity entity, DateTime timestamp)
+		{
+			var related = Relate(GetStatusesDbSet(), statusID ?? status?.ID, status?.CustomKey, status?.Name, timestamp);
+			if (related == null) { return; }
+			entity.Status = related;
+			if (related.ID > 0) { entity.StatusID = related.ID; }
+			entity.StatusKey = related.CustomKey;
+		}
+
+		/// <summary>
+		/// Points the record at the type with the ID, else with the model's custom key or name, and adds that type
+		/// when none matches and the model names one.
+		/// </summary>
+		protected void RelateType(int? typeID, ITypeModel type, TIEntity entity, DateTime timestamp)
+		{
+			var related = Relate(GetTypesDbSet(), typeID ?? type?.ID, type?.CustomKey, type?.Name, timestamp);
+			if (related == null) { return; }
+			entity.Type = related;
+			if (related.ID > 0) { entity.TypeID = related.ID; }
+			entity.TypeKey = related.CustomKey;
+		}
+
+		private static T Relate<T>(IDbSet<T> set, int? id, string key, string name, DateTime timestamp) where T : class, INameableBase, new()
+		{
+			var related = (id > 0 ? set.Find(id.Value) : null)
+				?? (string.IsNullOrWhiteSpace(key) ? null : set.FirstOrDefault(x => x.CustomKey == key))
+				?? (string.IsNullOrWhiteSpace(name) ? null : set.FirstOrDefault(x => x.Name == name));
+			if (related != null || string.IsNullOrWhiteSpace(name) && string.IsNullOrWhiteSpace(key)) { return related; }
+			related = new T { CustomKey = key, Name = name ?? key, Active = true, CreatedDate = timestamp };
+			set.Add(related);
+			return related;
+		}
+
+		#endregion
 	}
 }

@@ -1,11 +1,9 @@
-using MileTro.Bases;
 using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;
-using MileTro.Providers;
 using MileTro.Searching;
 using System;
 using System.IO;

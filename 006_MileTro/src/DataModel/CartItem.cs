@@ -130,7 +130,7 @@ namespace MileTro.DataModel
 
         [InverseProperty("ID"), ForeignKey("Status")]
         public int? StatusID { get; set; }
-        public CartItemStatus Status { get; set; }
+        public virtual CartItemStatus Status { get; set; }
 
         [InverseProperty("ID"), ForeignKey("VendorProduct")]
         public int? VendorProductID { get; set; }

@@ -127,10 +127,12 @@ namespace MileTro.DataModel
 
 		[ForeignKey("Address")]
 		public int? AddressID { get; set; }
+		[ForceMapLite]
 		public virtual Address Address { get; set; }
 
 		[ForeignKey("ShippingAddress")]
 		public int? ShippingAddressID { get; set; }
+		[ForceMapLite]
 		public virtual Address ShippingAddress { get; set; }
 
 		public virtual ICollection<PurchaseOrder> BillingContactsPurchaseOrders { get; set; }

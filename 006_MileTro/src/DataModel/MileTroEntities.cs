@@ -15,6 +15,11 @@ namespace MileTro.DataModel
 {
 	public class MileTroEntities: DbContext, IMileTroEntities
 	{
+		static MileTroEntities()
+		{
+			System.Data.Entity.Infrastructure.Interception.DbInterception.Add(new MySqlLikeParameterInterceptor());
+		}
+
 		public MileTroEntities()
 			: base("name=MileTroEntities")
 		{
@@ -204,6 +209,16 @@ namespace MileTro.DataModel
 				.Configure((c, type) => c.HasColumnType(types.ContainsKey(type) ? types[type] : type));
 			modelBuilder.Properties<string>().Configure(c => c.IsUnicode(false));
 			modelBuilder.Properties().Where(p => p.Name.Length > 64).Configure(c => c.HasColumnName(c.ClrPropertyInfo.Name.Substring(0, 64)));
+		}
+
+		/// <summary>MySql.Data.Entity 6.9.5 writes x.Contains(value), StartsWith and EndsWith as LIKE '%p__linq__0%', the parameter's name
+		/// as text; this puts the parameter back in: LIKE CONCAT('%', @p__linq__0, '%').</summary>
+		private class MySqlLikeParameterInterceptor : System.Data.Entity.Infrastructure.Interception.DbCommandInterceptor
+		{
+			public override void ReaderExecuting(System.Data.Common.DbCommand command, System.Data.Entity.Infrastructure.Interception.DbCommandInterceptionContext<System.Data.Common.DbDataReader> context)
+			{
+				command.CommandText = System.Text.RegularExpressions.Regex.Replace(command.CommandText, @"LIKE '(%?)(p__linq__\d+)(%?)'", "LIKE CONCAT('$1', @$2, '$3')");
+			}
 		}
 
 		private static void ImplementStringIsUnicodeAttributes(DbModelBuilder modelBuilder)

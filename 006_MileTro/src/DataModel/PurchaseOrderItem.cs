@@ -122,7 +122,7 @@ namespace MileTro.DataModel
 		/// Unlike most navigations here, this one is not virtual, so EF will not lazy-load it; it
 		/// is filled only by an Include or when the status is already tracked by the context.
 		/// </summary>
-		public PurchaseOrderItemStatus Status { get; set; }
+		public virtual PurchaseOrderItemStatus Status { get; set; }
 
 		public virtual ICollection<PurchaseOrderItemAttribute> Attributes { get; set; }
 		public virtual ICollection<AppliedPurchaseOrderItemDiscount> Discounts { get; set; }

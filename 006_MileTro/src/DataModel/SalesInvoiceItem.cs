@@ -97,7 +97,7 @@ namespace MileTro.DataModel
 		[InverseProperty("ID")]
 		public int? StatusID { get; set; }
 
-		public SalesInvoiceItemStatus Status { get; set; }
+		public virtual SalesInvoiceItemStatus Status { get; set; }
 
 		[ForeignKey("VendorProduct")]
 		[InverseProperty("ID")]

@@ -84,7 +84,7 @@ namespace MileTro.DataModel
 		[InverseProperty("ID")]
 		[ForeignKey("Status")]
 		public int? StatusID { get; set; }
-		public SalesOrderItemStatus Status { get; set; }
+		public virtual SalesOrderItemStatus Status { get; set; }
 
 		[InverseProperty("ID")]
 		[ForeignKey("VendorProduct")]

@@ -95,7 +95,7 @@ namespace MileTro.DataModel
 		[InverseProperty(nameof(SalesQuoteItemStatus.ID))]
 		[ForeignKey(nameof(Status))]
 		public int? StatusID { get; set; }
-		public SalesQuoteItemStatus Status { get; set; }
+		public virtual SalesQuoteItemStatus Status { get; set; }
 
 		[InverseProperty(nameof(VendorProduct.ID))]
 		[ForeignKey(nameof(VendorProduct))]

@@ -80,7 +80,7 @@ namespace MileTro.DataModel
     [InverseProperty("ID")]
     [ForeignKey("Status")]
     public int? StatusID { get; set; }
-    public PatientCaseItemStatus Status { get; set; }
+    public virtual PatientCaseItemStatus Status { get; set; }
 
     [InverseProperty("ID")]
     [ForeignKey("VendorProduct")]
