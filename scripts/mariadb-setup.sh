@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Configures and starts MariaDB on this machine for the API (database MileTro, user miletro on localhost).
+# Configures and starts MariaDB on this machine for the API (database MileTro, user miletro on localhost),
+# and drops the tests' database MileTroTest, which the tests create anew from the model.
 set -euo pipefail
 cat > /etc/mysql/mariadb.conf.d/99-miletro.cnf <<'CNF'
 [mysqld]
@@ -16,4 +17,5 @@ CREATE USER IF NOT EXISTS 'miletro'@'127.0.0.1' IDENTIFIED BY 'miletro';
 GRANT ALL PRIVILEGES ON *.* TO 'miletro'@'localhost';
 GRANT ALL PRIVILEGES ON *.* TO 'miletro'@'127.0.0.1';
 FLUSH PRIVILEGES;
+DROP DATABASE IF EXISTS MileTroTest;
 SQL

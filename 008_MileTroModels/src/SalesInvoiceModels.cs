@@ -35,6 +35,9 @@ namespace MileTro.Models
 		/// <inheritdoc />
 		public List<PaymentModel> PaymentDetail { get; set; }
 
+		/// <summary>Tracking and arrival of the sales order this invoice bills, if any.</summary>
+		public SalesOrderShippingModel ShippingDetail { get; set; }
+
 		/// <inheritdoc />
 		List<ISalesOrderSalesInvoiceModel> ISalesInvoiceModel.AssociatedSalesOrders { get { return AssociatedSalesOrders?.ToList<ISalesOrderSalesInvoiceModel>(); } set { AssociatedSalesOrders = value != null ? value.Cast<SalesOrderSalesInvoiceModel>().ToList() : null; } }
 

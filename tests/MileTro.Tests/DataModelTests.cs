@@ -20,7 +20,7 @@ namespace MileTro.Tests
                 Assert.Equal(3, db.AccountUserStatuses.Count());
                 var order = new SalesOrder
                 {
-                    Active = true, CreatedDate = DateTime.UtcNow, CustomKey = "TEST-SO", Total = 12.5m,
+                    Active = true, CreatedDate = DateTime.UtcNow, CustomKey = "TEST-SO-" + Guid.NewGuid().ToString("N"), Total = 12.5m,
                     StatusID = db.SalesOrderStatuses.Single(s => s.Name == "Submitted").ID,
                     BillingContact = new Contact { Active = true, CreatedDate = DateTime.UtcNow, FirstName = "Ann", LastName = "Lee" }
                 };

@@ -149,7 +149,7 @@ namespace MileTro.DataModel
 		public int? AccountTermID { get; set; }
 
 		[ForceMapLite]
-		public AccountTerm AccountTerm { get; set; }
+		public virtual AccountTerm AccountTerm { get; set; }
 
 		public virtual ICollection<AccountAddress> AccountAddresses
 		{

@@ -55,6 +55,6 @@ namespace MileTro.DataModel
 		public int ID { get; set; }
 
 		[DontMapLite]
-		public Account Account { get; set; }
+		public virtual Account Account { get; set; }
 	}
 }

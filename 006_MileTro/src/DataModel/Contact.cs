@@ -21,6 +21,7 @@ namespace MileTro.DataModel
 			ShippingContactsSalesQuotes = new HashSet<SalesQuote>();
 			OriginContactsShipments = new HashSet<Shipment>();
 			DestinationContactsShipments = new HashSet<Shipment>();
+			Users = new HashSet<User>();
 		}
 
 		[Key]
@@ -154,5 +155,7 @@ namespace MileTro.DataModel
 		public virtual ICollection<Shipment> OriginContactsShipments { get; set; }
 
 		public virtual ICollection<Shipment> DestinationContactsShipments { get; set; }
+
+		public virtual ICollection<User> Users { get; set; }
 	}
 }

@@ -51,7 +51,7 @@ namespace MileTro.DataModel
 		[InverseProperty(nameof(ID))]
 		[ForeignKey(nameof(User))]
 		public int? UserID { get; set; } // Devices.Device.UserID
-		public User User { get; set; } // Devices.Device.User_UserID
+		public virtual User User { get; set; } // Devices.Device.User_UserID
 
 	}
 }

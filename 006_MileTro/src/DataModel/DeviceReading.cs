@@ -33,7 +33,7 @@ namespace MileTro.DataModel
 		[InverseProperty(nameof(ID))]
 		[ForeignKey(nameof(Device))]
 		public int? DeviceID { get; set; } // Devices.DeviceReading.DeviceID
-		public Device Device { get; set; } // FK_Devices.DeviceReading_Devices.Device
+		public virtual Device Device { get; set; } // FK_Devices.DeviceReading_Devices.Device
 		public string Reading { get; set; } // Devices.DeviceReading.Reading
 		public DateTime ReadingDate { get; set; } // Devices.DeviceReading.ReadingDate
 

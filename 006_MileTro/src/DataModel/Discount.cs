@@ -53,15 +53,15 @@ namespace MileTro.DataModel
 		[DecimalPrecision(18, 4)]
 		public decimal Value { get; set; }
 
-		public int RoundingOperation { get; set; }
+		public int? RoundingOperation { get; set; }
 
-		public int RoundingType { get; set; }
+		public int? RoundingType { get; set; }
 
 		public DateTime? StartDate { get; set; }
 
 		public DateTime? EndDate { get; set; }
 
-		public int UsageLimit { get; set; }
+		public int? UsageLimit { get; set; }
 
 		public bool UsageLimitByUser { get; set; }
 

@@ -147,7 +147,7 @@ namespace MileTro.DataModel
 		/// This is also not virtual, so it is loaded the same way as Status: through an Include or
 		/// an already tracked entity.
 		/// </summary>
-		public VendorProduct VendorProduct { get; set; }
+		public virtual VendorProduct VendorProduct { get; set; }
 
 		public virtual ICollection<Inventory> Inventories { get; set; }
 	}

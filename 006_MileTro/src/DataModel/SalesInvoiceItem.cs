@@ -103,7 +103,7 @@ namespace MileTro.DataModel
 		[InverseProperty("ID")]
 		public int? VendorProductID { get; set; }
 
-		public VendorProduct VendorProduct { get; set; }
+		public virtual VendorProduct VendorProduct { get; set; }
 
 		//Collections
 		public virtual ICollection<SalesInvoiceItemAttribute> Attributes

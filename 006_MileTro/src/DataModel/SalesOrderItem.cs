@@ -89,7 +89,7 @@ namespace MileTro.DataModel
 		[InverseProperty("ID")]
 		[ForeignKey("VendorProduct")]
 		public int? VendorProductID { get; set; }
-		public VendorProduct VendorProduct { get; set; }
+		public virtual VendorProduct VendorProduct { get; set; }
 
 		private System.Collections.Generic.ICollection<SalesOrderItemAttribute> attributes;
 		public virtual System.Collections.Generic.ICollection<SalesOrderItemAttribute> Attributes

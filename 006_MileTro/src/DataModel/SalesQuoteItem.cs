@@ -100,7 +100,7 @@ namespace MileTro.DataModel
 		[InverseProperty(nameof(VendorProduct.ID))]
 		[ForeignKey(nameof(VendorProduct))]
 		public int? VendorProductID { get; set; }
-		public VendorProduct VendorProduct { get; set; }
+		public virtual VendorProduct VendorProduct { get; set; }
 
 		private ICollection<SalesQuoteItemAttribute> attributes;
 		public virtual ICollection<SalesQuoteItemAttribute> Attributes

@@ -27,11 +27,11 @@ namespace MileTro.DataModel
 		[InverseProperty(nameof(ID))]
 		[ForeignKey(nameof(AttributeValue))]
 		public int AttributeValueID { get; set; } // Contacts.UserAttribute.AttributeValueID
-		public AttributeValue AttributeValue { get; set; } // FK_Contacts.UserAttribute_AttributeValue_AttributeValueID
+		public virtual AttributeValue AttributeValue { get; set; } // FK_Contacts.UserAttribute_AttributeValue_AttributeValueID
 
 		[InverseProperty(nameof(ID))]
 		[ForeignKey(nameof(Master))]
 		public int MasterID { get; set; } // Contacts.UserAttribute.UserID
-		public User Master { get; set; } // FK_Contacts.UserAttribute_Contacts.User_UserID
+		public virtual User Master { get; set; } // FK_Contacts.UserAttribute_Contacts.User_UserID
 	}
 }

@@ -25,12 +25,12 @@ namespace MileTro.DataModel
 		[InverseProperty(nameof(ID))]
 		[ForeignKey(nameof(User))]
 		public int UserID { get; set; } // Contacts.UserGroup.UserID
-		public User User { get; set; } // FK_Contacts.UserGroup_Contacts.User_UserID
+		public virtual User User { get; set; } // FK_Contacts.UserGroup_Contacts.User_UserID
 
 		[InverseProperty(nameof(ID))]
 		[ForeignKey(nameof(Group))]
 		public int GroupID { get; set; } // Contacts.UserGroup.GroupID
-		public Group Group { get; set; } // FK_Contacts.UserGroup_Contacts.Group_GroupID
+		public virtual Group Group { get; set; } // FK_Contacts.UserGroup_Contacts.Group_GroupID
 		
 		[Column(TypeName = "smalldatetime")]
 		public DateTime? LastSeenDate { get; set; } // Contacts.UserGroup.LastSeenDate

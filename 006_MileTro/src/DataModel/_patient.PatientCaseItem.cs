@@ -85,7 +85,7 @@ namespace MileTro.DataModel
     [InverseProperty("ID")]
     [ForeignKey("VendorProduct")]
     public int? VendorProductID { get; set; }
-    public VendorProduct VendorProduct { get; set; }
+    public virtual VendorProduct VendorProduct { get; set; }
 
     public virtual ICollection<PatientCaseItemAttribute> Attributes
     {

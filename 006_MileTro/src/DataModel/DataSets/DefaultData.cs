@@ -44,13 +44,22 @@ namespace MileTro.DataModel.DataSets
 			Add(context.AccountStatuses, "Active");
 			Add(context.AccountUserTypes, "Patient", "Healthcare Provider", "Support Team");
 			Add(context.AccountUserStatuses, "Pending", "Active", "Disabled");
-			Add(context.AttributeTypes, "General");
+			// IDs 1-18 as the attribute workflows (010) write them; 6, 8, 9 and 13 are not written there and only hold their places.
+			Add(context.AttributeTypes, "General", "SalesOrder", "Cart", "Product", "Category", "Reserved 6", "Account", "Reserved 8", "Reserved 9",
+				"SalesQuote", "SalesInvoice", "PurchaseOrder", "Reserved 13", "User", "ProductAssociation", "ProductCategory", "CompanyProduct", "CompanyCategory");
+			// IDs that 010 names in Enumerations.cs: CartStatuses, CategoryTypeEnum, LibraryTypeEnum.
+			Add(context.CartStatuses, "Pending");
+			Add(context.CategoryTypes, "Normal");
+			Add(context.LibraryTypes, "Image", "CategoryImage");
 			Add(context.NoteTypes, "General");
 			Add(context.ProductTypes, "Kit");
 			Add(context.DeviceTypes, "GlucoseMeter");
 			Add(context.DeviceReadingTypes, "BeforeMeal", "AfterMeal");
 			Add(context.EmailTypes, "General");
 			Add(context.EmailStatuses, "Unprocessed", "Processing", "Processed");
+			// The template EmailQueueWorkflow falls back to; Subject and Body are required.
+			if (!context.EmailTemplates.Any())
+				context.EmailTemplates.Add(new EmailTemplate { Active = true, CustomKey = "General", Name = "General", Subject = "{{Subject}}", Body = "{{Body}}", CreatedDate = createdDate });
 			Add(context.SalesOrderTypes, "Web", "Sales Order Child");
 			Add(context.SalesOrderStatuses, "new", "Submitted");
 			Add(context.SalesOrderItemStatuses, "Processing", "Completed", "Split Off");

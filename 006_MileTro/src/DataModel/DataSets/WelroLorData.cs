@@ -134,9 +134,9 @@ namespace MileTro.DataModel.DataSets
         {
             // Marker check: once a type named Manufacturer exists, this step is treated as done.
             if (this.context.CategoryTypes.Any(key => key.Name == "Manufacturer")) return;
-            // Also skips when any category type exists at all, so the step adds rows only to an
-            // empty table and never adds missing types to a partly filled one.
-            if (this.context.CategoryTypes.Any()) return;
+            // Also skips when any category type other than DefaultData's Normal exists, so the step
+            // never adds missing types to a partly filled table.
+            if (this.context.CategoryTypes.Any(key => key.Name != "Normal")) return;
 
             // create category types
             var manufacturerCategoryType = new CategoryType

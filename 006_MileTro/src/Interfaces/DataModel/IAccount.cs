@@ -6,10 +6,8 @@ namespace MileTro.Interfaces.DataModel
 	/// <summary>
 	/// The purpose of this class is to provide an interface to the corresponding data model.
 	/// </summary>
-	public partial interface IAccount : IContactableBase, IHaveAParentBase<Account>, IHaveATypeBase<AccountType>, IHaveAStatusBase<AccountStatus>, IHaveAttributeValuesBase<AccountAttribute>, IHaveNotesBase, IHaveSeoBase
+	public partial interface IAccount : IContactableBase, IHaveAParentBase<Account>, IHaveATypeBase<AccountType>, IHaveAStatusBase<AccountStatus>, IHaveAttributeValuesBase<AccountAttribute>, IHaveNotesBase, IHaveSeoBase, IHaveANullableContactBase
 	{
-		int? ContactID { get; set; }
-		Contact Contact { get; set; }
 		string Website { get; set; }
 		bool? IsTaxable { get; set; }
 		bool IsOnHold { get; set; }

@@ -12,11 +12,11 @@ namespace MileTro.Interfaces.DataModel
 		int DiscountTypeID { get; set; }
 		int ValueType { get; set; }
 		decimal Value { get; set; }
-		int RoundingOperation { get; set; }
-		int RoundingType { get; set; }
+		int? RoundingOperation { get; set; }
+		int? RoundingType { get; set; }
 		DateTime? StartDate { get; set; }
 		DateTime? EndDate { get; set; }
-		int UsageLimit { get; set; }
+		int? UsageLimit { get; set; }
 		bool UsageLimitByUser { get; set; }
 		byte Priority { get; set; }
 		bool CanCombine { get; set; }
