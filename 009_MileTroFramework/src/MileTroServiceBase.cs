@@ -1,5 +1,6 @@
 #region
 
+using MileTro.Interfaces.Framework;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;

@@ -26,7 +26,7 @@ namespace MileTro.Workflow
 		{
 			return EntityContext.Carts.FilterByID(cartId)
 				.SelectMany(c => c.SalesItems.Where(y => y.Active && y.Quantity > 0).Select(ci => ci.Product)).FilterByActive()
-				.Where(p => p.Package != null)
+				.Where(p => p.Package != null).ToList()
 				.Select(BaseModelMapper.MapPackageFromProductOld)
 				.ToList<IPackageModel>();
 		}

@@ -14,7 +14,7 @@ namespace MileTro.Framework.Accounts
 	public class DeactivateAccountType : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific account type from the system [Soft-Delete]")]
+    [Route("/Accounts/AccountType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific account type from the system [Soft-Delete]")]
 	public class DeactivateAccountTypeByKey : ImplementsKey, IReturn<bool> { }
 
     [AuthenticateAttribute]
@@ -22,7 +22,7 @@ namespace MileTro.Framework.Accounts
 	public class ReactivateAccountType : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific account type from the system [Restore from Soft-Delete]")]
+    [Route("/Accounts/AccountType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific account type from the system [Restore from Soft-Delete]")]
 	public class ReactivateAccountTypeByKey : ImplementsKey, IReturn<bool> { }
 
     [AuthenticateAttribute]
@@ -30,7 +30,7 @@ namespace MileTro.Framework.Accounts
 	public class DeleteAccountType : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountType/{Key}/Delete", "POST", Summary = "Removed a specific account type from the system [Hard-Delete]")]
+    [Route("/Accounts/AccountType/{Key}/Delete/Key", "POST", Summary = "Removed a specific account type from the system [Hard-Delete]")]
 	public class DeleteAccountTypeByKey : ImplementsKey, IReturn<bool> { }
 
     #endregion Request DTO's

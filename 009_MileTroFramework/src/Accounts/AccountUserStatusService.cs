@@ -15,7 +15,7 @@ namespace MileTro.Framework.Accounts
     [Route("/Accounts/AccountUserStatuses/Listing", "GET", Summary = "Use to get a list of account user statuses as a listing only (for dropdowns)")]
 	public class GetAccountUserStatusesAsListing : StatusSearchModel, IReturn<AccountUserStatusPagedResults> { }
 
-    [ServiceStack.AuthenticateAttribute("DalrafenConnectAuthProvider")]
+    [ServiceStack.AuthenticateAttribute("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Accounts/AccountUserStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetAccountUserStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
     {
@@ -27,7 +27,7 @@ namespace MileTro.Framework.Accounts
     [Route("/Accounts/AccountUserStatus/{Key}/Key", "GET", Summary = "Use to get a specific account user status by the custom key")]
 	public class GetAccountUserStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-    [Route("/Accounts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Accounts/AccountUserStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckAccountUserStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
     [AuthenticateAttribute]
@@ -43,7 +43,7 @@ namespace MileTro.Framework.Accounts
 	public class DeactivateAccountUserStatus : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountUserStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific account user status from the system [Soft-Delete]")]
+    [Route("/Accounts/AccountUserStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific account user status from the system [Soft-Delete]")]
 	public class DeactivateAccountUserStatusByKey : ImplementsKey, IReturn<bool> { }
 
     [AuthenticateAttribute]
@@ -51,7 +51,7 @@ namespace MileTro.Framework.Accounts
 	public class ReactivateAccountUserStatus : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountUserStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific account user status from the system [Restore from Soft-Delete]")]
+    [Route("/Accounts/AccountUserStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific account user status from the system [Restore from Soft-Delete]")]
 	public class ReactivateAccountUserStatusByKey : ImplementsKey, IReturn<bool> { }
 
     [AuthenticateAttribute]
@@ -59,7 +59,7 @@ namespace MileTro.Framework.Accounts
 	public class DeleteAccountUserStatus : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountUserStatus/{Key}/Delete", "POST", Summary = "Removed a specific account user status from the system [Hard-Delete]")]
+    [Route("/Accounts/AccountUserStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific account user status from the system [Hard-Delete]")]
 	public class DeleteAccountUserStatusByKey : ImplementsKey, IReturn<bool> { }
 
     #endregion Request DTO's

@@ -16,7 +16,7 @@ namespace MileTro.Framework.Accounts
     [Route("/Accounts/AccountUserTypes/Listing", "GET", Summary = "Use to get a list of account user types as a listing only (for dropdowns)")]
 	public class GetAccountUserTypesAsListing : TypeSearchModel, IReturn<AccountUserTypePagedResults> { }
 
-    [ServiceStack.AuthenticateAttribute("DalrafenConnectAuthProvider")]
+    [ServiceStack.AuthenticateAttribute("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Accounts/AccountUserTypes/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetAccountUserTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
     {
@@ -28,7 +28,7 @@ namespace MileTro.Framework.Accounts
     [Route("/Accounts/AccountUserType/{Key}/Key", "GET", Summary = "Use to get a specific account user type by the custom key")]
 	public class GetAccountUserTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
-    [Route("/Accounts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Accounts/AccountUserType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckAccountUserTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
     [AuthenticateAttribute]
@@ -44,7 +44,7 @@ namespace MileTro.Framework.Accounts
 	public class DeactivateAccountUserType : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountUserType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific account user type from the system [Soft-Delete]")]
+    [Route("/Accounts/AccountUserType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific account user type from the system [Soft-Delete]")]
 	public class DeactivateAccountUserTypeByKey : ImplementsKey, IReturn<bool> { }
 
     [AuthenticateAttribute]
@@ -52,7 +52,7 @@ namespace MileTro.Framework.Accounts
 	public class ReactivateAccountUserType : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountUserType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific account user type from the system [Restore from Soft-Delete]")]
+    [Route("/Accounts/AccountUserType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific account user type from the system [Restore from Soft-Delete]")]
 	public class ReactivateAccountUserTypeByKey : ImplementsKey, IReturn<bool> { }
 
     [AuthenticateAttribute]
@@ -60,7 +60,7 @@ namespace MileTro.Framework.Accounts
 	public class DeleteAccountUserType : ImplementsID, IReturn<bool> { }
 
     [AuthenticateAttribute]
-    [Route("/Accounts/AccountUserType/{Key}/Delete", "POST", Summary = "Removed a specific account user type from the system [Hard-Delete]")]
+    [Route("/Accounts/AccountUserType/{Key}/Delete/Key", "POST", Summary = "Removed a specific account user type from the system [Hard-Delete]")]
 	public class DeleteAccountUserTypeByKey : ImplementsKey, IReturn<bool> { }
 
     #endregion Request DTO's

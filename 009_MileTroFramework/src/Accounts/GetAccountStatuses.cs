@@ -24,7 +24,7 @@ namespace MileTro.Framework.Accounts
     /// <summary>
     /// The service contract to get all data without paging.
     /// </summary>
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Accounts/AccountStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetAccountStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
     {
@@ -45,7 +45,7 @@ namespace MileTro.Framework.Accounts
     /// <summary>
     /// The service contract to validate the existance of a key.
     /// </summary>
-    [Route("/Accounts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Accounts/AccountStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckAccountStatusExistsByKey : ImplementsKey, IReturn<int?> { }
     #endregion
 
@@ -82,7 +82,7 @@ namespace MileTro.Framework.Accounts
     /// The service contract to deactivate an existing result by key.
     /// </summary>
     [Authenticate]
-    [Route("/Accounts/AccountStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific account status from the system [Soft-Delete]")]
+    [Route("/Accounts/AccountStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific account status from the system [Soft-Delete]")]
     public class DeactivateAccountStatusByKey : ImplementsKey, IReturn<bool> { }
     #endregion
 
@@ -99,7 +99,7 @@ namespace MileTro.Framework.Accounts
     /// The service contract to reactivate an existing result by key.
     /// </summary>
     [Authenticate]
-    [Route("/Accounts/AccountStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific account status from the system [Restore from Soft-Delete]")]
+    [Route("/Accounts/AccountStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific account status from the system [Restore from Soft-Delete]")]
     public class ReactivateAccountStatusByKey : ImplementsKey, IReturn<bool> { }
     #endregion
 
@@ -116,7 +116,7 @@ namespace MileTro.Framework.Accounts
     /// The service contract to delte an existing result by key.
     /// </summary>
     [Authenticate]
-    [Route("/Accounts/AccountStatus/{Key}/Delete", "POST", Summary = "Removed a specific account status from the system [Hard-Delete]")]
+    [Route("/Accounts/AccountStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific account status from the system [Hard-Delete]")]
     public class DeleteAccountStatusByKey : ImplementsKey, IReturn<bool> { }
     #endregion
 }

@@ -24,7 +24,7 @@ namespace MileTro.Framework.Accounts
     /// <summary>
     /// The service contract to get all data without paging.
     /// </summary>
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Accounts/AccountTypes/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetAccountTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
     {
@@ -45,7 +45,7 @@ namespace MileTro.Framework.Accounts
     /// <summary>
     /// The service contract to validate the existance of a key.
     /// </summary>
-    [Route("/Accounts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Accounts/AccountType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckAccountTypeExistsByKey : ImplementsKey, IReturn<int?> { }
     #endregion
 

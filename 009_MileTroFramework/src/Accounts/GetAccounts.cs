@@ -24,7 +24,7 @@ namespace MileTro.Framework.Accounts
 	/// <summary>
 	/// The service contract to get all data without paging.
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Accounts/Connect", "POST", Summary = "Get All Accounts")]
 	public class GetAccountsForConnect : AccountSearchModel, IReturn<List<AccountModel>>
 	{

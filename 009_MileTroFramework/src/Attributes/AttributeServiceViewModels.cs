@@ -28,7 +28,7 @@ namespace MileTro.Framework.Attributes
 	/// <summary>
 	/// Gets all attributes that meet your search criteria - FOR USE WITH CONNECT
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Attributes/Connect", "POST", Summary = "Use to get attributes")]
 	public class GetAttributesForConnect : AttributeSearchModel, IReturn<List<AttributeModel>>
 	{

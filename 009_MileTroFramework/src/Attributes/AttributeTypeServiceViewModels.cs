@@ -27,7 +27,7 @@ namespace MileTro.Framework.Attributes
 	/// <summary>
 	/// Use to get a list of attribute types based upon search criteria - FOR USE WITH CONNECT
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Attributes/AttributeTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetAttributeTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{
@@ -94,7 +94,7 @@ namespace MileTro.Framework.Attributes
 	/// Deactivates a attribute type
 	/// </summary>
 	[Authenticate]
-	[Route("/Attributes/AttributeType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific attribute type from the system [Soft-Delete]")]
+	[Route("/Attributes/AttributeType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific attribute type from the system [Soft-Delete]")]
 	public class DeactivateAttributeTypeByKey : ImplementsKey, IReturn<bool>
 	{
 		//empty
@@ -114,7 +114,7 @@ namespace MileTro.Framework.Attributes
 	/// Reactivates a attribute type
 	/// </summary>
 	[Authenticate]
-	[Route("/Attributes/AttributeType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific attribute type from the system [Restore from Soft-Delete]")]
+	[Route("/Attributes/AttributeType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific attribute type from the system [Restore from Soft-Delete]")]
 	public class ReactivateAttributeTypeByKey : ImplementsKey, IReturn<bool>
 	{
 		//empty
@@ -134,7 +134,7 @@ namespace MileTro.Framework.Attributes
 	/// Removes a attribute type
 	/// </summary>
 	[Authenticate]
-	[Route("/Attributes/AttributeType/{Key}/Delete", "POST", Summary = "Removed a specific attribute type from the system [Hard-Delete]")]
+	[Route("/Attributes/AttributeType/{Key}/Delete/Key", "POST", Summary = "Removed a specific attribute type from the system [Hard-Delete]")]
 	public class DeleteAttributeTypeByKey : ImplementsKey, IReturn<bool>
 	{
 		//empty

@@ -44,9 +44,9 @@ namespace MileTro.Framework.Categories
 
         public bool Any(ReactivateCategoryByKey request) { return Workflows.Categories.Reactivate(request.Key); }
 
-        public bool Any(DeleteCategory request) { return Workflows.SELNETIX().DeleteCategory(request.ID); }
+        public bool Any(DeleteCategory request) { return Workflows.Categories.Delete(request.ID); }
 
-        public bool Any(DeleteCategoryByKey request) { return Workflows.SELNETIX().DeleteCategory(request.Key); }
+        public bool Any(DeleteCategoryByKey request) { return Workflows.Categories.Delete(request.Key); }
 
         public List<CategoryModel> Any(GetCategoriesThreeLevels request)
         {
@@ -80,7 +80,7 @@ namespace MileTro.Framework.Categories
         /// </summary>
         public object Any(ExportCategory request)
         {
-            var result = Workflows.SELNETIX().ExportCategory(request.ID);
+            var result = CategoryExport.Export(Workflows.Categories.Get(request.ID));
 
             using(var fileData = new MemoryStream())
             using(var writer = new StreamWriter(fileData))

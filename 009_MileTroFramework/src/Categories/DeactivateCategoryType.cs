@@ -7,6 +7,6 @@ namespace MileTro.Framework.Categories
 	public class DeactivateCategoryType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Categories/CategoryType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific category type from the system [Soft-Delete]")]
+	[Route("/Categories/CategoryType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific category type from the system [Soft-Delete]")]
 	public class DeactivateCategoryTypeByKey : ImplementsKey, IReturn<bool> { }
 }

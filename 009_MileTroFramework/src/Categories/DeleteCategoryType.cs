@@ -7,6 +7,6 @@ namespace MileTro.Framework.Categories
 	public class DeleteCategoryType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Categories/CategoryType/{Key}/Delete", "POST", Summary = "Removed a specific category type from the system [Hard-Delete]")]
+	[Route("/Categories/CategoryType/{Key}/Delete/Key", "POST", Summary = "Removed a specific category type from the system [Hard-Delete]")]
 	public class DeleteCategoryTypeByKey : ImplementsKey, IReturn<bool> { }
 }

@@ -10,7 +10,7 @@ namespace MileTro.Framework.Categories
 	[Route("/Categories/CategoryTypes/Listing", "GET", Summary = "Use to get a list of category types as a listing only (for dropdowns)")]
 	public class GetCategoryTypesAsListing : Models.CategoryTypeSearchModel, IReturn<CategoryTypePagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Categories/CategoryTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetCategoryTypesForConnect : Models.CategoryTypeSearchModel, IReturn<List<CategoryTypeModel>> { }
 }

@@ -24,7 +24,7 @@ namespace MileTro.Framework.Categories
 		}
 	}
 
-	[Authenticate( "DalrafenConnectAuthProvider" )]
+	[Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
 	[Route( "/Categories/Connect", "POST",
 		Summary = "Use to get categories" )]
 	public class GetCategoriesForConnect : CategorySearchModel, IReturn<List<CategoryModel>>

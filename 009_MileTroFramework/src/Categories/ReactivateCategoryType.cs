@@ -7,6 +7,6 @@ namespace MileTro.Framework.Categories
 	public class ReactivateCategoryType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Categories/CategoryType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific category type from the system [Restore from Soft-Delete]")]
+	[Route("/Categories/CategoryType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific category type from the system [Restore from Soft-Delete]")]
 	public class ReactivateCategoryTypeByKey : ImplementsKey, IReturn<bool> { }
 }

@@ -12,7 +12,7 @@ namespace MileTro.Framework.Contacts
 	[Route("/Contacts/ContactMethods/Listing", "GET", Summary = "Use to get a list of contact methods as a listing only (for dropdowns)")]
 	public class GetContactMethodsAsListing : ContactMethodSearchModel, IReturn<ContactMethodPagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Contacts/ContactMethods/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetContactMethodsForConnect : ContactMethodSearchModel, IReturn<List<ContactMethodModel>> { }
 
@@ -22,7 +22,7 @@ namespace MileTro.Framework.Contacts
 	[Route("/Contacts/ContactMethod/{Key}/Key", "GET", Summary = "Use to get a specific contact method by the custom key")]
 	public class GetContactMethodByKey : ImplementsKey, IReturn<ContactMethodModel> { }
 
-	[Route("/Contacts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Contacts/ContactMethod/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckContactMethodExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -38,7 +38,7 @@ namespace MileTro.Framework.Contacts
 	public class DeactivateContactMethod : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/ContactMethod/{Key}/Deactivate", "POST", Summary = "Deactivate a specific contact method from the system [Soft-Delete]")]
+	[Route("/Contacts/ContactMethod/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific contact method from the system [Soft-Delete]")]
 	public class DeactivateContactMethodByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -46,7 +46,7 @@ namespace MileTro.Framework.Contacts
 	public class ReactivateContactMethod : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/ContactMethod/{Key}/Reactivate", "POST", Summary = "Reactivate a specific contact method from the system [Restore from Soft-Delete]")]
+	[Route("/Contacts/ContactMethod/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific contact method from the system [Restore from Soft-Delete]")]
 	public class ReactivateContactMethodByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -54,10 +54,9 @@ namespace MileTro.Framework.Contacts
 	public class DeleteContactMethod : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/ContactMethod/{Key}/Delete", "POST", Summary = "Removed a specific contact method from the system [Hard-Delete]")]
+	[Route("/Contacts/ContactMethod/{Key}/Delete/Key", "POST", Summary = "Removed a specific contact method from the system [Hard-Delete]")]
 	public class DeleteContactMethodByKey : ImplementsKey, IReturn<bool> { }
 
-	public class ContactMethodPagedResults : PagedResults<ContactMethodModel> { }
 	#endregion
 
 	public class ContactMethodService : MileTroServiceBase

@@ -12,7 +12,7 @@ namespace MileTro.Framework.Contacts
 	[Route("/Contacts/ContactTypes/Listing", "GET", Summary = "Use to get a list of contact types as a listing only (for dropdowns)")]
 	public class GetContactTypesAsListing : TypeSearchModel, IReturn<ContactTypePagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Contacts/ContactTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetContactTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
@@ -22,7 +22,7 @@ namespace MileTro.Framework.Contacts
 	[Route("/Contacts/ContactType/{Key}/Key", "GET", Summary = "Use to get a specific contact type by the custom key")]
 	public class GetContactTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
-	[Route("/Contacts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Contacts/ContactType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckContactTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -38,7 +38,7 @@ namespace MileTro.Framework.Contacts
 	public class DeactivateContactType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/ContactType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific contact type from the system [Soft-Delete]")]
+	[Route("/Contacts/ContactType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific contact type from the system [Soft-Delete]")]
 	public class DeactivateContactTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -46,7 +46,7 @@ namespace MileTro.Framework.Contacts
 	public class ReactivateContactType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/ContactType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific contact type from the system [Restore from Soft-Delete]")]
+	[Route("/Contacts/ContactType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific contact type from the system [Restore from Soft-Delete]")]
 	public class ReactivateContactTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -54,7 +54,7 @@ namespace MileTro.Framework.Contacts
 	public class DeleteContactType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/ContactType/{Key}/Delete", "POST", Summary = "Removed a specific contact type from the system [Hard-Delete]")]
+	[Route("/Contacts/ContactType/{Key}/Delete/Key", "POST", Summary = "Removed a specific contact type from the system [Hard-Delete]")]
 	public class DeleteContactTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	public class ContactTypePagedResults : PagedResults<TypeModel> { }

@@ -12,7 +12,7 @@ namespace MileTro.Framework.Contacts
 	[Route("/Contacts/CustomerPriorities/Listing", "GET", Summary = "Use to get a list of customer priorities as a listing only (for dropdowns)")]
 	public class GetCustomerPrioritiesAsListing : CustomerPrioritySearchModel, IReturn<CustomerPriorityPagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Contacts/CustomerPriorities/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetCustomerPrioritiesForConnect : CustomerPrioritySearchModel, IReturn<List<CustomerPriorityModel>> { }
 
@@ -22,7 +22,7 @@ namespace MileTro.Framework.Contacts
 	[Route("/Contacts/CustomerPriority/{Key}/Key", "GET", Summary = "Use to get a specific customer priority by the custom key")]
 	public class GetCustomerPriorityByKey : ImplementsKey, IReturn<CustomerPriorityModel> { }
 
-	[Route("/Contacts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Contacts/CustomerPriority/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckCustomerPriorityExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -38,7 +38,7 @@ namespace MileTro.Framework.Contacts
 	public class DeactivateCustomerPriority : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/CustomerPriority/{Key}/Deactivate", "POST", Summary = "Deactivate a specific customer priority from the system [Soft-Delete]")]
+	[Route("/Contacts/CustomerPriority/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific customer priority from the system [Soft-Delete]")]
 	public class DeactivateCustomerPriorityByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -46,7 +46,7 @@ namespace MileTro.Framework.Contacts
 	public class ReactivateCustomerPriority : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/CustomerPriority/{Key}/Reactivate", "POST", Summary = "Reactivate a specific customer priority from the system [Restore from Soft-Delete]")]
+	[Route("/Contacts/CustomerPriority/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific customer priority from the system [Restore from Soft-Delete]")]
 	public class ReactivateCustomerPriorityByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -54,9 +54,8 @@ namespace MileTro.Framework.Contacts
 	public class DeleteCustomerPriority : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Contacts/CustomerPriority/{Key}/Delete", "POST", Summary = "Removed a specific customer priority from the system [Hard-Delete]")]
+	[Route("/Contacts/CustomerPriority/{Key}/Delete/Key", "POST", Summary = "Removed a specific customer priority from the system [Hard-Delete]")]
 	public class DeleteCustomerPriorityByKey : ImplementsKey, IReturn<bool> { }
 
-	public class CustomerPriorityPagedResults : PagedResults<CustomerPriorityModel> { }
 	#endregion
 }

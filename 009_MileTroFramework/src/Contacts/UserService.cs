@@ -3,13 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
-using MileTro.ADO;
 using MileTro.Auth;
 using MileTro.Auth.TokenizedCredentialsProvider;
-using MileTro.Configuration;
 using MileTro.DataModel;
 using MileTro.Extensions;
-using MileTro.Interfaces.CustomModels;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers.Site;
 using MileTro.Integration.Site;
@@ -21,7 +18,6 @@ using ServiceStack.Auth;
 using ServiceStack.Text;
 using System.Web.Security;
 using ServiceStack.Html;
-using ServiceStack.Common.Web;
 using System.Configuration;
 using System.Security.Principal;
 using System.Diagnostics.Contracts;
@@ -33,7 +29,7 @@ namespace MileTro.Framework.Contacts
 	{
 		private static string currentCMS;
 		private ISite site;
-		private ISite Site => site ?? (site = SiteProvider.GetCurrentSite(new Uri("http://portal-site.example")));
+		private ISite Site => site ?? (site = SiteProvider.GetCurrentSite(new Uri(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"])));
 
 		public static string CurrentCMS
 		{
@@ -187,14 +183,6 @@ namespace MileTro.Framework.Contacts
 		{
 			var results = GetPagedResults(request, true);
 			return results.Results;
-		}
-
-		public UserModel Any(GetCurrentUser request)
-		{
-			var userId = CurrentUser?.ID;
-			if(userId == null || userId == 0) throw new InvalidOperationException("User is not logged in");
-			// ReSharper disable once PossibleInvalidOperationException
-			return (UserModel)Workflows.Users.Get(userId.Value);
 		}
 
 		public UserModel Any(GetUser request)

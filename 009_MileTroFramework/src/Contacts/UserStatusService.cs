@@ -174,7 +174,7 @@ namespace MileTro.Framework.Contacts
 	/// <summary>
 	/// Use to get a list of user statuses through the Connect provider
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Contacts/UserStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetUserStatusesForConnect : StatusSearchModel, IReturn<System.Collections.Generic.List<Models.StatusModel>>
 	{ }
@@ -196,7 +196,7 @@ namespace MileTro.Framework.Contacts
 	/// <summary>
 	/// Check if this key exists and return the id if it does (null if it does not)
 	/// </summary>
-	[Route("/Contacts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Contacts/UserStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckUserStatusExistsByKey : ImplementsKey, IReturn<int?>
 	{ }
 	#endregion
@@ -232,7 +232,7 @@ namespace MileTro.Framework.Contacts
 	/// Deactivate a specific user status from the system [Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Contacts/UserStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific user status from the system [Soft-Delete]")]
+	[Route("/Contacts/UserStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific user status from the system [Soft-Delete]")]
 	public class DeactivateUserStatusByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -248,7 +248,7 @@ namespace MileTro.Framework.Contacts
 	/// Reactivate a specific user status from the system [Restore from Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Contacts/UserStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific user status from the system [Restore from Soft-Delete]")]
+	[Route("/Contacts/UserStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific user status from the system [Restore from Soft-Delete]")]
 	public class ReactivateUserStatusByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -264,7 +264,7 @@ namespace MileTro.Framework.Contacts
 	/// Removed a specific user status from the system [Hard-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Contacts/UserStatus/{Key}/Delete", "POST", Summary = "Removed a specific user status from the system [Hard-Delete]")]
+	[Route("/Contacts/UserStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific user status from the system [Hard-Delete]")]
 	public class DeleteUserStatusByKey : ImplementsKey, IReturn<bool>
 	{ }
 	#endregion

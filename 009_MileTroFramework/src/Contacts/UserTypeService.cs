@@ -174,7 +174,7 @@ namespace MileTro.Framework.Contacts
 	/// <summary>
 	/// Use to get a list of user types through the Connect provider
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Contacts/UserTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetUserTypesForConnect : UserTypeSearchModel, IReturn<System.Collections.Generic.List<Models.UserTypeModel>>
 	{ }
@@ -196,7 +196,7 @@ namespace MileTro.Framework.Contacts
 	/// <summary>
 	/// Check if this key exists and return the id if it does (null if it does not)
 	/// </summary>
-	[Route("/Contacts/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Contacts/UserType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckUserTypeExistsByKey : ImplementsKey, IReturn<int?>
 	{ }
 	#endregion
@@ -232,7 +232,7 @@ namespace MileTro.Framework.Contacts
 	/// Deactivate a specific user type from the system [Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Contacts/UserType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific user type from the system [Soft-Delete]")]
+	[Route("/Contacts/UserType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific user type from the system [Soft-Delete]")]
 	public class DeactivateUserTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -248,7 +248,7 @@ namespace MileTro.Framework.Contacts
 	/// Reactivate a specific user type from the system [Restore from Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Contacts/UserType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific user type from the system [Restore from Soft-Delete]")]
+	[Route("/Contacts/UserType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific user type from the system [Restore from Soft-Delete]")]
 	public class ReactivateUserTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -264,17 +264,10 @@ namespace MileTro.Framework.Contacts
 	/// Removed a specific user type from the system [Hard-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Contacts/UserType/{Key}/Delete", "POST", Summary = "Removed a specific user type from the system [Hard-Delete]")]
+	[Route("/Contacts/UserType/{Key}/Delete/Key", "POST", Summary = "Removed a specific user type from the system [Hard-Delete]")]
 	public class DeleteUserTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 	#endregion
 	#endregion
 
-	#region Results
-	/// <summary>
-	/// A paged set of results based on the search criteria supplied in the request for the user types.
-	/// </summary>
-	public class UserTypePagedResults : PagedResults<Models.UserTypeModel>
-	{ }
-	#endregion
 }

@@ -85,6 +85,11 @@ namespace MileTro.Framework.CurrentUser
             return Workflows.Users.Update(requestToSend) as UserModel;
         }
 
+        public AccountModel Any(Framework.CurrentAccount.GetCurrentAccount request)
+        {
+            return (AccountModel)CurrentAccount;
+        }
+
         public RecentlyUsedAddressModel Any(GetCurrentUserRecentAddresses request)
         {
             return Workflows.Addresses.GetRecentlyUsedAddressModel(CurrentUserName) as RecentlyUsedAddressModel;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MileTro.Models;
-using Workflows = MileTro.Workflow.Workflows;
 using ServiceStack;
 using System.Linq;
 
@@ -19,7 +18,7 @@ namespace MileTro.Framework.Devices
 	}
 
 	//Get Multiple (official)
-	[AuthenticateAttribute("DalrafenConnectAuthProvider")]
+	[AuthenticateAttribute("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Devices/DeviceReadingTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetDeviceReadingTypesForConnect : DeviceReadingTypeSearchModel, IReturn<List<DeviceReadingTypeModel>> { }
 
@@ -36,7 +35,7 @@ namespace MileTro.Framework.Devices
 	}
 
 
-	[Route("/Devices/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Devices/DeviceReadingType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckDeviceReadingTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 
@@ -63,7 +62,7 @@ namespace MileTro.Framework.Devices
 
 	//Deactivate By Key
 	[AuthenticateAttribute]
-	[Route("/Devices/DeviceReadingType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific device reading type from the system [Soft-Delete]")]
+	[Route("/Devices/DeviceReadingType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific device reading type from the system [Soft-Delete]")]
 	public class DeactivateDeviceReadingTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -77,7 +76,7 @@ namespace MileTro.Framework.Devices
 
 	//Reactivate By Key
 	[AuthenticateAttribute]
-	[Route("/Devices/DeviceReadingType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific device reading type from the system [Restore from Soft-Delete]")]
+	[Route("/Devices/DeviceReadingType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific device reading type from the system [Restore from Soft-Delete]")]
 	public class ReactivateDeviceReadingTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -91,15 +90,12 @@ namespace MileTro.Framework.Devices
 
 	//Delete By Key
 	[AuthenticateAttribute]
-	[Route("/Devices/DeviceReadingType/{Key}/Delete", "POST", Summary = "Removed a specific device reading type from the system [Hard-Delete]")]
+	[Route("/Devices/DeviceReadingType/{Key}/Delete/Key", "POST", Summary = "Removed a specific device reading type from the system [Hard-Delete]")]
 	public class DeleteDeviceReadingTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
 
 
-	public class DeviceReadingTypePagedResults : PagedResults<DeviceReadingTypeModel> {
-		
-	}
 
 	public class DeviceReadingTypeService : MileTroServiceBase
 	{

@@ -1,5 +1,4 @@
 using MileTro.Models;
-using Workflows = MileTro.Workflow.Workflows;
 using ServiceStack;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +18,7 @@ namespace MileTro.Framework.Devices
 	}
 
 	//Get Multiple (official)
-	[AuthenticateAttribute("DalrafenConnectAuthProvider")]
+	[AuthenticateAttribute("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Devices/DeviceTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetDeviceTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
@@ -36,7 +35,7 @@ namespace MileTro.Framework.Devices
 	}
 
 
-	[Route("/Devices/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Devices/DeviceType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckDeviceTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 
@@ -63,7 +62,7 @@ namespace MileTro.Framework.Devices
 
 	//Deactivate By Key
 	[AuthenticateAttribute]
-	[Route("/Devices/DeviceType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific device type from the system [Soft-Delete]")]
+	[Route("/Devices/DeviceType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific device type from the system [Soft-Delete]")]
 	public class DeactivateDeviceTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -77,7 +76,7 @@ namespace MileTro.Framework.Devices
 
 	//Reactivate By Key
 	[AuthenticateAttribute]
-	[Route("/Devices/DeviceType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific device type from the system [Restore from Soft-Delete]")]
+	[Route("/Devices/DeviceType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific device type from the system [Restore from Soft-Delete]")]
 	public class ReactivateDeviceTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -91,7 +90,7 @@ namespace MileTro.Framework.Devices
 
 	//Delete By Key
 	[AuthenticateAttribute]
-	[Route("/Devices/DeviceType/{Key}/Delete", "POST", Summary = "Removed a specific device type from the system [Hard-Delete]")]
+	[Route("/Devices/DeviceType/{Key}/Delete/Key", "POST", Summary = "Removed a specific device type from the system [Hard-Delete]")]
 	public class DeleteDeviceTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}

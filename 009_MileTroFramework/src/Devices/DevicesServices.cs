@@ -5,7 +5,6 @@ using ServiceStack;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Workflows = MileTro.Workflow.Workflows;
 
 namespace MileTro.Framework.Devices
 {
@@ -50,7 +49,7 @@ namespace MileTro.Framework.Devices
 	{
 		public bool Any(LinkDeviceToPatient request)
 		{
-			var userID = CurrentUser.ID ?? throw new InvalidOperationException("Error - user needs to be logged in");
+			var userID = CurrentUser?.ID ?? throw HttpError.Unauthorized("Error - user needs to be logged in");
 
 			var result = Workflows.UserGroups.IsMyPatient(userID, request.PatientID);
 
@@ -68,7 +67,7 @@ namespace MileTro.Framework.Devices
 
 		public List<DeviceModel> Any(GetDevices request)
 		{
-			var userID = CurrentUser.ID ?? throw new InvalidOperationException("Error, User needs to be logged in");
+			var userID = CurrentUser?.ID ?? throw HttpError.Unauthorized("Error, User needs to be logged in");
 
 			var resultList = Workflows.Devices.GetUserDevices(userID);
 
@@ -91,7 +90,7 @@ namespace MileTro.Framework.Devices
 
 		public DeviceSyncStatusResponse Any(CanSyncDevice request)
 		{
-			var userID = CurrentUser.ID ?? throw new InvalidOperationException("Error - user needs to be logged in");
+			var userID = CurrentUser?.ID ?? throw HttpError.Unauthorized("Error - user needs to be logged in");
 			var result = Workflows.Devices.CanSyncDevice(userID, request.DeviceSerialNumber);
 			return result;
 		}

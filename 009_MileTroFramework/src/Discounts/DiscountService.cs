@@ -76,6 +76,11 @@ namespace MileTro.Framework.Discounts
 			return Workflows.Discounts.GetDiscount(request.ID);
 		}
 
+		public Interfaces.Models.IDiscountModel Any(GetDiscountDefinition request)
+		{
+			return Workflows.Discounts.GetDiscount(request.ID);
+		}
+
 		public List<Interfaces.Models.IDiscountModel> Any(GetDiscountDefinitions request)
 		{
 			return Workflows.Discounts.Search(request.SearchTerm, request.Active);

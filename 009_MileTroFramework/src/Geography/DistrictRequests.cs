@@ -20,7 +20,7 @@ namespace MileTro.Framework.Geography
     {
     }
 
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Districts/Connect", "GET", Summary = "Use to get districts")]
     public class GetDistrictsForConnect : DistrictSearchModel, IReturn<List<DistrictModel>>
     {

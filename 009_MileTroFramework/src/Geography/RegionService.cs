@@ -14,7 +14,7 @@ namespace MileTro.Framework.Geography
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Regions/Connect", "GET", Summary = "Use to get regions")]
 	public class GetRegionsForConnect : RegionSearchModel, IReturn<List<RegionModel>>
 	{

@@ -18,7 +18,7 @@ namespace MileTro.Framework.Geography
     {
     }
 
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Countries/Connect", "GET", Summary = "Use to get countries")]
     public class GetCountriesForConnect : CountrySearchModel, IReturn<List<CountryModel>>
     {

@@ -17,7 +17,7 @@ namespace MileTro.Framework.Invoicing
     {
     }
 
-    [Authenticate( "DalrafenConnectAuthProvider" )]
+    [Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
     [Route( "/Invoicing/SalesInvoiceItemStatuses/ForConnect", "POST", Summary = "Get All Accounts" )]
     public class GetSalesInvoiceItemStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
     {
@@ -32,7 +32,7 @@ namespace MileTro.Framework.Invoicing
     {
     }
 
-    [Route( "/Invoicing/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
+    [Route( "/Invoicing/SalesInvoiceItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
     public class CheckSalesInvoiceItemStatusExistsByKey : ImplementsKey, IReturn<int?>
     {
     }
@@ -56,7 +56,7 @@ namespace MileTro.Framework.Invoicing
     }
 
     [Authenticate]
-    [Route( "/Invoicing/SalesInvoiceItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales invoice item status from the system [Soft-Delete]" )]
+    [Route( "/Invoicing/SalesInvoiceItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales invoice item status from the system [Soft-Delete]" )]
     public class DeactivateSalesInvoiceItemStatusByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -68,7 +68,7 @@ namespace MileTro.Framework.Invoicing
     }
 
     [Authenticate]
-    [Route( "/Invoicing/SalesInvoiceItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales invoice item status from the system [Restore from Soft-Delete]" )]
+    [Route( "/Invoicing/SalesInvoiceItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales invoice item status from the system [Restore from Soft-Delete]" )]
     public class ReactivateSalesInvoiceItemStatusByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -80,7 +80,7 @@ namespace MileTro.Framework.Invoicing
     }
 
     [Authenticate]
-    [Route( "/Invoicing/SalesInvoiceItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales invoice item status from the system [Hard-Delete]" )]
+    [Route( "/Invoicing/SalesInvoiceItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales invoice item status from the system [Hard-Delete]" )]
     public class DeleteSalesInvoiceItemStatusByKey : ImplementsKey, IReturn<bool>
     {
     }

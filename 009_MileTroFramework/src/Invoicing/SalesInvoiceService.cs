@@ -149,6 +149,14 @@ namespace MileTro.Framework.Invoicing
         }
 
         /// <summary>
+        /// Use to reactivate a specific sales invoice
+        /// </summary>
+        public bool Any( ReactivateSalesInvoice request )
+        {
+            return Workflows.SalesInvoices.Reactivate( request.ID );
+        }
+
+        /// <summary>
         /// Use to send an invoice notification
         /// </summary>
         public void Any( SendInvoiceNotification request )

@@ -17,7 +17,7 @@ namespace MileTro.Framework.Invoicing
 	public class GetSalesInvoiceStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
 	/// <summary>Check if this key exists and return the id if it does (null if it does not)</summary>
-	[Route("/Invoicing/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Invoicing/SalesInvoiceStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesInvoiceStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	/// <summary>Use to create a new sales invoice status</summary>
@@ -36,7 +36,7 @@ namespace MileTro.Framework.Invoicing
 	public class DeactivateSalesInvoiceStatus : ImplementsID, IReturn<bool> { }
 
 	/// <summary>Deactivate a specific sales invoice status from the system [Soft-Delete]</summary>
-	[Route("/Invoicing/SalesInvoiceStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales invoice status from the system [Soft-Delete]")]
+	[Route("/Invoicing/SalesInvoiceStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales invoice status from the system [Soft-Delete]")]
 	[Authenticate]
 	public class DeactivateSalesInvoiceStatusByKey : ImplementsKey, IReturn<bool> { }
 
@@ -46,7 +46,7 @@ namespace MileTro.Framework.Invoicing
 	public class ReactivateSalesInvoiceStatus : ImplementsID, IReturn<bool> { }
 
 	/// <summary>Reactivate a specific sales invoice status from the system [Restore from Soft-Delete]</summary>
-	[Route("/Invoicing/SalesInvoiceStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales invoice status from the system [Restore from Soft-Delete]")]
+	[Route("/Invoicing/SalesInvoiceStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales invoice status from the system [Restore from Soft-Delete]")]
 	[Authenticate]
 	public class ReactivateSalesInvoiceStatusByKey : ImplementsKey, IReturn<bool> { }
 
@@ -56,7 +56,7 @@ namespace MileTro.Framework.Invoicing
 	public class DeleteSalesInvoiceStatus : ImplementsID, IReturn<bool> { }
 
 	/// <summary>Removed a specific sales invoice status from the system [Hard-Delete]</summary>
-	[Route("/Invoicing/SalesInvoiceStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales invoice status from the system [Hard-Delete]")]
+	[Route("/Invoicing/SalesInvoiceStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales invoice status from the system [Hard-Delete]")]
 	[Authenticate]
 	public class DeleteSalesInvoiceStatusByKey : ImplementsKey, IReturn<bool> { }
 

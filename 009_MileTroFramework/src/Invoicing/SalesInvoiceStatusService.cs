@@ -15,7 +15,7 @@ namespace MileTro.Framework.Invoicing
     public class GetSalesInvoiceStatusesAsListing : StatusSearchModel, IReturn<SalesInvoiceStatusPagedResults>
     {
     }
-    [Authenticate( "DalrafenConnectAuthProvider" )]
+    [Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
     [Route( "/Invoicing/SalesInvoiceStatuses/ForConnect", "POST", Summary = "Get All Accounts" )]
     public class GetSalesInvoiceStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
     {

@@ -19,7 +19,7 @@ namespace MileTro.Framework.Invoicing
 
 	/// <summary>Get All Accounts</summary>
 	[Route("/Invoicing/SalesInvoiceTypes/ForConnect", "POST", Summary = "Get All Accounts")]
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	public class GetSalesInvoiceTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
 	/// <summary>Use to get a specific sales invoice type</summary>
@@ -31,7 +31,7 @@ namespace MileTro.Framework.Invoicing
 	public class GetSalesInvoiceTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
 	/// <summary>Check if this key exists and return the id if it does (null if it does not)</summary>
-	[Route("/Invoicing/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Invoicing/SalesInvoiceType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesInvoiceTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	/// <summary>Use to create a new sales invoice type</summary>
@@ -50,7 +50,7 @@ namespace MileTro.Framework.Invoicing
 	public class DeactivateSalesInvoiceType : ImplementsID, IReturn<bool> { }
 
 	/// <summary>Deactivate a specific sales invoice type from the system [Soft-Delete]</summary>
-	[Route("/Invoicing/SalesInvoiceType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales invoice type from the system [Soft-Delete]")]
+	[Route("/Invoicing/SalesInvoiceType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales invoice type from the system [Soft-Delete]")]
 	[Authenticate]
 	public class DeactivateSalesInvoiceTypeByKey : ImplementsKey, IReturn<bool> { }
 
@@ -60,7 +60,7 @@ namespace MileTro.Framework.Invoicing
 	public class ReactivateSalesInvoiceType : ImplementsID, IReturn<bool> { }
 
 	/// <summary>Reactivate a specific sales invoice type from the system [Restore from Soft-Delete]</summary>
-	[Route("/Invoicing/SalesInvoiceType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales invoice type from the system [Restore from Soft-Delete]")]
+	[Route("/Invoicing/SalesInvoiceType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales invoice type from the system [Restore from Soft-Delete]")]
 	[Authenticate]
 	public class ReactivateSalesInvoiceTypeByKey : ImplementsKey, IReturn<bool> { }
 
@@ -70,7 +70,7 @@ namespace MileTro.Framework.Invoicing
 	public class DeleteSalesInvoiceType : ImplementsID, IReturn<bool> { }
 
 	/// <summary>Removed a specific sales invoice type from the system [Hard-Delete]</summary>
-	[Route("/Invoicing/SalesInvoiceType/{Key}/Delete", "POST", Summary = "Removed a specific sales invoice type from the system [Hard-Delete]")]
+	[Route("/Invoicing/SalesInvoiceType/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales invoice type from the system [Hard-Delete]")]
 	[Authenticate]
 	public class DeleteSalesInvoiceTypeByKey : ImplementsKey, IReturn<bool> { }
 

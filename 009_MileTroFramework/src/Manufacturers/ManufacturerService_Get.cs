@@ -7,7 +7,7 @@ namespace MileTro.Framework.Manufacturers
 	[Route("/Manufacturer/Manufacturers", "POST", Summary = "Use to get manufacturers in the system")]
 	public class GetManufacturers : Models.ManufacturerSearchModel, IReturn<ManufacturerPagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Manufacturer/Manufacturers/ForConnect", "POST", Summary = "Use to get Manufacturerms in the system")]
 	public class GetManufacturersForConnect : Models.ManufacturerSearchModel, IReturn<List<Models.ManufacturerModel>> { }
 

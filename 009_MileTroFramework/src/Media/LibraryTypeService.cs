@@ -18,7 +18,7 @@ namespace MileTro.Framework.Media
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Media/LibraryTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetLibraryTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{
@@ -58,7 +58,7 @@ namespace MileTro.Framework.Media
 	}
 
 	[Authenticate]
-	[Route("/Media/LibraryType/{Key}/Deactivate", "POST", Summary = @"Deactivate a specific library type from the system [Soft-Delete]")]
+	[Route("/Media/LibraryType/{Key}/Deactivate/Key", "POST", Summary = @"Deactivate a specific library type from the system [Soft-Delete]")]
 	public class DeactivateLibraryTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -70,7 +70,7 @@ namespace MileTro.Framework.Media
 	}
 
 	[Authenticate]
-	[Route("/Media/LibraryType/{Key}/Reactivate", "POST", Summary = @"Reactivate a specific library type from the system [Restore from Soft-Delete]")]
+	[Route("/Media/LibraryType/{Key}/Reactivate/Key", "POST", Summary = @"Reactivate a specific library type from the system [Restore from Soft-Delete]")]
 	public class ReactivateLibraryTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -82,7 +82,7 @@ namespace MileTro.Framework.Media
 	}	
 
 	[Authenticate]
-	[Route("/Media/LibraryType/{Key}/Delete", "POST", Summary = @"Removed a specific library type from the system [Hard-Delete]")]
+	[Route("/Media/LibraryType/{Key}/Delete/Key", "POST", Summary = @"Removed a specific library type from the system [Hard-Delete]")]
 	public class DeleteLibraryTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}	

@@ -14,7 +14,7 @@ namespace MileTro.Framework.Messaging
 	[Route("/Messaging/EmailStatuses/Listing", "GET", Summary = "Use to get a list of email statuses as a listing only (for dropdowns)")]
 	public class GetEmailStatusesAsListing : StatusSearchModel, IReturn<EmailStatusPagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Messaging/EmailStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetEmailStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
 
@@ -24,7 +24,7 @@ namespace MileTro.Framework.Messaging
 	[Route("/Messaging/EmailStatus/{Key}/Key", "GET", Summary = "Use to get a specific email status by the custom key")]
 	public class GetEmailStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route("/Messaging/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Messaging/EmailStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckEmailStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	#endregion
@@ -44,7 +44,7 @@ namespace MileTro.Framework.Messaging
 	public class DeactivateEmailStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Messaging/EmailStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific email status from the system [Soft-Delete]")]
+	[Route("/Messaging/EmailStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific email status from the system [Soft-Delete]")]
 	public class DeactivateEmailStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -52,7 +52,7 @@ namespace MileTro.Framework.Messaging
 	public class ReactivateEmailStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Messaging/EmailStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific email status from the system [Restore from Soft-Delete]")]
+	[Route("/Messaging/EmailStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific email status from the system [Restore from Soft-Delete]")]
 	public class ReactivateEmailStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -60,7 +60,7 @@ namespace MileTro.Framework.Messaging
 	public class DeleteEmailStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Messaging/EmailStatus/{Key}/Delete", "POST", Summary = "Removed a specific email status from the system [Hard-Delete]")]
+	[Route("/Messaging/EmailStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific email status from the system [Hard-Delete]")]
 	public class DeleteEmailStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion
@@ -79,10 +79,10 @@ namespace MileTro.Framework.Messaging
 			int records;
 			response.Results = Workflows.EmailStatuses
 				.Search(
-					searchModel: request,
+					search: request,
 					asListing: asListing,
-					total_pages: out pages,
-					total_records: out records)
+					totalPages: out pages,
+					totalCount: out records)
 				.Cast<StatusModel>()
 				.ToList();
 			response.CurrentCount = request.Paging?.Size ?? records;

@@ -13,7 +13,7 @@ namespace MileTro.Framework.Messaging
 	[Route("/Messaging/EmailTypes/Listing", "GET", Summary = "Use to get a list of email types as a listing only (for dropdowns)")]
 	public class GetEmailTypesAsListing : TypeSearchModel, IReturn<EmailTypePagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Messaging/EmailTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetEmailTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
@@ -23,7 +23,7 @@ namespace MileTro.Framework.Messaging
 	[Route("/Messaging/EmailType/{Key}/Key", "GET", Summary = "Use to get a specific email type by the custom key")]
 	public class GetEmailTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
-	[Route("/Messaging/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Messaging/EmailType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckEmailTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	#endregion

@@ -14,7 +14,7 @@ namespace MileTro.Framework.Messaging
 	public class DeactivateEmailType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Messaging/EmailType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific email type from the system [Soft-Delete]")]
+	[Route("/Messaging/EmailType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific email type from the system [Soft-Delete]")]
 	public class DeactivateEmailTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -22,7 +22,7 @@ namespace MileTro.Framework.Messaging
 	public class ReactivateEmailType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Messaging/EmailType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific email type from the system [Restore from Soft-Delete]")]
+	[Route("/Messaging/EmailType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific email type from the system [Restore from Soft-Delete]")]
 	public class ReactivateEmailTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -30,7 +30,7 @@ namespace MileTro.Framework.Messaging
 	public class DeleteEmailType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Messaging/EmailType/{Key}/Delete", "POST", Summary = "Removed a specific email type from the system [Hard-Delete]")]
+	[Route("/Messaging/EmailType/{Key}/Delete/Key", "POST", Summary = "Removed a specific email type from the system [Hard-Delete]")]
 	public class DeleteEmailTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	public class EmailTypeService : MileTroServiceBase

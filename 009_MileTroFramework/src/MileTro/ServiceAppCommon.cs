@@ -58,8 +58,8 @@ namespace MileTro
 
             appHost.PreRequestFilters.Add((req, res) =>
             {
-                var response = (HttpResponseBase)res.OriginalResponse;
-                response.SuppressFormsAuthenticationRedirect = true;
+                var response = res.OriginalResponse as HttpResponseBase;
+                if (response != null) response.SuppressFormsAuthenticationRedirect = true;
             });
 
             // Add a request filter for api enabling

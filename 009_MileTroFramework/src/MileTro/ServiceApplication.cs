@@ -1,5 +1,4 @@
 using MileTro.Framework;
-using MileTro.Providers;
 using Funq;
 using ServiceStack;
 using ServiceStack.Logging;

@@ -1,9 +1,7 @@
 using ServiceStack;
 using MileTro.Controller;
 using MileTro.Interfaces.Workflow;
-using Workflows = MileTro.Providers.Workflows;
 using MileTro.Models;
-using FromServices = MileTro.Core.InversionOfControl;
 
 namespace MileTro.Framework.Ordering
 {

@@ -4,7 +4,6 @@ using MileTro.Workflow;
 using ServiceStack;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;
-using Workflows = MileTro.Providers.Workflows;
 
 namespace MileTro.Framework.Ordering
 {
@@ -33,7 +32,7 @@ namespace MileTro.Framework.Ordering
     /// <summary>
     /// Use to get multiple statuses
     /// </summary>
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Ordering/SalesOrderItemStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetSalesOrderItemStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
     {
@@ -61,7 +60,7 @@ namespace MileTro.Framework.Ordering
     /// <summary>
     /// Use to check if a sales order item status exists and return the ID
     /// </summary>
-    [Route("/Ordering/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Ordering/SalesOrderItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckSalesOrderItemStatusExistsByKey : ImplementsKey, IReturn<int?>
     {
         // No additional criteria is required, the properties set above are all that is needed (key)
@@ -113,7 +112,7 @@ namespace MileTro.Framework.Ordering
     /// Use to deactivate a specific sales order item status from the system
     /// </summary>
     [Authenticate]
-    [Route("/Ordering/SalesOrderItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales order item status from the system [Soft-Delete]")]
+    [Route("/Ordering/SalesOrderItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales order item status from the system [Soft-Delete]")]
     public class DeactivateSalesOrderItemStatusByKey : ImplementsKey, IReturn<bool>
     {
         // No additional criteria is required, the properties set above are all that is needed (Key)
@@ -137,7 +136,7 @@ namespace MileTro.Framework.Ordering
     /// Use to reactivate a specific sales order item status from the system
     /// </summary>
     [Authenticate]
-    [Route("/Ordering/SalesOrderItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales order item status from the system [Restore from Soft-Delete]")]
+    [Route("/Ordering/SalesOrderItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales order item status from the system [Restore from Soft-Delete]")]
     public class ReactivateSalesOrderItemStatusByKey : ImplementsKey, IReturn<bool>
     {
         // No additional criteria is required, the properties set above are all that is needed (Key)
@@ -161,7 +160,7 @@ namespace MileTro.Framework.Ordering
     /// Use to delete a specific sales order item status from the system
     /// </summary>
     [Authenticate]
-    [Route("/Ordering/SalesOrderItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales order item status from the system [Hard-Delete]")]
+    [Route("/Ordering/SalesOrderItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales order item status from the system [Hard-Delete]")]
     public class DeleteSalesOrderItemStatusByKey : ImplementsKey, IReturn<bool>
     {
         // No additional criteria is required, the properties set above are all that is needed (Key)

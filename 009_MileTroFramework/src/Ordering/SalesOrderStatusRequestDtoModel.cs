@@ -8,7 +8,7 @@ namespace MileTro.Framework.Ordering
 	[Route("/Ordering/SalesOrderStatuses/Listing", "GET", Summary = "Use to get a list of sales order statuses as a listing only (for dropdowns)")]
 	public class GetSalesOrderStatusesAsListing : Models.StatusSearchModel, IReturn<SalesOrderStatusPagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Ordering/SalesOrderStatuses/ForConnect", "POST", Summary="Get All Accounts")]
 	public class GetSalesOrderStatusesForConnect : Models.StatusSearchModel, IReturn< System.Collections.Generic.List<Models.StatusModel>> { }
 
@@ -18,7 +18,7 @@ namespace MileTro.Framework.Ordering
 	[Route("/Ordering/SalesOrderStatus/{Key}/Key", "GET", Summary = "Use to get a specific sales order status by the custom key")]
 	public class GetSalesOrderStatusByKey : ImplementsKey, IReturn<Models.StatusModel> { }
 
-	[Route("/Ordering/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Ordering/SalesOrderStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesOrderStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -34,7 +34,7 @@ namespace MileTro.Framework.Ordering
 	public class DeactivateSalesOrderStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales order status from the system [Soft-Delete]")]
+	[Route("/Ordering/SalesOrderStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales order status from the system [Soft-Delete]")]
 	public class DeactivateSalesOrderStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -42,7 +42,7 @@ namespace MileTro.Framework.Ordering
 	public class ReactivateSalesOrderStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales order status from the system [Restore from Soft-Delete]")]
+	[Route("/Ordering/SalesOrderStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales order status from the system [Restore from Soft-Delete]")]
 	public class ReactivateSalesOrderStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -50,6 +50,6 @@ namespace MileTro.Framework.Ordering
 	public class DeleteSalesOrderStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales order status from the system [Hard-Delete]")]
+	[Route("/Ordering/SalesOrderStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales order status from the system [Hard-Delete]")]
 	public class DeleteSalesOrderStatusByKey : ImplementsKey, IReturn<bool> { }
 }

@@ -8,7 +8,7 @@ namespace MileTro.Framework.Ordering
 	[Route("/Ordering/SalesOrderTypes/Listing", "GET", Summary = "Use to get a list of sales order types as a listing only (for dropdowns)")]
 	public class GetSalesOrderTypesAsListing : Models.TypeSearchModel, IReturn<SalesOrderTypePagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Ordering/SalesOrderTypes/ForConnect", "POST", Summary="Get All Accounts")]
 	public class GetSalesOrderTypesForConnect : Models.TypeSearchModel, IReturn< System.Collections.Generic.List<Models.TypeModel>> { }
 
@@ -18,7 +18,7 @@ namespace MileTro.Framework.Ordering
 	[Route("/Ordering/SalesOrderType/{Key}/Key", "GET", Summary = "Use to get a specific sales order type by the custom key")]
 	public class GetSalesOrderTypeByKey : ImplementsKey, IReturn<Models.TypeModel> { }
 
-	[Route("/Ordering/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Ordering/SalesOrderType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesOrderTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -34,7 +34,7 @@ namespace MileTro.Framework.Ordering
 	public class DeactivateSalesOrderType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales order type from the system [Soft-Delete]")]
+	[Route("/Ordering/SalesOrderType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales order type from the system [Soft-Delete]")]
 	public class DeactivateSalesOrderTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -42,7 +42,7 @@ namespace MileTro.Framework.Ordering
 	public class ReactivateSalesOrderType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales order type from the system [Restore from Soft-Delete]")]
+	[Route("/Ordering/SalesOrderType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales order type from the system [Restore from Soft-Delete]")]
 	public class ReactivateSalesOrderTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -50,6 +50,6 @@ namespace MileTro.Framework.Ordering
 	public class DeleteSalesOrderType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderType/{Key}/Delete", "POST", Summary = "Removed a specific sales order type from the system [Hard-Delete]")]
+	[Route("/Ordering/SalesOrderType/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales order type from the system [Hard-Delete]")]
 	public class DeleteSalesOrderTypeByKey : ImplementsKey, IReturn<bool> { }
 }

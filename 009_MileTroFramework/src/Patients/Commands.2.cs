@@ -20,7 +20,7 @@ namespace MileTro.Framework.Patients
 	public class DeactivatePatientCaseStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseStatus/{Key}/Deactivate", "POST",
+	[Route( "/Patients/PatientCaseStatus/{Key}/Deactivate/Key", "POST",
 		Summary = "Deactivate a specific patient case status from the system [Soft-Delete]" )]
 	public class DeactivatePatientCaseStatusByKey : ImplementsKey, IReturn<bool> { }
 
@@ -30,7 +30,7 @@ namespace MileTro.Framework.Patients
 	public class ReactivatePatientCaseStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseStatus/{Key}/Reactivate", "POST",
+	[Route( "/Patients/PatientCaseStatus/{Key}/Reactivate/Key", "POST",
 		Summary = "Reactivate a specific patient case status from the system [Restore from Soft-Delete]" )]
 	public class ReactivatePatientCaseStatusByKey : ImplementsKey, IReturn<bool> { }
 
@@ -40,7 +40,7 @@ namespace MileTro.Framework.Patients
 	public class DeletePatientCaseStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseStatus/{Key}/Delete", "POST",
+	[Route( "/Patients/PatientCaseStatus/{Key}/Delete/Key", "POST",
 		Summary = "Removed a specific patient case status from the system [Hard-Delete]" )]
 	public class DeletePatientCaseStatusByKey : ImplementsKey, IReturn<bool> { }
 }

@@ -20,7 +20,7 @@ namespace MileTro.Framework.Patients
 	public class DeactivatePatientCaseType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseType/{Key}/Deactivate", "POST",
+	[Route( "/Patients/PatientCaseType/{Key}/Deactivate/Key", "POST",
 		Summary = "Deactivate a specific patient case type from the system [Soft-Delete]" )]
 	public class DeactivatePatientCaseTypeByKey : ImplementsKey, IReturn<bool> { }
 
@@ -30,7 +30,7 @@ namespace MileTro.Framework.Patients
 	public class ReactivatePatientCaseType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseType/{Key}/Reactivate", "POST",
+	[Route( "/Patients/PatientCaseType/{Key}/Reactivate/Key", "POST",
 		Summary = "Reactivate a specific patient case type from the system [Restore from Soft-Delete]" )]
 	public class ReactivatePatientCaseTypeByKey : ImplementsKey, IReturn<bool> { }
 
@@ -40,7 +40,7 @@ namespace MileTro.Framework.Patients
 	public class DeletePatientCaseType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseType/{Key}/Delete", "POST",
+	[Route( "/Patients/PatientCaseType/{Key}/Delete/Key", "POST",
 		Summary = "Removed a specific patient case type from the system [Hard-Delete]" )]
 	public class DeletePatientCaseTypeByKey : ImplementsKey, IReturn<bool> { }
 }

@@ -26,7 +26,7 @@ namespace MileTro.Framework.Patients
 	/// <summary>
 	/// Get all patient case item statuses for Connect
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Patients/PatientCaseItemStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetPatientCaseItemStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
 	{
@@ -51,7 +51,7 @@ namespace MileTro.Framework.Patients
 	/// <summary>
 	/// Check if this key exists and return the id if it does (null if it does not)
 	/// </summary>
-	[Route("/Patients/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Patients/PatientCaseItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckPatientCaseItemStatusExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -87,7 +87,7 @@ namespace MileTro.Framework.Patients
 	/// Deactivate a specific patient case item status from the system [Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Patients/PatientCaseItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific patient case item status from the system [Soft-Delete]")]
+	[Route("/Patients/PatientCaseItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific patient case item status from the system [Soft-Delete]")]
 	public class DeactivatePatientCaseItemStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -105,7 +105,7 @@ namespace MileTro.Framework.Patients
 	/// Reactivate a specific patient case item status from the system [Restore from Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Patients/PatientCaseItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific patient case item status from the system [Restore from Soft-Delete]")]
+	[Route("/Patients/PatientCaseItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific patient case item status from the system [Restore from Soft-Delete]")]
 	public class ReactivatePatientCaseItemStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -123,7 +123,7 @@ namespace MileTro.Framework.Patients
 	/// Removed a specific patient case item status from the system [Hard-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Patients/PatientCaseItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific patient case item status from the system [Hard-Delete]")]
+	[Route("/Patients/PatientCaseItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific patient case item status from the system [Hard-Delete]")]
 	public class DeletePatientCaseItemStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}

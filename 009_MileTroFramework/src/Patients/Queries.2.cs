@@ -12,7 +12,7 @@ namespace MileTro.Framework.Patients
 		Summary = "Use to get a list of patient case statuses as a listing only (for dropdowns)" )]
 	public class GetPatientCaseStatusesAsListing : StatusSearchModel, IReturn<PatientCaseStatusPagedResults> { }
 
-	[Authenticate( "DalrafenConnectAuthProvider" )]
+	[Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
 	[Route( "/Patients/PatientCaseStatuses/ForConnect", "POST",
 		Summary = "Get All Accounts" )]
 	public class GetPatientCaseStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
@@ -25,7 +25,7 @@ namespace MileTro.Framework.Patients
 		Summary = "Use to get a specific patient case status by the custom key" )]
 	public class GetPatientCaseStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route( "/Patients/Exists/{Key}", "POST",
+	[Route( "/Patients/PatientCaseStatus/Exists/{Key}", "POST",
 		Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
 	public class CheckPatientCaseStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 }

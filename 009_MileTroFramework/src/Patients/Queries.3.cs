@@ -12,7 +12,7 @@ namespace MileTro.Framework.Patients
 		Summary = "Use to get a list of patient case types as a listing only (for dropdowns)" )]
 	public class GetPatientCaseTypesAsListing : TypeSearchModel, IReturn<PatientCaseTypePagedResults> { }
 
-	[Authenticate( "DalrafenConnectAuthProvider" )]
+	[Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
 	[Route( "/Patients/PatientCaseTypes/ForConnect", "POST",
 		Summary = "Get All Accounts" )]
 	public class GetPatientCaseTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
@@ -25,7 +25,7 @@ namespace MileTro.Framework.Patients
 		Summary = "Use to get a specific patient case type by the custom key" )]
 	public class GetPatientCaseTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
-	[Route( "/Patients/Exists/{Key}", "POST",
+	[Route( "/Patients/PatientCaseType/Exists/{Key}", "POST",
 		Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
 	public class CheckPatientCaseTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 }

@@ -14,7 +14,7 @@ namespace MileTro.Framework.Payments
 	{
 	}
 
-	[Route("/Payments/PaymentMethods", "GET", Summary = "Use to get payment methods")]
+	[Route("/Payments/PaymentMethods/Listing", "GET", Summary = "Use to get payment methods")]
 	public class GetPaymentMethodsAsListing : PaymentMethodSearchModel, IReturn<PaymentMethodPagedResults>
 	{
 	}

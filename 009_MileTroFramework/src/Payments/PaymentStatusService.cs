@@ -20,7 +20,7 @@ namespace MileTro.Framework.Payments
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Payments/PaymentStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetPaymentStatusesForConnect : StatusSearchModel, IReturn<System.Collections.Generic.List<StatusModel>>
 	{
@@ -36,7 +36,7 @@ namespace MileTro.Framework.Payments
 	{
 	}
 
-	[Route("/Payments/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Payments/PaymentStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckPaymentStatusExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -60,7 +60,7 @@ namespace MileTro.Framework.Payments
 	}
 
 	[Authenticate]
-	[Route("/Payments/PaymentStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific payment status from the system [Soft-Delete]")]
+	[Route("/Payments/PaymentStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific payment status from the system [Soft-Delete]")]
 	public class DeactivatePaymentStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -72,7 +72,7 @@ namespace MileTro.Framework.Payments
 	}
 
 	[Authenticate]
-	[Route("/Payments/PaymentStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific payment status from the system [Restore from Soft-Delete]")]
+	[Route("/Payments/PaymentStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific payment status from the system [Restore from Soft-Delete]")]
 	public class ReactivatePaymentStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -84,7 +84,7 @@ namespace MileTro.Framework.Payments
 	}
 
 	[Authenticate]
-	[Route("/Payments/PaymentStatus/{Key}/Delete", "POST", Summary = "Removed a specific payment status from the system [Hard-Delete]")]
+	[Route("/Payments/PaymentStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific payment status from the system [Hard-Delete]")]
 	public class DeletePaymentStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}

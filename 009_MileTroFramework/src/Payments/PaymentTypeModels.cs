@@ -18,7 +18,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/PaymentType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific payment type from the system [Restore from Soft-Delete]" )]
+	[Route( "/Payments/PaymentType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific payment type from the system [Restore from Soft-Delete]" )]
 	public class ReactivatePaymentTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -32,7 +32,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/PaymentType/{Key}/Delete", "POST", Summary = "Removed a specific payment type from the system [Hard-Delete]" )]
+	[Route( "/Payments/PaymentType/{Key}/Delete/Key", "POST", Summary = "Removed a specific payment type from the system [Hard-Delete]" )]
 	public class DeletePaymentTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 

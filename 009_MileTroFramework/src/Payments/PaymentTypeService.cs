@@ -21,7 +21,7 @@ namespace MileTro.Framework.Payments
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Payments/PaymentTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetPaymentTypesForConnect : TypeSearchModel, IReturn<System.Collections.Generic.List<TypeModel>>
 	{
@@ -37,7 +37,7 @@ namespace MileTro.Framework.Payments
 	{
 	}
 
-	[Route("/Payments/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Payments/PaymentType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckPaymentTypeExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -61,7 +61,7 @@ namespace MileTro.Framework.Payments
 	}
 
 	[Authenticate]
-	[Route("/Payments/PaymentType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific payment type from the system [Soft-Delete]")]
+	[Route("/Payments/PaymentType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific payment type from the system [Soft-Delete]")]
 	public class DeactivatePaymentTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}

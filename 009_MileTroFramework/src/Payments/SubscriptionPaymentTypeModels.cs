@@ -21,7 +21,7 @@ namespace MileTro.Framework.Payments
 	public class GetSubscriptionPaymentTypesAsListing : TypeSearchModel, IReturn<SubscriptionPaymentTypePagedResults>
 	{ }
 
-	[Authenticate( "DalrafenConnectAuthProvider" )]
+	[Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
 	[Route( "/Payments/SubscriptionPaymentTypes/ForConnect", "POST", Summary = "Get All Accounts" )]
 	public class GetSubscriptionPaymentTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{ }
@@ -34,7 +34,7 @@ namespace MileTro.Framework.Payments
 	public class GetSubscriptionPaymentTypeByKey : ImplementsKey, IReturn<TypeModel>
 	{ }
 
-	[Route( "/Payments/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
+	[Route( "/Payments/SubscriptionPaymentType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
 	public class CheckSubscriptionPaymentTypeExistsByKey : ImplementsKey, IReturn<int?>
 	{ }
 	#endregion
@@ -63,7 +63,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/SubscriptionPaymentType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific subscription payment type from the system [Soft-Delete]" )]
+	[Route( "/Payments/SubscriptionPaymentType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific subscription payment type from the system [Soft-Delete]" )]
 	public class DeactivateSubscriptionPaymentTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -77,7 +77,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/SubscriptionPaymentType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific subscription payment type from the system [Restore from Soft-Delete]" )]
+	[Route( "/Payments/SubscriptionPaymentType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific subscription payment type from the system [Restore from Soft-Delete]" )]
 	public class ReactivateSubscriptionPaymentTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -91,7 +91,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/SubscriptionPaymentType/{Key}/Delete", "POST", Summary = "Removed a specific subscription payment type from the system [Hard-Delete]" )]
+	[Route( "/Payments/SubscriptionPaymentType/{Key}/Delete/Key", "POST", Summary = "Removed a specific subscription payment type from the system [Hard-Delete]" )]
 	public class DeleteSubscriptionPaymentTypeByKey : ImplementsKey, IReturn<bool>
 	{ }
 

@@ -17,7 +17,7 @@ namespace MileTro.Framework.Payments
 		public int? AccountID { get; set; }
 	}
 
-	[Route("/Subscriptions", "GET", Summary = "Use to get subscriptions as listing (for dropdowns)")]
+	[Route("/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions as listing (for dropdowns)")]
 	public class GetSubscriptionsAsListing : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 		public int? AccountID { get; set; }

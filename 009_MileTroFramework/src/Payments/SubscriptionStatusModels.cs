@@ -21,7 +21,7 @@ namespace MileTro.Framework.Payments
 	public class GetSubscriptionStatusesAsListing : StatusSearchModel, IReturn<SubscriptionStatusPagedResults>
 	{ }
 
-	[Authenticate( "DalrafenConnectAuthProvider" )]
+	[Authenticate( "DalrafenConnectCredentialsAuthProvider" )]
 	[Route( "/Payments/SubscriptionStatuses/ForConnect", "POST", Summary = "Get All Accounts" )]
 	public class GetSubscriptionStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
 	{ }
@@ -34,7 +34,7 @@ namespace MileTro.Framework.Payments
 	public class GetSubscriptionStatusByKey : ImplementsKey, IReturn<StatusModel>
 	{ }
 
-	[Route( "/Payments/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
+	[Route( "/Payments/SubscriptionStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
 	public class CheckSubscriptionStatusExistsByKey : ImplementsKey, IReturn<int?>
 	{ }
 	#endregion
@@ -63,7 +63,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/SubscriptionStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific subscription status from the system [Soft-Delete]" )]
+	[Route( "/Payments/SubscriptionStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific subscription status from the system [Soft-Delete]" )]
 	public class DeactivateSubscriptionStatusByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -77,7 +77,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/SubscriptionStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific subscription status from the system [Restore from Soft-Delete]" )]
+	[Route( "/Payments/SubscriptionStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific subscription status from the system [Restore from Soft-Delete]" )]
 	public class ReactivateSubscriptionStatusByKey : ImplementsKey, IReturn<bool>
 	{ }
 
@@ -91,7 +91,7 @@ namespace MileTro.Framework.Payments
 	{ }
 
 	[Authenticate]
-	[Route( "/Payments/SubscriptionStatus/{Key}/Delete", "POST", Summary = "Removed a specific subscription status from the system [Hard-Delete]" )]
+	[Route( "/Payments/SubscriptionStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific subscription status from the system [Hard-Delete]" )]
 	public class DeleteSubscriptionStatusByKey : ImplementsKey, IReturn<bool>
 	{ }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ServiceStack;
 using MileTro.Models;
-using Workflows = MileTro.Providers.Workflows;
 using MileTro.Workflow;
 
 namespace MileTro.Framework.Payments
@@ -23,7 +22,7 @@ namespace MileTro.Framework.Payments
     /// <summary>
     /// Use to get multiple subscription types
     /// </summary>
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Payments/SubscriptionTypes/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetSubscriptionTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
     {
@@ -51,7 +50,7 @@ namespace MileTro.Framework.Payments
     /// <summary>
     /// Use to check if a subscription type exists and return the ID
     /// </summary>
-    [Route("/Payments/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Payments/SubscriptionType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckSubscriptionTypeExistsByKey : ImplementsKey, IReturn<int?>
     {
         // No additional criteria is required, the properties set above are all that is needed (key)
@@ -103,7 +102,7 @@ namespace MileTro.Framework.Payments
     /// Use to deactivate a specific subscription type from the system
     /// </summary>
     [Authenticate]
-    [Route("/Payments/SubscriptionType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific subscription type from the system [Soft-Delete]")]
+    [Route("/Payments/SubscriptionType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific subscription type from the system [Soft-Delete]")]
     public class DeactivateSubscriptionTypeByKey : ImplementsKey, IReturn<bool>
     {
         // No additional criteria is required, the properties set above are all that is needed (Key)
@@ -127,7 +126,7 @@ namespace MileTro.Framework.Payments
     /// Use to reactivate a specific subscription types from the system
     /// </summary>
     [Authenticate]
-    [Route("/Payments/SubscriptionType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific subscription type from the system [Restore from Soft-Delete]")]
+    [Route("/Payments/SubscriptionType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific subscription type from the system [Restore from Soft-Delete]")]
     public class ReactivateSubscriptionTypeByKey : ImplementsKey, IReturn<bool>
     {
         // No additional criteria is required, the properties set above are all that is needed (Key)
@@ -151,7 +150,7 @@ namespace MileTro.Framework.Payments
     /// Use to delete a specific subscription types from the system
     /// </summary>
     [Authenticate]
-    [Route("/Payments/SubscriptionType/{Key}/Delete", "POST", Summary = "Removed a specific subscription type from the system [Hard-Delete]")]
+    [Route("/Payments/SubscriptionType/{Key}/Delete/Key", "POST", Summary = "Removed a specific subscription type from the system [Hard-Delete]")]
     public class DeleteSubscriptionTypeByKey : ImplementsKey, IReturn<bool>
     {
         // No additional criteria is required, the properties set above are all that is needed (Key)

@@ -18,7 +18,7 @@ namespace MileTro.Framework.Pricing
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Pricing/PricePoints/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetPricePointsForConnect : PricePointSearchModel, IReturn<List<PricePointModel>>
 	{
@@ -58,7 +58,7 @@ namespace MileTro.Framework.Pricing
 	}
 
 	[Authenticate]
-	[Route("/Pricing/PricePoint/{Key}/Deactivate", "POST", Summary = @"Deactivate a specific price point from the system [Soft-Delete]")]
+	[Route("/Pricing/PricePoint/{Key}/Deactivate/Key", "POST", Summary = @"Deactivate a specific price point from the system [Soft-Delete]")]
 	public class DeactivatePricePointByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -70,7 +70,7 @@ namespace MileTro.Framework.Pricing
 	}
 
 	[Authenticate]
-	[Route("/Pricing/PricePoint/{Key}/Reactivate", "POST", Summary = @"Reactivate a specific price point from the system [Restore from Soft-Delete]")]
+	[Route("/Pricing/PricePoint/{Key}/Reactivate/Key", "POST", Summary = @"Reactivate a specific price point from the system [Restore from Soft-Delete]")]
 	public class ReactivatePricePointByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -82,7 +82,7 @@ namespace MileTro.Framework.Pricing
 	}	
 
 	[Authenticate]
-	[Route("/Pricing/PricePoint/{Key}/Delete", "POST", Summary = @"Removed a specific price point from the system [Hard-Delete]")]
+	[Route("/Pricing/PricePoint/{Key}/Delete/Key", "POST", Summary = @"Removed a specific price point from the system [Hard-Delete]")]
 	public class DeletePricePointByKey : ImplementsKey, IReturn<bool>
 	{
 	}	
@@ -91,9 +91,6 @@ namespace MileTro.Framework.Pricing
 
 	#region Responses
 
-	public class PricePointPagedResults : PagedResults<PricePointModel>
-	{
-	}
 
 	#endregion Responses
 

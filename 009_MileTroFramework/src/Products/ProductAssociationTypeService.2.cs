@@ -16,7 +16,7 @@ namespace MileTro.Framework.Products
 	/// <summary>
 	/// Check if this key exists and return the id if it does (null if it does not)
 	/// </summary>
-	[Route("/Products/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Products/ProductAssociationType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckProductAssociationTypeExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -52,7 +52,7 @@ namespace MileTro.Framework.Products
 	/// Deactivate a specific product association type from the system [Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Products/ProductAssociationType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific product association type from the system [Soft-Delete]")]
+	[Route("/Products/ProductAssociationType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific product association type from the system [Soft-Delete]")]
 	public class DeactivateProductAssociationTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -70,7 +70,7 @@ namespace MileTro.Framework.Products
 	/// Reactivate a specific product association type from the system [Restore from Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Products/ProductAssociationType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific product association type from the system [Restore from Soft-Delete]")]
+	[Route("/Products/ProductAssociationType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific product association type from the system [Restore from Soft-Delete]")]
 	public class ReactivateProductAssociationTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -88,7 +88,7 @@ namespace MileTro.Framework.Products
 	/// Removed a specific product association type from the system [Hard-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Products/ProductAssociationType/{Key}/Delete", "POST", Summary = "Removed a specific product association type from the system [Hard-Delete]")]
+	[Route("/Products/ProductAssociationType/{Key}/Delete/Key", "POST", Summary = "Removed a specific product association type from the system [Hard-Delete]")]
 	public class DeleteProductAssociationTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}

@@ -14,7 +14,7 @@ namespace MileTro.Framework.Products
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Products/ProductAssociationTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetProductAssociationTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using MileTro.Interfaces.Framework;
 using ServiceStack;
 
 namespace MileTro.Framework.Products

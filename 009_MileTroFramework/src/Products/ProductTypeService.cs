@@ -25,7 +25,7 @@ namespace MileTro.Framework.Products
 	/// <summary>
 	/// Get all product types for Connect
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Products/ProductTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetProductTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{
@@ -50,7 +50,7 @@ namespace MileTro.Framework.Products
 	/// <summary>
 	/// Check if this key exists and return the id if it does (null if it does not)
 	/// </summary>
-	[Route("/Products/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Products/ProductType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckProductTypeExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -86,7 +86,7 @@ namespace MileTro.Framework.Products
 	/// Deactivate a specific product type from the system [Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Products/ProductType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific product type from the system [Soft-Delete]")]
+	[Route("/Products/ProductType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific product type from the system [Soft-Delete]")]
 	public class DeactivateProductTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -104,7 +104,7 @@ namespace MileTro.Framework.Products
 	/// Reactivate a specific product type from the system [Restore from Soft-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Products/ProductType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific product type from the system [Restore from Soft-Delete]")]
+	[Route("/Products/ProductType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific product type from the system [Restore from Soft-Delete]")]
 	public class ReactivateProductTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -122,7 +122,7 @@ namespace MileTro.Framework.Products
 	/// Removed a specific product type from the system [Hard-Delete]
 	/// </summary>
 	[Authenticate]
-	[Route("/Products/ProductType/{Key}/Delete", "POST", Summary = "Removed a specific product type from the system [Hard-Delete]")]
+	[Route("/Products/ProductType/{Key}/Delete/Key", "POST", Summary = "Removed a specific product type from the system [Hard-Delete]")]
 	public class DeleteProductTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}

@@ -13,7 +13,7 @@ namespace MileTro.Framework.Purchasing
   [Route("/Purchasing/PurchaseOrderItemStatuses/Listing", "GET", Summary = "Use to get a list of purchase order item statuses as a listing only (for dropdowns)")]
   public class GetPurchaseOrderItemStatusesAsListing : StatusSearchModel, IReturn<PurchaseOrderItemStatusPagedResults> { }
 
-  [Authenticate("DalrafenConnectAuthProvider")]
+  [Authenticate("DalrafenConnectCredentialsAuthProvider")]
   [Route("/Purchasing/PurchaseOrderItemStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
   public class GetPurchaseOrderItemStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
 
@@ -23,7 +23,7 @@ namespace MileTro.Framework.Purchasing
   [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Key", "GET", Summary = "Use to get a specific purchase order item status by the custom key")]
   public class GetPurchaseOrderItemStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-  [Route("/Purchasing/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+  [Route("/Purchasing/PurchaseOrderItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
   public class CheckPurchaseOrderItemStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
   [Authenticate]
@@ -39,7 +39,7 @@ namespace MileTro.Framework.Purchasing
   public class DeactivatePurchaseOrderItemStatus : ImplementsID, IReturn<bool> { }
 
   [Authenticate]
-  [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific purchase order item status from the system [Soft-Delete]")]
+  [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific purchase order item status from the system [Soft-Delete]")]
   public class DeactivatePurchaseOrderItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 
@@ -48,7 +48,7 @@ namespace MileTro.Framework.Purchasing
   public class ReactivatePurchaseOrderItemStatus : ImplementsID, IReturn<bool> { }
 
   [Authenticate]
-  [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific purchase order item status from the system [Restore from Soft-Delete]")]
+  [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific purchase order item status from the system [Restore from Soft-Delete]")]
   public class ReactivatePurchaseOrderItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 
@@ -57,7 +57,7 @@ namespace MileTro.Framework.Purchasing
   public class DeletePurchaseOrderItemStatus : ImplementsID, IReturn<bool> { }
 
   [Authenticate]
-  [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific purchase order item status from the system [Hard-Delete]")]
+  [Route("/Purchasing/PurchaseOrderItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific purchase order item status from the system [Hard-Delete]")]
   public class DeletePurchaseOrderItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
   public class PurchaseOrderItemStatusPagedResults : PagedResults<StatusModel> { }

@@ -9,7 +9,7 @@ namespace MileTro.Framework.Purchasing
 	/// Use to delete a status
 	/// </summary>
 	[Authenticate]
-	[Route("/Purchasing/PurchaseOrderStatus/{Key}/Delete", "POST", Summary = "Removed a specific purchase order status from the system [Hard-Delete]")]
+	[Route("/Purchasing/PurchaseOrderStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific purchase order status from the system [Hard-Delete]")]
 	public class DeletePurchaseOrderStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}

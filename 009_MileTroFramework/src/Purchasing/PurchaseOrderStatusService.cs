@@ -12,7 +12,7 @@ namespace MileTro.Framework.Purchasing
   [Route("/Purchasing/PurchaseOrderStatuses/Listing", "GET", Summary = "Use to get a list of purchase order statuses as a listing only (for dropdowns)")]
   public class GetPurchaseOrderStatusesAsListing : StatusSearchModel, IReturn<PurchaseOrderStatusPagedResults> { }
 
-  [Authenticate("DalrafenConnectAuthProvider")]
+  [Authenticate("DalrafenConnectCredentialsAuthProvider")]
   [Route("/Purchasing/PurchaseOrderStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
   public class GetPurchaseOrderStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
 
@@ -22,7 +22,7 @@ namespace MileTro.Framework.Purchasing
   [Route("/Purchasing/PurchaseOrderStatus/{Key}/Key", "GET", Summary = "Use to get a specific purchase order status by the custom key")]
   public class GetPurchaseOrderStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-  [Route("/Purchasing/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+  [Route("/Purchasing/PurchaseOrderStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
   public class CheckPurchaseOrderStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
   [Authenticate]
@@ -38,7 +38,7 @@ namespace MileTro.Framework.Purchasing
   public class DeactivatePurchaseOrderStatus : ImplementsID, IReturn<bool> { }
 
   [Authenticate]
-  [Route("/Purchasing/PurchaseOrderStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific purchase order status from the system [Soft-Delete]")]
+  [Route("/Purchasing/PurchaseOrderStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific purchase order status from the system [Soft-Delete]")]
   public class DeactivatePurchaseOrderStatusByKey : ImplementsKey, IReturn<bool> { }
 
 
@@ -47,7 +47,7 @@ namespace MileTro.Framework.Purchasing
   public class ReactivatePurchaseOrderStatus : ImplementsID, IReturn<bool> { }
 
   [Authenticate]
-  [Route("/Purchasing/PurchaseOrderStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific purchase order status from the system [Restore from Soft-Delete]")]
+  [Route("/Purchasing/PurchaseOrderStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific purchase order status from the system [Restore from Soft-Delete]")]
   public class ReactivatePurchaseOrderStatusByKey : ImplementsKey, IReturn<bool> { }
 
 

@@ -25,7 +25,7 @@ namespace MileTro.Framework.Purchasing
 	/// <summary>
 	/// Use to get a list of purchase order types.
 	/// </summary>
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Purchasing/PurchaseOrderTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetPurchaseOrderTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{
@@ -50,7 +50,7 @@ namespace MileTro.Framework.Purchasing
 	/// <summary>
 	/// Use to check if a custom key exists in the system (returns id of a qualifying entity if so).
 	/// </summary>
-	[Route("/Purchasing/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Purchasing/PurchaseOrderType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckPurchaseOrderTypeExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -86,7 +86,7 @@ namespace MileTro.Framework.Purchasing
 	/// Use to deactivate a purchase order type
 	/// </summary>
 	[Authenticate]
-	[Route("/Purchasing/PurchaseOrderType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific purchase order type from the system [Soft-Delete]")]
+	[Route("/Purchasing/PurchaseOrderType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific purchase order type from the system [Soft-Delete]")]
 	public class DeactivatePurchaseOrderTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -104,7 +104,7 @@ namespace MileTro.Framework.Purchasing
 	/// Use to reactivate a purchase order type by key
 	/// </summary>
 	[Authenticate]
-	[Route("/Purchasing/PurchaseOrderType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific purchase order type from the system [Restore from Soft-Delete]")]
+	[Route("/Purchasing/PurchaseOrderType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific purchase order type from the system [Restore from Soft-Delete]")]
 	public class ReactivatePurchaseOrderTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -122,7 +122,7 @@ namespace MileTro.Framework.Purchasing
 	/// Use to delete a purchase order type
 	/// </summary>
 	[Authenticate]
-	[Route("/Purchasing/PurchaseOrderType/{Key}/Delete", "POST", Summary = "Removed a specific purchase order type from the system [Hard-Delete]")]
+	[Route("/Purchasing/PurchaseOrderType/{Key}/Delete/Key", "POST", Summary = "Removed a specific purchase order type from the system [Hard-Delete]")]
 	public class DeletePurchaseOrderTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}

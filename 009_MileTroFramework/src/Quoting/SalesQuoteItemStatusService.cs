@@ -24,7 +24,7 @@ namespace MileTro.Framework.Quoting
 	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Key", "GET", Summary = "Use to get a specific sales quote item status by the custom key")]
 	public class GetSalesQuoteItemStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route("/Quoting/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Quoting/SalesQuoteItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesQuoteItemStatusExistsByKey : ImplementsKey, IReturn<int?> { };
 
 	#endregion
@@ -52,7 +52,7 @@ namespace MileTro.Framework.Quoting
 	public class DeactivateSalesQuoteItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales quote item status from the system [Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales quote item status from the system [Soft-Delete]")]
 	public class DeactivateSalesQuoteItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -60,7 +60,7 @@ namespace MileTro.Framework.Quoting
 	public class ReactivateSalesQuoteItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales quote item status from the system [Restore from Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales quote item status from the system [Restore from Soft-Delete]")]
 	public class ReactivateSalesQuoteItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion
@@ -72,7 +72,7 @@ namespace MileTro.Framework.Quoting
 	public class DeleteSalesQuoteItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales quote item status from the system [Hard-Delete]")]
+	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales quote item status from the system [Hard-Delete]")]
 	public class DeleteSalesQuoteItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion

@@ -15,7 +15,7 @@ namespace MileTro.Framework.Quoting
 	[Route("/Quoting/SalesQuoteTypes/Listing", "GET", Summary = "Use to get a list of sales quote types as a listing only (for dropdowns)")]
 	public class GetSalesQuoteTypesAsListing : TypeSearchModel, IReturn<SalesQuoteTypePagedResults> { }
 
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Quoting/SalesQuoteTypes/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetSalesQuoteTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
@@ -29,7 +29,7 @@ namespace MileTro.Framework.Quoting
 	[Route("/Quoting/SalesQuoteType/{Key}/Key", "GET", Summary = "Use to get a specific sales quote type by the custom key")]
 	public class GetSalesQuoteTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
-	[Route("/Quoting/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Quoting/SalesQuoteType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesQuoteTypeExistsByKey : ImplementsKey, IReturn<int?> { };
 
 	#endregion
@@ -57,7 +57,7 @@ namespace MileTro.Framework.Quoting
 	public class DeactivateSalesQuoteType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales quote type from the system [Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales quote type from the system [Soft-Delete]")]
 	public class DeactivateSalesQuoteTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -65,7 +65,7 @@ namespace MileTro.Framework.Quoting
 	public class ReactivateSalesQuoteType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales quote type from the system [Restore from Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales quote type from the system [Restore from Soft-Delete]")]
 	public class ReactivateSalesQuoteTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion
@@ -77,7 +77,7 @@ namespace MileTro.Framework.Quoting
 	public class DeleteSalesQuoteType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteType/{Key}/Delete", "POST", Summary = "Removed a specific sales quote type from the system [Hard-Delete]")]
+	[Route("/Quoting/SalesQuoteType/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales quote type from the system [Hard-Delete]")]
 	public class DeleteSalesQuoteTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion

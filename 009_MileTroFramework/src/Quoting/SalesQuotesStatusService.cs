@@ -15,7 +15,7 @@ namespace MileTro.Framework.Quoting
 	[Route("/Quoting/SalesQuoteStatuses/Listing", "GET", Summary = "Use to get a list of sales quote statuses as a listing only (for dropdowns)")]
 	public class GetSalesQuoteStatusesAsListing : StatusSearchModel, IReturn<SalesQuoteStatusPagedResults> { }
 
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Quoting/SalesQuoteStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetSalesQuoteStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
 
@@ -29,7 +29,7 @@ namespace MileTro.Framework.Quoting
 	[Route("/Quoting/SalesQuoteStatus/{Key}/Key", "GET", Summary = "Use to get a specific sales quote status by the custom key")]
 	public class GetSalesQuoteStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route("/Quoting/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Quoting/SalesQuoteStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesQuoteStatusExistsByKey : ImplementsKey, IReturn<int?> { };
 
 	#endregion
@@ -57,7 +57,7 @@ namespace MileTro.Framework.Quoting
 	public class DeactivateSalesQuoteStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales quote status from the system [Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales quote status from the system [Soft-Delete]")]
 	public class DeactivateSalesQuoteStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -65,7 +65,7 @@ namespace MileTro.Framework.Quoting
 	public class ReactivateSalesQuoteStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales quote status from the system [Restore from Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales quote status from the system [Restore from Soft-Delete]")]
 	public class ReactivateSalesQuoteStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion
@@ -77,7 +77,7 @@ namespace MileTro.Framework.Quoting
 	public class DeleteSalesQuoteStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales quote status from the system [Hard-Delete]")]
+	[Route("/Quoting/SalesQuoteStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales quote status from the system [Hard-Delete]")]
 	public class DeleteSalesQuoteStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion

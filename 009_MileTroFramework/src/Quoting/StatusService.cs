@@ -14,7 +14,7 @@ namespace MileTro.Framework.Quoting
 	public class GetSalesQuoteItemStatusesAsListing : StatusSearchModel, IReturn<SalesQuoteItemStatusPagedResults> { }
 
 	//Use to get a list of sales quote item statuses for DalrafenConnect
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Quoting/SalesQuoteItemStatuses/ForConnect", Verbs = "POST", Summary = "Get All Accounts")]
 	public class GetSalesQuoteItemStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
 

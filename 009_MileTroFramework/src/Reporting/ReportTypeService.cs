@@ -18,7 +18,7 @@ namespace MileTro.Framework.Reporting
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Reporting/ReportTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetReportTypesForConnect : ReportTypeSearchModel, IReturn<List<ReportTypeModel>>
 	{
@@ -58,7 +58,7 @@ namespace MileTro.Framework.Reporting
 	}
 
 	[Authenticate]
-	[Route("/Reporting/ReportType/{Key}/Deactivate", "POST", Summary = @"Deactivate a specific report type from the system [Soft-Delete]")]
+	[Route("/Reporting/ReportType/{Key}/Deactivate/Key", "POST", Summary = @"Deactivate a specific report type from the system [Soft-Delete]")]
 	public class DeactivateReportTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -70,7 +70,7 @@ namespace MileTro.Framework.Reporting
 	}
 
 	[Authenticate]
-	[Route("/Reporting/ReportType/{Key}/Reactivate", "POST", Summary = @"Reactivate a specific report type from the system [Restore from Soft-Delete]")]
+	[Route("/Reporting/ReportType/{Key}/Reactivate/Key", "POST", Summary = @"Reactivate a specific report type from the system [Restore from Soft-Delete]")]
 	public class ReactivateReportTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -82,7 +82,7 @@ namespace MileTro.Framework.Reporting
 	}	
 
 	[Authenticate]
-	[Route("/Reporting/ReportType/{Key}/Delete", "POST", Summary = @"Removed a specific report type from the system [Hard-Delete]")]
+	[Route("/Reporting/ReportType/{Key}/Delete/Key", "POST", Summary = @"Removed a specific report type from the system [Hard-Delete]")]
 	public class DeleteReportTypeByKey : ImplementsKey, IReturn<bool>
 	{
 	}	
@@ -91,9 +91,6 @@ namespace MileTro.Framework.Reporting
 
 	#region Responses
 
-	public class ReportTypePagedResults : PagedResults<ReportTypeModel>
-	{
-	}
 
 	#endregion Responses
 

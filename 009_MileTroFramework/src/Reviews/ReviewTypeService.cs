@@ -15,7 +15,7 @@ namespace MileTro.Framework.Reviews
 	public class GetReviewTypesAsListing : TypeSearchModel, IReturn<ReviewTypePagedResults> { }
 
 	//Use to get a list of review types for DalrafenConnect
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Reviews/ReviewTypes/ForConnect", Verbs = "POST", Summary = "Get All Accounts")]
 	public class GetReviewTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
@@ -61,7 +61,7 @@ namespace MileTro.Framework.Reviews
 
 	//Deactivate a specific review type from the system [Soft-Delete]
 	[Authenticate]
-	[Route("/Reviews/ReviewType/{Key}/Deactivate", Verbs = "POST", Summary = "Deactivate a specific review type from the system [Soft-Delete]")]
+	[Route("/Reviews/ReviewType/{Key}/Deactivate/Key", Verbs = "POST", Summary = "Deactivate a specific review type from the system [Soft-Delete]")]
 	public class DeactivateReviewTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	//Reactivate a specific review type from the system [Restore from Soft-Delete]
@@ -71,7 +71,7 @@ namespace MileTro.Framework.Reviews
 
 	//Reactivate a specific review type from the system [Restore from Soft-Delete]
 	[Authenticate]
-	[Route("/Reviews/ReviewType/{Key}/Reactivate", Verbs = "POST", Summary = "Reactivate a specific review type from the system [Restore from Soft-Delete]")]
+	[Route("/Reviews/ReviewType/{Key}/Reactivate/Key", Verbs = "POST", Summary = "Reactivate a specific review type from the system [Restore from Soft-Delete]")]
 	public class ReactivateReviewTypeByKey : ImplementsKey, IReturn<bool> { }
 
 
@@ -82,7 +82,7 @@ namespace MileTro.Framework.Reviews
 
 	//Removed a specific review type from the system [Hard-Delete]
 	[Authenticate]
-	[Route("/Reviews/ReviewType/{Key}/Delete", Verbs = "POST", Summary = "Removed a specific review type from the system [Hard-Delete]")]
+	[Route("/Reviews/ReviewType/{Key}/Delete/Key", Verbs = "POST", Summary = "Removed a specific review type from the system [Hard-Delete]")]
 	public class DeleteReviewTypeByKey : ImplementsKey, IReturn<bool> { }
 
 

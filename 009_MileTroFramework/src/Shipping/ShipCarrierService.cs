@@ -28,7 +28,7 @@ namespace MileTro.Framework.Shipping
 	}
 
 	[Authenticate]
-	[Route("/Shipping/Carrier/{Key}/Key", "GET", Summary = "Use to get shipping carriers in the system")]
+	[Route("/Shipping/Carrier/Exists/{Key}", "GET", Summary = "Use to get shipping carriers in the system")]
 	public class CheckShipCarrierExistsByKey: ImplementsKey, IReturn<ShipCarrierModel>
 	{
 	}

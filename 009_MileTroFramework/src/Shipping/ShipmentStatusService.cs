@@ -16,7 +16,7 @@ namespace MileTro.Framework.Shipping
 	[Route("/Shipping/ShipmentStatuses/Listing", "GET", Summary = @"Use to get a list of shipment statuses as a listing only (for dropdowns)")]
 	public class GetShipmentStatusesAsListing : StatusSearchModel, IReturn<ShipmentStatusPagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Shipping/ShipmentStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetShipmentStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>> { }
 
@@ -26,7 +26,7 @@ namespace MileTro.Framework.Shipping
 	[Route("/Shipping/ShipmentStatus/{Key}/Key", "GET", Summary = @"Use to get a specific shipment status by the custom key")]
 	public class GetShipmentStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route("/Shipping/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Shipping/ShipmentStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckShipmentStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -42,7 +42,7 @@ namespace MileTro.Framework.Shipping
 	public class DeactivateShipmentStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Shipping/ShipmentStatus/{Key}/Deactivate", "POST", Summary = @"Deactivate a specific shipment status from the system [Soft-Delete]")]
+	[Route("/Shipping/ShipmentStatus/{Key}/Deactivate/Key", "POST", Summary = @"Deactivate a specific shipment status from the system [Soft-Delete]")]
 	public class DeactivateShipmentStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -50,7 +50,7 @@ namespace MileTro.Framework.Shipping
 	public class ReactivateShipmentStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Shipping/ShipmentStatus/{Key}/Reactivate", "POST", Summary = @"Reactivate a specific shipment status from the system [Restore from Soft-Delete]")]
+	[Route("/Shipping/ShipmentStatus/{Key}/Reactivate/Key", "POST", Summary = @"Reactivate a specific shipment status from the system [Restore from Soft-Delete]")]
 	public class ReactivateShipmentStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -58,7 +58,7 @@ namespace MileTro.Framework.Shipping
 	public class DeleteShipmentStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Shipping/ShipmentStatus/{Key}/Delete", "POST", Summary = @"Removed a specific shipment status from the system [Hard-Delete]")]
+	[Route("/Shipping/ShipmentStatus/{Key}/Delete/Key", "POST", Summary = @"Removed a specific shipment status from the system [Hard-Delete]")]
 	public class DeleteShipmentStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion

@@ -16,7 +16,7 @@ namespace MileTro.Framework.Shipping
 	[Route("/Shipping/ShipmentTypes/Listing", "GET", Summary = @"Use to get a list of shipment types as a listing only (for dropdowns)")]
 	public class GetShipmentTypesAsListing : TypeSearchModel, IReturn<ShipmentTypePagedResults> { }
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Shipping/ShipmentTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetShipmentTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>> { }
 
@@ -26,7 +26,7 @@ namespace MileTro.Framework.Shipping
 	[Route("/Shipping/ShipmentType/{Key}/Key", "GET", Summary = @"Use to get a specific shipment type by the custom key")]
 	public class GetShipmentTypeByKey : ImplementsKey, IReturn<TypeModel> { }
 
-	[Route("/Shipping/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Shipping/ShipmentType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckShipmentTypeExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -42,7 +42,7 @@ namespace MileTro.Framework.Shipping
 	public class DeactivateShipmentType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Shipping/ShipmentType/{Key}/Deactivate", "POST", Summary = @"Deactivate a specific shipment type from the system [Soft-Delete]")]
+	[Route("/Shipping/ShipmentType/{Key}/Deactivate/Key", "POST", Summary = @"Deactivate a specific shipment type from the system [Soft-Delete]")]
 	public class DeactivateShipmentTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -50,7 +50,7 @@ namespace MileTro.Framework.Shipping
 	public class ReactivateShipmentType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Shipping/ShipmentType/{Key}/Reactivate", "POST", Summary = @"Reactivate a specific shipment type from the system [Restore from Soft-Delete]")]
+	[Route("/Shipping/ShipmentType/{Key}/Reactivate/Key", "POST", Summary = @"Reactivate a specific shipment type from the system [Restore from Soft-Delete]")]
 	public class ReactivateShipmentTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -58,7 +58,7 @@ namespace MileTro.Framework.Shipping
 	public class DeleteShipmentType : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Shipping/ShipmentType/{Key}/Delete", "POST", Summary = @"Removed a specific shipment type from the system [Hard-Delete]")]
+	[Route("/Shipping/ShipmentType/{Key}/Delete/Key", "POST", Summary = @"Removed a specific shipment type from the system [Hard-Delete]")]
 	public class DeleteShipmentTypeByKey : ImplementsKey, IReturn<bool> { }
 
 	#endregion

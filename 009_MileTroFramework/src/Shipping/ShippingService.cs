@@ -105,12 +105,28 @@ namespace MileTro.Framework.Shipping
 		{
 			return Workflows.Shipments.Deactivate(request.ID);
 		}
+
+		/// <summary>
+		/// Use to create a shipment
+		/// </summary>
+		public ShipmentModel Any(CreateShipment request)
+		{
+			return (ShipmentModel)Workflows.Shipments.Create(request);
+		}
+
+		/// <summary>
+		/// Use to update a shipment
+		/// </summary>
+		public ShipmentModel Any(UpdateShipment request)
+		{
+			return (ShipmentModel)Workflows.Shipments.Update(request);
+		}
 	}
 
 	/// <summary>
 	/// Check if this key exists and return the id if it does (null if it does not)
 	/// </summary>
-	[Route("/Shipping/Shipment/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Shipping/Shipment/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckShipmentExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -158,6 +174,6 @@ namespace MileTro.Framework.Shipping
 	/// Use to remove shipment in the system
 	/// </summary>
 	[Authenticate]
-	[Route("/Shipping/Shipment/{ID}/Deactivate", "GET", Summary = "Use to remove shipment in the system")]
+	[Route("/Shipping/Shipment/{ID}/Deactivate", "POST", Summary = "Use to remove shipment in the system")]
 	public class DeactivateShipment : ImplementsID, IReturn<bool> { }
 }

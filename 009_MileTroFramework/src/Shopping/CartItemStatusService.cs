@@ -17,7 +17,7 @@ namespace MileTro.Framework.Shopping
 	public class GetCartItemStatusesAsListing : StatusSearchModel, IReturn<CartItemStatusPagedResults>
 	{
 	}
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Shopping/CartItemStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetCartItemStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
 	{
@@ -32,7 +32,7 @@ namespace MileTro.Framework.Shopping
 	{
 	}
 
-	[Route("/Shopping/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Shopping/CartItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckCartItemStatusExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
@@ -54,7 +54,7 @@ namespace MileTro.Framework.Shopping
 	{
 	}
 	[Authenticate]
-	[Route("/Shopping/CartItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific cart item status from the system [Soft-Delete]")]
+	[Route("/Shopping/CartItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific cart item status from the system [Soft-Delete]")]
 	public class DeactivateCartItemStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -65,7 +65,7 @@ namespace MileTro.Framework.Shopping
 	{
 	}
 	[Authenticate]
-	[Route("/Shopping/CartItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific cart item status from the system [Restore from Soft-Delete]")]
+	[Route("/Shopping/CartItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific cart item status from the system [Restore from Soft-Delete]")]
 	public class ReactivateCartItemStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}
@@ -76,7 +76,7 @@ namespace MileTro.Framework.Shopping
 	{
 	}
 	[Authenticate]
-	[Route("/Shopping/CartItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific cart item status from the system [Hard-Delete]")]
+	[Route("/Shopping/CartItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific cart item status from the system [Hard-Delete]")]
 	public class DeleteCartItemStatusByKey : ImplementsKey, IReturn<bool>
 	{
 	}

@@ -8,7 +8,6 @@ using MileTro.Interfaces.Factories;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;
-using MileTro.ModelExpansions;
 using MileTro.Extensions;
 using MileTro.Service.Integrations;
 using MileTro.Utilities;

@@ -17,7 +17,7 @@ namespace MileTro.Framework.Shopping
     public class GetCartStatusesAsListing : StatusSearchModel, IReturn<CartStatusPagedResults>
     {
     }
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Shopping/CartStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
     public class GetCartStatusesForConnect : StatusSearchModel, IReturn<List<StatusModel>>
     {
@@ -32,7 +32,7 @@ namespace MileTro.Framework.Shopping
     {
     }
 
-    [Route("/Shopping/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Shopping/CartStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckCartStatusExistsByKey : ImplementsKey, IReturn<int?>
     {
     }
@@ -54,7 +54,7 @@ namespace MileTro.Framework.Shopping
     {
     }
     [Authenticate]
-    [Route("/Shopping/CartStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific cart status from the system [Soft-Delete]")]
+    [Route("/Shopping/CartStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific cart status from the system [Soft-Delete]")]
     public class DeactivateCartStatusByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -65,7 +65,7 @@ namespace MileTro.Framework.Shopping
     {
     }
     [Authenticate]
-    [Route("/Shopping/CartStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific cart status from the system [Restore from Soft-Delete]")]
+    [Route("/Shopping/CartStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific cart status from the system [Restore from Soft-Delete]")]
     public class ReactivateCartStatusByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -76,7 +76,7 @@ namespace MileTro.Framework.Shopping
     {
     }
     [Authenticate]
-    [Route("/Shopping/CartStatus/{Key}/Delete", "POST", Summary = "Removed a specific cart status from the system [Hard-Delete]")]
+    [Route("/Shopping/CartStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific cart status from the system [Hard-Delete]")]
     public class DeleteCartStatusByKey : ImplementsKey, IReturn<bool>
     {
     }

@@ -5,13 +5,35 @@ namespace MileTro.Framework.Shopping
     using MileTro.Interfaces.Models;
     using MileTro.Models;
     using ServiceStack;
+    using System.Collections.Generic;
+
+    [Route( "/Shopping/CartTypes/", "GET", Summary = "Use to get a list of cart types" )]
+    public class GetCartTypes : TypeSearchModel, IReturn<CartTypePagedResults>
+    {
+    }
+
+    [Route( "/Shopping/CartTypes/Listing", "GET", Summary = "Use to get a list of cart types as a listing only (for dropdowns)" )]
+    public class GetCartTypesAsListing : TypeSearchModel, IReturn<CartTypePagedResults>
+    {
+    }
+
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
+    [Route( "/Shopping/CartTypes/ForConnect", "POST", Summary = "Get All Accounts" )]
+    public class GetCartTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
+    {
+    }
+
+    [Route( "/Shopping/CartType/{ID}", "GET", Summary = "Use to get a specific cart type" )]
+    public class GetCartType : ImplementsID, IReturn<TypeModel>
+    {
+    }
 
     [Route( "/Shopping/CartType/{Key}/Key", "GET", Summary = "Use to get a specific cart type by the custom key" )]
     public class GetCartTypeByKey : ImplementsKey, IReturn<TypeModel>
     {
     }
 
-    [Route( "/Shopping/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
+    [Route( "/Shopping/CartType/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
     public class CheckCartTypeExistsByKey : ImplementsKey, IReturn<int?>
     {
     }
@@ -35,7 +57,7 @@ namespace MileTro.Framework.Shopping
     }
 
     [Authenticate]
-    [Route( "/Shopping/CartType/{Key}/Deactivate", "POST", Summary = "Deactivate a specific cart type from the system [Soft-Delete]" )]
+    [Route( "/Shopping/CartType/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific cart type from the system [Soft-Delete]" )]
     public class DeactivateCartTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -47,7 +69,7 @@ namespace MileTro.Framework.Shopping
     }
 
     [Authenticate]
-    [Route( "/Shopping/CartType/{Key}/Reactivate", "POST", Summary = "Reactivate a specific cart type from the system [Restore from Soft-Delete]" )]
+    [Route( "/Shopping/CartType/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific cart type from the system [Restore from Soft-Delete]" )]
     public class ReactivateCartTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -59,7 +81,7 @@ namespace MileTro.Framework.Shopping
     }
 
     [Authenticate]
-    [Route( "/Shopping/CartType/{Key}/Delete", "POST", Summary = "Removed a specific cart type from the system [Hard-Delete]" )]
+    [Route( "/Shopping/CartType/{Key}/Delete/Key", "POST", Summary = "Removed a specific cart type from the system [Hard-Delete]" )]
     public class DeleteCartTypeByKey : ImplementsKey, IReturn<bool>
     {
     }

@@ -17,7 +17,7 @@ namespace MileTro.Framework.Shopping
 	public class GetCartTypesAsListing : TypeSearchModel, IReturn<CartTypePagedResults>
 	{
 	}
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Shopping/CartTypes/ForConnect", "POST", Summary = "Get All Accounts")]
 	public class GetCartTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
 	{

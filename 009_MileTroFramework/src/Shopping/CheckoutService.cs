@@ -24,7 +24,7 @@ namespace MileTro.Framework.Shopping {
 			}
 
 			var taxProvider = new TaxProvider();
-			var cart = Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, hasTaxableAccount: CurrentAccount?.IsTaxable ?? true);
+			var cart = Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, isTaxable: CurrentAccount?.IsTaxable ?? true);
 			var result = Workflows.PayPalCheckout.DoPayPalCheckoutReturnAction(currentModel, cart, CurrentAccountPricePointKey, taxProvider, CurrentAccount?.IsTaxable ?? true, CurrentUser);
 
 			return (CheckoutResult)result;
@@ -37,7 +37,7 @@ namespace MileTro.Framework.Shopping {
 			}
 
 			var taxProvider = new TaxProvider();
-			var cart = Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, hasTaxableAccount: CurrentAccount?.IsTaxable ?? true);
+			var cart = Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, isTaxable: CurrentAccount?.IsTaxable ?? true);
 			request.CartID = SessionCartGuid;
 			request.ExternalUserID = CurrentUserName;
 			var result = Workflows.PayPalCheckout.DoPayPalCheckout(request, cart);
@@ -66,7 +66,7 @@ namespace MileTro.Framework.Shopping {
 			request.CartID = SessionCartGuid;
 			request.ExternalUserID = CurrentUserName;
 			var taxProvider = new TaxProvider();
-			var result = Workflows.Checkout.Checkout(request, paymentProvider, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, hasTaxableAccount: CurrentAccount?.IsTaxable ?? true);
+			var result = Workflows.Checkout.Checkout(request, paymentProvider, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, isTaxable: CurrentAccount?.IsTaxable ?? true);
 
 			var nController = new NotificationController(Workflows);
 

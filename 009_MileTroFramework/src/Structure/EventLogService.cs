@@ -72,7 +72,7 @@ namespace MileTro.Framework.Structure
 	/// <summary>
 	/// Use to get the last event log
 	/// </summary>
-	[Route("/EventLog/EventLogs", "GET", Summary = "Use to get event log")]
+	[Route("/EventLog/EventLogs/Last", "GET", Summary = "Use to get event log")]
 	public class GetLastEventLog : EventLogSearchModel, IReturn<List<EventLogModel>> { }
 
 	/// <summary>

@@ -33,7 +33,7 @@ namespace MileTro.Framework.Structure
     /// Retrieves a listing of all the Note types.
     /// /Structure/NoteTypes/ForConnect
     /// </summary>
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Structure/NoteTypes/ForConnect", HttpMethods.Post, Summary = "Get All Accounts")]
     public class GetNoteTypesForConnect : NoteTypeSearchModel, IReturn<List<NoteTypeModel>>
     {
@@ -61,7 +61,7 @@ namespace MileTro.Framework.Structure
 
     #region Check Name Exists
 
-    [Route("/Structure/Exists/{Key}", HttpMethods.Post, Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Structure/NoteType/Exists/{Key}", HttpMethods.Post, Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckNoteTypeExistsByKey : ImplementsKey, IReturn<int?>
     {
     }
@@ -106,7 +106,7 @@ namespace MileTro.Framework.Structure
     }
 
     [Authenticate]
-    [Route("/Structure/NoteType/{Key}/Deactivate", HttpMethods.Post, Summary = "Deactivate a specific note type from the system [Soft-Delete]")]
+    [Route("/Structure/NoteType/{Key}/Deactivate/Key", HttpMethods.Post, Summary = "Deactivate a specific note type from the system [Soft-Delete]")]
     public class DeactivateNoteTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -124,7 +124,7 @@ namespace MileTro.Framework.Structure
     }
 
     [Authenticate]
-    [Route("/Structure/NoteType/{Key}/Reactivate", HttpMethods.Post, Summary = "Reactivate a specific note type from the system [Restore from Soft-Delete]")]
+    [Route("/Structure/NoteType/{Key}/Reactivate/Key", HttpMethods.Post, Summary = "Reactivate a specific note type from the system [Restore from Soft-Delete]")]
     public class ReactivateNoteTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -142,15 +142,12 @@ namespace MileTro.Framework.Structure
     }
 
     [Authenticate]
-    [Route("/Structure/NoteType/{Key}/Delete", HttpMethods.Post, Summary = "Removed a specific note type from the system [Hard-Delete]")]
+    [Route("/Structure/NoteType/{Key}/Delete/Key", HttpMethods.Post, Summary = "Removed a specific note type from the system [Hard-Delete]")]
     public class DeleteNoteTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
     #endregion Delete Note type
 
-    public class NoteTypePagedResults : PagedResults<NoteTypeModel>
-    {
-    }
 
     public class NoteTypeService : MileTroServiceBase
     {

@@ -33,7 +33,7 @@ namespace MileTro.Framework.Structure
     /// Retrieves a listing of all the Setting types.
     /// /Structure/SettingTypes/ForConnect
     /// </summary>
-    [Authenticate("DalrafenConnectAuthProvider")]
+    [Authenticate("DalrafenConnectCredentialsAuthProvider")]
     [Route("/Structure/SettingTypes/ForConnect", HttpMethods.Post, Summary = "Get All Accounts")]
     public class GetSettingTypesForConnect : TypeSearchModel, IReturn<List<TypeModel>>
     {
@@ -61,7 +61,7 @@ namespace MileTro.Framework.Structure
 
     #region Check Name Exists
 
-    [Route("/Structure/Exists/{Key}", HttpMethods.Post, Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+    [Route("/Structure/SettingType/Exists/{Key}", HttpMethods.Post, Summary = "Check if this key exists and return the id if it does (null if it does not)")]
     public class CheckSettingTypeExistsByKey : ImplementsKey, IReturn<int?>
     {
     }
@@ -106,7 +106,7 @@ namespace MileTro.Framework.Structure
     }
 
     [Authenticate]
-    [Route("/Structure/SettingType/{Key}/Deactivate", HttpMethods.Post, Summary = "Deactivate a specific setting type from the system [Soft-Delete]")]
+    [Route("/Structure/SettingType/{Key}/Deactivate/Key", HttpMethods.Post, Summary = "Deactivate a specific setting type from the system [Soft-Delete]")]
     public class DeactivateSettingTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -124,7 +124,7 @@ namespace MileTro.Framework.Structure
     }
 
     [Authenticate]
-    [Route("/Structure/SettingType/{Key}/Reactivate", HttpMethods.Post, Summary = "Reactivate a specific setting type from the system [Restore from Soft-Delete]")]
+    [Route("/Structure/SettingType/{Key}/Reactivate/Key", HttpMethods.Post, Summary = "Reactivate a specific setting type from the system [Restore from Soft-Delete]")]
     public class ReactivateSettingTypeByKey : ImplementsKey, IReturn<bool>
     {
     }
@@ -142,7 +142,7 @@ namespace MileTro.Framework.Structure
     }
 
     [Authenticate]
-    [Route("/Structure/SettingType/{Key}/Delete", HttpMethods.Post, Summary = "Removed a specific setting type from the system [Hard-Delete]")]
+    [Route("/Structure/SettingType/{Key}/Delete/Key", HttpMethods.Post, Summary = "Removed a specific setting type from the system [Hard-Delete]")]
     public class DeleteSettingTypeByKey : ImplementsKey, IReturn<bool>
     {
     }

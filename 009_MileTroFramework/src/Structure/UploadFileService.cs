@@ -109,19 +109,19 @@ namespace MileTro.Framework.Structure
 
             switch (fileEntityType)
             {
-                case FileEntityType.ProductImages:
+                case FileEntityType.ProductImage:
                     filesFolder = ConfigurationManager.AppSettings["SystemValues.Files.Product.Images"];
                     break;
-                case FileEntityType.ProductDocuments:
+                case FileEntityType.ProductDocument:
                     filesFolder = ConfigurationManager.AppSettings["SystemValues.Files.Product.Documents"];
                     break;
-                case FileEntityType.CategoryImages:
+                case FileEntityType.CategoryImage:
                     filesFolder = ConfigurationManager.AppSettings["SystemValues.Files.Category.Images"];
                     break;
-                case FileEntityType.CategoryDocuments:
+                case FileEntityType.CategoryDocument:
                     filesFolder = ConfigurationManager.AppSettings["SystemValues.Files.Category.Documents"];
                     break;
-                case FileEntityType.GenericFile:
+                case FileEntityType.Document:
                     filesFolder = ConfigurationManager.AppSettings["SystemValues.Files"];
                     break;
                 default:

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Diagnostics;
 using MileTro.Framework.Accounts;
 using ServiceStack;
+using ServiceStack.Auth;
 
 namespace MileTro.Framework.Testing
 {

@@ -17,6 +17,7 @@ namespace MileTro.Framework.Testing
 			JsConfig.EmitCamelCaseNames = true;
 
 			ServiceAppCommon.Configure(this, container);
+			Accounts.MockAuthenticationService.Host = this;
 			SetConfig(new HostConfig
 			{
 				DebugMode = true,

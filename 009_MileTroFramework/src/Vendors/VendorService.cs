@@ -11,7 +11,7 @@ namespace MileTro.Framework.Vendors
 	{
 	}
 
-	[Authenticate("DalrafenConnectAuthProvider")]
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
 	[Route("/Vendor/Vendors/ForConnect", "POST", Summary = "Use to get vendors in the system")]
 	public class GetVendorsForConnect : VendorSearchModel, IReturn<List<VendorModel>>
 	{

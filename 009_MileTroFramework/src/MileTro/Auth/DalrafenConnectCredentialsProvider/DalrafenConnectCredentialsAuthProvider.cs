@@ -27,6 +27,12 @@ namespace MileTro.Auth.DalrafenConnectCredentialsProvider
 		public static string Realm => "auth/DalrafenConnectCredentialsAuthProvider";
 
 		/// <summary>
+		/// The user ID and password of the DalrafenConnect user.
+		/// </summary>
+		public const int CC_DEFAULT_USERID = -1;
+		public const string CC_DEFAULT_PASSWORD = "PLACEHOLDER_PASSWORD";
+
+		/// <summary>
 		/// Initializes a new instance of the <see cref="DalrafenConnectCredentialsAuthProvider"/> class.
 		/// </summary>
 		public DalrafenConnectCredentialsAuthProvider()
@@ -62,7 +68,7 @@ namespace MileTro.Auth.DalrafenConnectCredentialsProvider
 		{
 			try
 			{
-				if (request.UserName != "DalrafenConnect" || request.Password != "PLACEHOLDER_PASSWORD")
+				if (request.UserName != "DalrafenConnect" || request.Password != CC_DEFAULT_PASSWORD)
 				{
 					throw new UnauthorizedAccessException();
 				}

@@ -16,7 +16,7 @@ namespace MileTro.Service.Framework.Accounts
 
             var toReturn = Workflows.AccountUsers.CreateInvitation(currentUser, request);            
 
-            var notificationController = new Ecommerce.Controller.NotificationController(Workflows);
+            var notificationController = new MileTro.Controller.NotificationController(Workflows);
 
             if (currentUserType == "Patient") {     // Sent from patient to HCP
                 notificationController.SendInvitationFromPatientNotification(currentUser.ContactFirstName, currentUser.ContactLastName, request.ContactEmail);
@@ -59,7 +59,7 @@ namespace MileTro.Service.Framework.Accounts
 
             if(!toReturn) return false;
             
-            var notificationController = new Ecommerce.Controller.NotificationController(Workflows);
+            var notificationController = new MileTro.Controller.NotificationController(Workflows);
             var invSender = Workflows.AccountUsers.GetInvitationSender(request.AccountUserID);
             notificationController.SendAcceptInvitationNotification(user.ContactFirstName, invSender.ContactEmail);
 
@@ -109,7 +109,7 @@ namespace MileTro.Service.Framework.Accounts
             // Make Call
             var ret = Workflows.AccountUsers.RemoveSupportTeamMember(currentUser, request.SupportMemberUserID);
 
-            var notificationController = new Ecommerce.Controller.NotificationController(Workflows);
+            var notificationController = new MileTro.Controller.NotificationController(Workflows);
 
             // Get user from user ID to determine the type of user
             var user = Workflows.Users.Get(request.SupportMemberUserID);

@@ -172,6 +172,13 @@ namespace MileTro.Service.Framework.Contacts
             Workflows.Groups.Delete(request.Key);
         }
 
+        public GroupModel Any(Delete request)
+        {
+            var group = (GroupModel)Workflows.Groups.Get(request.ID ?? 0);
+            Workflows.Groups.Delete(request.ID ?? 0);
+            return group;
+        }
+
         #endregion
     }
 }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="MileTro.ServiceApplication" Language="C#" %>

@@ -1,0 +1,38 @@
+using ServiceStack;
+using ServiceStack.Auth;
+using ServiceStack.Host;
+using ServiceStack.Testing;
+
+namespace MileTro.Tests.Api
+{
+    /// <summary>
+    /// Calls the API's services in-process, as ServiceStack's own in-process tests do: the API's ServiceAppHost
+    /// can't start past ServiceStack's licence quota, so a BasicAppHost with no services of its own stands in for
+    /// the host's context, and each service is created with its Request set and resolves its workflows through RegistryLoader.
+    /// </summary>
+    public static class ApiHost
+    {
+        static readonly object Gate = new object();
+        static BasicAppHost host;
+
+        public static T Service<T>(IAuthSession session = null) where T : ServiceStack.Service, new()
+        {
+            lock (Gate)
+            {
+                if (host == null)
+                {
+                    // The database first: under Mono, EF no longer finds the test's config once the host has initialised.
+                    using (var db = new MileTro.DataModel.MileTroEntities()) db.Database.Initialize(false);
+                    host = new BasicAppHost();
+                    host.Init();
+                }
+            }
+            var request = new BasicRequest();
+            if (session != null)
+            {
+                request.Items[SessionFeature.RequestItemsSessionKey] = session;
+            }
+            return new T { Request = request };
+        }
+    }
+}
