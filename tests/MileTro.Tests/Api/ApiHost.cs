@@ -3,6 +3,9 @@ using ServiceStack.Auth;
 using ServiceStack.Host;
 using ServiceStack.Testing;
 
+// The tests share one database: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MileTro.Tests.Api
 {
     /// <summary>
