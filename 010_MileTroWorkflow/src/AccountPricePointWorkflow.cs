@@ -79,6 +79,13 @@ namespace MileTro.Workflow
 
 		#region Required Base class overrides
 
+		protected override void AssignAdditionalProperties(IAccountPricePoint entity, IAccountPricePointModel model, DateTime timestamp)
+		{
+			base.AssignAdditionalProperties(entity, model, timestamp);
+			entity.AccountID = model.AccountID > 0 ? model.AccountID : AccountWorkflow.CheckExistsByKey(model.AccountKey) ?? 0;
+			entity.PricePointID = model.PricePointID > 0 ? model.PricePointID : PricePointWorkflow.CheckExistsByKey(model.PricePointKey) ?? 0;
+		}
+
 		protected override System.Data.Entity.IDbSet<AccountPricePoint> GetDbSet()
 		{
 			// Always return collection of concrete entity types

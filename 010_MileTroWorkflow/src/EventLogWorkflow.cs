@@ -24,7 +24,7 @@ namespace MileTro.Workflow
 				.EventLogs
 				.FilterByActive()
 				.FilterByName(search.Name)
-				.OrderByDescending(x => x.CreatedDate)
+				.OrderByDescending(x => x.CreatedDate).ThenByDescending(x => x.ID) // rows of one second keep their order
 				.Select(EventLogMapper.Map)
 				.FirstOrDefault();
 

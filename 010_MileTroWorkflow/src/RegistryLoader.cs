@@ -37,6 +37,7 @@ namespace MileTro
 			For<IWorkflowsController>().Use<WorkflowsController>();
 			For<IMileTroEntities>().Use<MileTroEntities>();
 			For<IAssociateSalesOrderAttributes>().Use<AssociateSalesOrderAttributesWorkflow>();
+			For<IAccountController>().Use<ThirdPartyAccountController>();
 			For(typeof(IAssociateNotesWorkflow<,>)).Use(typeof(AssociateNotesWorkflow<,>));
 		}
 	}

@@ -43,6 +43,7 @@ namespace MileTro.Workflow
 
 			var type = SettingTypeWorkflow.ResolveWithAutoGenerate(model.TypeID, model.Type, true);
 			entity.TypeID = type?.ID ?? 1;
+			entity.Value = model.Value;
 		}
 
 		public SettingWorkflow()

@@ -73,7 +73,7 @@ namespace MileTro.Framework.Structure
 	/// Use to get the last event log
 	/// </summary>
 	[Route("/EventLog/EventLogs/Last", "GET", Summary = "Use to get event log")]
-	public class GetLastEventLog : EventLogSearchModel, IReturn<List<EventLogModel>> { }
+	public class GetLastEventLog : EventLogSearchModel, IReturn<EventLogModel> { }
 
 	/// <summary>
 	/// Use to get a specific event log

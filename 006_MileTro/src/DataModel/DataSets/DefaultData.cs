@@ -51,7 +51,7 @@ namespace MileTro.DataModel.DataSets
 			Add(context.CartStatuses, "Pending");
 			Add(context.CategoryTypes, "Normal");
 			Add(context.LibraryTypes, "Image", "CategoryImage");
-			Add(context.NoteTypes, "General");
+			Add(context.NoteTypes, "General", "Synchronization", "Special Instructions"); // IDs 2 and 3 as AccountWorkflow and SalesOrderWorkflow write them
 			Add(context.ProductTypes, "Kit");
 			Add(context.DeviceTypes, "GlucoseMeter");
 			Add(context.DeviceReadingTypes, "BeforeMeal", "AfterMeal");

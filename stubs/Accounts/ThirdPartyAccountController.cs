@@ -1,0 +1,13 @@
+// Stand-in for the third-party account system that /Account/Sync/{Key} pulls accounts from (it can't be had here):
+// it knows every key as an account of that name, and has nothing newer than the stored account.
+using MileTro.Interfaces.Models;
+using MileTro.Interfaces.Workflow;
+using MileTro.Models;
+
+namespace MileTro.Workflow
+{
+	public class ThirdPartyAccountController : IAccountController
+	{
+		public IAccountModel Get(string id, IAccountModel currentModel = null) => currentModel ?? new AccountModel { CustomKey = id, Name = id, Active = true, TypeID = 1, StatusID = 1 };
+	}
+}
