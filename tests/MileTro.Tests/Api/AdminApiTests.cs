@@ -7,6 +7,7 @@ using MileTro.Framework.Accounts;
 using MileTro.Framework.Devices;
 using MileTro.Framework.Geography;
 using MileTro.Framework.Pricing;
+using MileTro.Framework.Products;
 using MileTro.Framework.Structure;
 using MileTro.Framework.Taxing;
 using MileTro.Models;
@@ -135,6 +136,10 @@ namespace MileTro.Tests.Api
 			var service = ApiHost.Service<AccountPricePointService>();
 			var link = service.Any(new CreateAccountPricePoint { AccountID = account.ID.Value, PricePointID = point.ID.Value, Active = true });
 			Assert.Equal(link.ID, service.Any(new GetAccountPricePointByKey { AccountKey = account.CustomKey, PricePointKey = key }).ID);
+			var product = ApiHost.Service<ProductService>().Any(new CreateProduct { CustomKey = NewKey("Pr"), Name = "Strips " + key, SeoUrl = "strips-" + key.ToLower(), PriceBase = 12m, IsVisible = true, Active = true });
+			var products = ApiHost.Service<ProductPricePointService>();
+			products.Any(new CreateProductPricePoint { ProductID = product.ID.Value, PricePointKey = key, Price = 9.5m, MinQuantity = 1, Active = true });
+			Assert.Equal(9.5m, products.Any(new GetProductPricePoints { ProductID = product.ID, PricePointKey = key }).Single().Price);
 			Assert.True(points.Any(new DeactivatePricePointByKey { Key = key }));
 			Assert.Empty(points.Any(new GetPricePoints { CustomKey = key }).Results);
 		}
