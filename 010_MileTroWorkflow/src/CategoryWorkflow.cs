@@ -97,7 +97,8 @@ namespace MileTro.Workflow
             var useChildAttribute = search.ChildAttributeID.HasValue
                 && !string.IsNullOrWhiteSpace(search.ChildAttributeValue);
 
-            var list = baseQuery.Select(c => new
+            var list = baseQuery.Include(c => c.Children.Select(cc => cc.Children)).ToList() /* shaped in memory: MySQL can't nest correlated subqueries two levels deep */
+                .Select(c => new
                 {
                     c.ID,
                     c.Name,

@@ -117,6 +117,16 @@ namespace MileTro.Workflow
 				.OrderBy(BaseSearchExtensions.OrderByID<GeneralAttribute>());
 		}
 
+		protected override void AssignAdditionalProperties(IGeneralAttribute entity, IAttributeModel model, DateTime timestamp)
+		{
+			base.AssignAdditionalProperties(entity, model, timestamp);
+			entity.TypeID = model.TypeID;
+			entity.IsFilter = model.IsFilter;
+			entity.IsPredefined = model.IsPredefined;
+			entity.IsMarkup = model.IsMarkup;
+			UpdateOptions(entity, model, timestamp);
+		}
+
 		private IAttributeModel UpdateAttributeValue(IAttributeModel model)
 		{
 			var toUpdate = EntityContext.AttributeValues.FilterByID(model.ValueID).FirstOrDefault();
