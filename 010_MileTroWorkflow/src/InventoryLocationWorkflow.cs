@@ -70,7 +70,7 @@ namespace MileTro.Workflow
 
         public List<IProductInventoryLocationSectionModel> GetInventoryLocationsByProduct(int productID)
         {
-            var models = EntityContext.ProductInventoryLocationSections.FilterByActive().Where(pils => pils.InventoryLocationSection.Active).Select(ProductInventoryLocationSectionMapper.MapLite).ToList<IProductInventoryLocationSectionModel>();
+            var models = EntityContext.ProductInventoryLocationSections.FilterByActive().Where(pils => pils.ProductID == productID && pils.InventoryLocationSection.Active).ToList().Select(ProductInventoryLocationSectionMapper.MapLite).ToList<IProductInventoryLocationSectionModel>();
             return models;
         }
 

@@ -94,5 +94,145 @@ namespace MileTro.Tests.Api
 			var controls = new Dictionary<string, SearchCatalogInnerIDDictionary> { { "c", new SearchCatalogInnerIDDictionary { { 1, new SearchProductCatalogInner { searchTerm = Tag } } } } };
 			Assert.Equal(2, service.Any(new GetMetadata { controls = controls }).controls["c"][1]);
 		}
+
+		int NewSection(string name)
+		{
+			var location = ApiHost.Service<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
+			using (var db = new MileTroEntities()) // no route creates a section
+			{
+				var section = db.InventoryLocationSections.Add(new InventoryLocationSection { CustomKey = "S" + name + Tag, Name = "Shelf " + name + Tag, InventoryLocationID = location.ID.Value, Active = true, CreatedDate = DateTime.Now });
+				db.SaveChanges();
+				return section.ID;
+			}
+		}
+
+		ProductInventoryLocationSectionModel Stock(int productID, int sectionID, decimal quantity) => ApiHost.Service<ProductInventoryLocationSectionService>().Any(
+			new CreateProductInventoryLocationSection { CustomKey = "PS" + productID + "-" + sectionID, ProductID = productID, InventoryLocationSectionID = sectionID, Quantity = quantity, QuantityBroken = 0, Active = true });
+
+		[Fact]
+		public void J21_KitBillOfMaterialsAssembledBrokenApartAndReassembled()
+		{
+			var kit = NewProduct("KIT", 50m, 1);
+			var a = NewProduct("NEEDLE", 5m);
+			var b = NewProduct("SWAB", 7m);
+			var section = NewSection("K");
+			using (var db = new MileTroEntities()) // no route associates products
+			{
+				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = a.ID.Value, Quantity = 2, Active = true, CreatedDate = DateTime.Now });
+				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = b.ID.Value, Quantity = 1, Active = true, CreatedDate = DateTime.Now });
+				db.SaveChanges();
+			}
+			Stock(kit.ID.Value, section, 0);
+			Stock(a.ID.Value, section, 10);
+			Stock(b.ID.Value, section, 5);
+			var service = ApiHost.Service<ProductKitService>();
+			Func<ProductModel, decimal?[]> stock = p => { var s = ApiHost.Service<ProductInventoryLocationSectionService>().Any(new GetProductInventoryLocationSections { ProductID = p.ID }).Single(); return new[] { s.Quantity, s.QuantityBroken }; };
+			Assert.Equal(new[] { a.ID, b.ID }, service.Any(new KitComponentBOMDownByKey { Key = "KIT" + Tag }).Select(p => p.ID).OrderBy(i => i));
+			Assert.True(service.Any(new AssembleKitInventoryByID { ID = kit.ID.Value, Quantity = 2, LocationSectionID = section }));
+			Assert.Equal(new decimal?[] { 2, 0 }, stock(kit));
+			Assert.Equal(6m, stock(a)[0]);
+			Assert.False(service.Any(new AssembleKitInventoryByID { ID = kit.ID.Value, Quantity = 4, LocationSectionID = section }));
+			Assert.True(service.Any(new BreakKitInventoryApartByKey { Key = "KIT" + Tag, Quantity = 1, LocationSectionID = section }));
+			Assert.Equal(new decimal?[] { 1, 1 }, stock(kit));
+			Assert.Equal(8m, stock(a)[0]);
+			Assert.True(service.Any(new ReassembleKitInventoryByID { ID = kit.ID.Value, Quantity = 1, LocationSectionID = section }));
+			Assert.Equal(new decimal?[] { 2, 0 }, stock(kit));
+			Assert.Equal(3m, stock(b)[0]);
+		}
+
+		[Fact]
+		public void J22_ReviewWrittenBySignedInUserAndSummarised()
+		{
+			var product = NewProduct("RATED", 10m);
+			var type = ApiHost.Service<ReviewTypeService>().Any(new CreateReviewType { CustomKey = "RT" + Tag, Name = "Product" + Tag, Active = true });
+			int userID;
+			using (var db = new MileTroEntities())
+			{
+				var user = db.Users.Add(new User { CustomKey = "u" + Tag, UserName = "u" + Tag, TypeID = 1, StatusID = 1, Active = true, CreatedDate = DateTime.Now,
+					Contact = new Contact { FirstName = "Ann", LastName = "Lee", Email1 = "ann" + Tag + "@localhost", TypeID = 1, Active = true, CreatedDate = DateTime.Now } });
+				db.SaveChanges();
+				userID = user.ID;
+			}
+			var service = ApiHost.Service<ProductReviewService>();
+			service.SessionBag["UserName"] = "u" + Tag;
+			Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID } }));
+			var summary = service.Any(new GetProductReview { ProductID = product.ID.Value });
+			Assert.Equal(1, summary.Count);
+			Assert.Equal(userID, summary.Reviews.Single().Review.SubmittedByUserID);
+			Assert.Equal(0, service.Any(new GetProductReview { ProductID = product.ID.Value, ReviewTypeID = type.ID + 1000 }).Count);
+		}
+
+		[Fact]
+		public void J23_RecallNoticeCreatedUpdatedListedAndDeactivated()
+		{
+			var service = ApiHost.Service<RecallService>();
+			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Strip lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true });
+			Assert.Equal(notice.ID, service.Any(new CheckRecallNoticeExistsByKey { Key = "R" + Tag }));
+			Assert.Equal("Closed", service.Any(new UpdateRecallNotice { ID = notice.ID, CustomKey = "R" + Tag, Name = notice.Name, Reason = "Reads high", Status = "Closed", Active = true }).Status);
+			Assert.Equal("Closed", service.Any(new GetRecallNoticeByKey { Key = "R" + Tag }).Status);
+			Assert.Single(service.Any(new GetRecallNotices { Name = "Strip lot " + Tag }).Results);
+			Assert.True(service.Any(new DeactivateRecallNotice { ID = notice.ID.Value }));
+			Assert.Empty(service.Any(new GetRecallNoticesForConnect { Name = "Strip lot " + Tag }));
+		}
+
+		[Fact]
+		public void J24_ManufacturerCreatedWithItsProductsAndFoundByProduct()
+		{
+			var product = NewProduct("METER", 30m);
+			var service = ApiHost.Service<ManufacturerService>();
+			var maker = service.Any(new CreateManufacturer { CustomKey = "M" + Tag, Name = "Maker " + Tag, Email = "maker@localhost", Active = true,
+				ManufacturerProducts = new List<ManufacturerProductModel> { new ManufacturerProductModel { ProductID = product.ID.Value, Active = true } } });
+			Assert.Equal(maker.ID, service.Any(new GetManufacturersByProduct { ProductID = product.ID.Value }).Single().ManufacturerID);
+			Assert.Equal("Maker " + Tag, service.Any(new GetManufacturerByKey { Key = "M" + Tag }).Name);
+			Assert.Equal("x@localhost", service.Any(new UpdateManufacturer { ID = maker.ID, CustomKey = "M" + Tag, Name = maker.Name, Email = "x@localhost", Active = true }).Email);
+			Assert.Single(service.Any(new GetManufacturers { Name = "Maker " + Tag }).Results);
+			Assert.True(service.Any(new DeactivateManufacturer { ID = maker.ID.Value }));
+			Assert.Empty(service.Any(new GetManufacturersAsListing { Name = "Maker " + Tag }).Results);
+		}
+
+		[Fact]
+		public void J25_VendorWithProductTermsAndShipVia()
+		{
+			var product = NewProduct("LANCET", 4m);
+			var vendors = ApiHost.Service<VendorService>();
+			var vendor = vendors.Any(new CreateVendor { CustomKey = "V" + Tag, Name = "Vendor " + Tag, AccountNumber = "AC" + Tag, Active = true,
+				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m, Active = true } } });
+			Assert.Equal(vendor.ID, vendors.Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
+			Assert.Equal(vendor.ID, vendors.Any(new CheckVendorExistsByKey { Key = "V" + Tag }));
+			Assert.Single(vendors.Any(new GetVendors { AccountNumber = "AC" + Tag }).Results);
+			var terms = ApiHost.Service<VendorTermService>();
+			var term = terms.Any(new CreateVendorTerm { CustomKey = "T" + Tag, Name = "Net 30 " + Tag, Active = true });
+			Assert.Equal("Net 30 " + Tag, terms.Any(new GetVendorTerm { ID = term.ID.Value }).Name);
+			Assert.Single(terms.Any(new GetVendorTerms { Name = "Net 30 " + Tag }));
+			int carrierID;
+			using (var db = new MileTroEntities()) { var c = db.ShipCarriers.Add(new ShipCarrier { Name = "G3 Carrier " + Tag, IsOutbound = true, Active = true, CreatedDate = DateTime.Now }); db.SaveChanges(); carrierID = c.ID; }
+			var vias = ApiHost.Service<ShipViaService>();
+			var via = vias.Any(new CreateShipVia { CustomKey = "SV" + Tag, AccountNumber = "SV" + Tag, ShipCarrierID = carrierID, Active = true });
+			Assert.Equal(carrierID, vias.Any(new GetShipVia { ID = via.ID.Value }).ShipCarrierID);
+			Assert.Single(vias.Any(new GetShipVias { AccountNumber = "SV" + Tag }));
+			Assert.True(vias.Any(new DeactivateShipVia { ID = via.ID.Value }));
+			Assert.Empty(vias.Any(new GetShipVias { AccountNumber = "SV" + Tag }));
+		}
+
+		[Fact]
+		public void J26_LocationSectionsStockAndInventoryMovements()
+		{
+			var product = NewProduct("PEN", 9m);
+			var section = NewSection("I");
+			var locations = ApiHost.Service<InventoryLocationService>();
+			Assert.Single(locations.Any(new GetInventoryLocations { Name = "G3 Store I" + Tag }).Results);
+			Assert.Equal("G3 Store I" + Tag, locations.Any(new GetInventoryLocationByKey { Key = "LI" + Tag }).Name);
+			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == section);
+			Stock(product.ID.Value, section, 12);
+			Assert.Equal(12m, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).Single().Quantity);
+			var inventories = ApiHost.Service<InventoryService>();
+			var moved = inventories.Any(new CreateInventory { CustomKey = "IN" + Tag, ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = 3m, Active = true });
+			Assert.Equal(3m, inventories.Any(new GetInventoryByKey { Key = "IN" + Tag }).Quantity);
+			Assert.Single(inventories.Any(new GetInventories { ProductID = product.ID }));
+			Assert.True(inventories.Any(new DeactivateInventory { ID = moved.ID.Value }));
+			Assert.Empty(inventories.Any(new GetInventories { ProductID = product.ID }));
+			Assert.True(locations.Any(new DeactivateInventoryLocation { ID = locations.Any(new CheckInventoryLocationExistsByKey { Key = "LI" + Tag }).Value }));
+			Assert.Empty(locations.Any(new GetInventoryLocations { Name = "G3 Store I" + Tag }).Results);
+		}
 	}
 }
