@@ -41,20 +41,16 @@ namespace MileTro.Workflow
 		{
 			if (string.IsNullOrWhiteSpace(sourceDoc)) return new List<MapContent>();
 			var doc = sourceDoc.Replace("-", string.Empty).Replace(" ", string.Empty).ToLower();
-			var parts = EntityContext.Categories
-				.Where(m => m.Active && m.Type.Name == "Model")
-				.SelectMany(m => m.Children
-					.Where(c => c.Active && c.Attributes.Any(a => a.Active && a.AttributeValue.Value.Replace("-", string.Empty).Replace(" ", string.Empty).ToLower().Contains(doc)))
-					.SelectMany(c => c.ProductCategories.Where(pc => pc.Active && pc.Product.Active))
-					.Select(pc => new
-					{
-						ModelID = m.ID,
-						ModelSEO = m.SeoUrl,
-						SKU = pc.Product.CustomKey,
-						Description = pc.Product.Name,
-						Callout = pc.Attributes.Where(a => a.Active && a.AttributeValue.Attribute.Name == "Callout").Select(a => a.AttributeValue.Value).FirstOrDefault(),
-						pc.SortOrder,
-					}))
+			// Flat from the parts' product categories: MySQL can't nest correlated subqueries two levels deep.
+			var parts = EntityContext.ProductCategories
+				.Where(pc => pc.Active && pc.Product.Active && pc.Category.Active && pc.Category.Parent.Active && pc.Category.Parent.Type.Name == "Model"
+					&& pc.Category.Attributes.Any(a => a.Active && a.AttributeValue.Value.Replace("-", string.Empty).Replace(" ", string.Empty).ToLower().Contains(doc)))
+				.Select(pc => new { pc.ID, ModelID = pc.Category.Parent.ID, ModelSEO = pc.Category.Parent.SeoUrl, SKU = pc.Product.CustomKey, Description = pc.Product.Name, pc.SortOrder })
+				.ToList();
+			var ids = parts.Select(p => p.ID).ToList();
+			var callouts = EntityContext.ProductCategoryAttributes
+				.Where(a => ids.Contains(a.MasterID) && a.Active && a.AttributeValue.Attribute.Name == "Callout")
+				.Select(a => new { a.MasterID, a.AttributeValue.Value })
 				.ToList();
 			return parts.Select(p => new MapContent
 			{
@@ -62,7 +58,7 @@ namespace MileTro.Workflow
 				ModelSEO = p.ModelSEO,
 				SKU = p.SKU,
 				Description = p.Description,
-				Callout = p.Callout ?? p.SortOrder?.ToString() ?? p.SKU,
+				Callout = callouts.FirstOrDefault(c => c.MasterID == p.ID)?.Value ?? p.SortOrder?.ToString() ?? p.SKU,
 			}).ToList();
 		}
 	}

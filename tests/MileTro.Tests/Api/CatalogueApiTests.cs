@@ -234,5 +234,45 @@ namespace MileTro.Tests.Api
 			Assert.True(locations.Any(new DeactivateInventoryLocation { ID = locations.Any(new CheckInventoryLocationExistsByKey { Key = "LI" + Tag }).Value }));
 			Assert.Empty(locations.Any(new GetInventoryLocations { Name = "G3 Store I" + Tag }).Results);
 		}
+
+		static void Setting(string key, string value) // the test's config has no appSettings; the settings collection is read-only once loaded
+		{
+			var settings = System.Configuration.ConfigurationManager.AppSettings;
+			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(settings, false);
+			settings[key] = value;
+		}
+
+		[Fact]
+		public void J18_ExplodedViewImagesListedAndAreasSavedToTheModel()
+		{
+			var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "g3" + Tag)).FullName;
+			var image = "dgm" + Tag + "-3.png";
+			foreach (var name in new[] { image, "a.png" }) System.IO.File.WriteAllText(System.IO.Path.Combine(folder, name), "");
+			var part = NewProduct("PART", 3m);
+			Setting("ExplodedViewImage", folder);
+			Setting("ExplodedViewSource", folder);
+			int modelID;
+			using (var db = new MileTroEntities()) // a pump model whose page category carries the diagram and its part
+			{
+				var type = db.CategoryTypes.FirstOrDefault(t => t.Name == "Model") ?? new CategoryType { Name = "Model", CustomKey = "Model", Active = true, CreatedDate = DateTime.Now };
+				var model = db.Categories.Add(new Category { Name = "Model" + Tag, SeoUrl = "model" + Tag, Type = type, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
+				var page = db.Categories.Add(new Category { Name = "Page" + Tag, Parent = model, Type = type, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
+				var document = new GeneralAttribute { Name = "Document" + Tag, TypeID = 5, Active = true, CreatedDate = DateTime.Now };
+				page.Attributes.Add(new CategoryAttribute { AttributeValue = new AttributeValue { Value = "DGM " + Tag, Attribute = document, Active = true, CreatedDate = DateTime.Now }, Active = true, CreatedDate = DateTime.Now });
+				page.ProductCategories.Add(new ProductCategory { ProductID = part.ID.Value, SortOrder = 7, Active = true, CreatedDate = DateTime.Now });
+				db.SaveChanges();
+				modelID = model.ID;
+			}
+			var service = ApiHost.Service<CategoryService>();
+			Assert.Equal(new[] { "a.png", image }, service.Any(new GetExplodedImages()));
+			var file = service.Any(new GetCategoryFile { ImageFileName = image });
+			Assert.Equal("PART" + Tag, file.Callouts.Single(c => c.Callout == "7").PageNumber);
+			Assert.Empty(file.Areas);
+			service.Any(new SaveCategoryFile { Image = image });
+			service.Any(new SaveCategoryArea { Name = "a1", Callout = "7", Type = "rect", Title = "Part", Coordinates = new List<List<int>> { new List<int> { 10, 20 }, new List<int> { 30, 40 } } });
+			Assert.True(service.Any(new EndSaveCategoryFile()).ReturnVal);
+			var saved = ApiHost.Service<CategoryService>().Any(new GetCategoryFile { ImageFileName = image });
+			Assert.StartsWith("-C7-", saved.Areas.Single().Callout);
+		}
 	}
 }
