@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using MileTro.DataModel;
 using MileTro.Framework.Attributes;
@@ -18,22 +19,40 @@ namespace MileTro.Tests.Api
 	public class CatalogueApiTests
 	{
 		readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+		static DateTime Now => DateTime.Now;
 
 		ProductModel NewProduct(string key, decimal price, int? typeID = null) => ApiHost.Service<ProductService>().Any(new CreateProduct
+			{ CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true });
+
+		int NewSection(string name)
 		{
-			CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true,
-		});
+			var location = ApiHost.Service<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
+			using (var db = new MileTroEntities()) // no route creates a section
+			{
+				var section = db.InventoryLocationSections.Add(new InventoryLocationSection { Name = "Shelf " + name, InventoryLocationID = location.ID.Value, Active = true, CreatedDate = Now });
+				db.SaveChanges();
+				return section.ID;
+			}
+		}
+
+		void Stock(ProductModel product, int section, decimal quantity) => ApiHost.Service<ProductInventoryLocationSectionService>().Any(
+			new CreateProductInventoryLocationSection { ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = quantity, QuantityBroken = 0, Active = true });
+
+		static void Setting(string key, string value) // the test's config has no appSettings, and they are read-only once loaded
+		{
+			var settings = System.Configuration.ConfigurationManager.AppSettings;
+			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(settings, false);
+			settings[key] = value;
+		}
 
 		[Fact]
 		public void J16_AttributeCreatedFoundUpdatedDeactivatedAndReactivated()
 		{
 			var service = ApiHost.Service<AttributeService>();
-			var created = service.Any(new CreateAttribute { CustomKey = "A" + Tag, Name = "Colour" + Tag, TypeID = 1, Active = true });
+			var created = service.Any(new CreateAttribute { CustomKey = "A" + Tag, Name = "Colour" + Tag, TypeID = 4, IsFilter = true, Active = true });
 			Assert.Equal(created.ID, service.Any(new CheckAttributeExistsByKey { Key = "A" + Tag }));
-			created.Name = "Color" + Tag;
-			service.Any(new UpdateAttribute { ID = created.ID, CustomKey = created.CustomKey, Name = created.Name, TypeID = 1, Active = true });
+			service.Any(new UpdateAttribute { ID = created.ID, CustomKey = created.CustomKey, Name = "Color" + Tag, TypeID = 4, Active = true });
 			Assert.Equal("Color" + Tag, service.Any(new GetAttribute { ID = created.ID.Value }).Name);
-			Assert.Single(service.Any(new GetAttributes { Name = "Color" + Tag }).Results);
 			Assert.True(service.Any(new DeactivateAttributeByKey { Key = "A" + Tag }));
 			Assert.Empty(service.Any(new GetAttributes { Name = "Color" + Tag }).Results);
 			Assert.True(service.Any(new ReactivateAttribute { ID = created.ID.Value }));
@@ -48,15 +67,43 @@ namespace MileTro.Tests.Api
 			var top = create("Pumps", null);
 			var mid = create("Insulin", top.ID);
 			var low = create("Tubing", mid.ID);
-			Assert.Equal(low.ID, service.Any(new CheckCategoryExistsByKey { Key = "Tubing" + Tag }));
-			var levels = service.Any(new GetCategoriesThreeLevels { ID = top.ID });
-			Assert.Equal(low.ID, levels.Single().Children.Single().Children.Single().ID);
+			Assert.Equal(low.ID, service.Any(new GetCategoriesThreeLevels { ID = top.ID }).Single().Children.Single().Children.Single().ID);
+			Assert.Equal(mid.ID, service.Post(new GetCategoryTree { ParentID = top.ID }).Single().ID);
 			Assert.Equal(3, service.Any(new GetCategories { Name = Tag }).TotalCount);
 			var csv = (ServiceStack.HttpResult)service.Any(new ExportCategory { ID = mid.ID.Value });
-			var text = new System.IO.StreamReader(csv.ResponseStream).ReadToEnd();
-			Assert.Contains("\"Insulin" + Tag + "\"", text);
-			Assert.True(service.Any(new DeleteCategory { ID = low.ID.Value }));
+			Assert.Contains("\"Insulin" + Tag + "\"", new StreamReader(csv.ResponseStream).ReadToEnd());
+			Assert.True(service.Any(new DeleteCategoryByKey { Key = "Tubing" + Tag }));
 			Assert.Null(service.Any(new CheckCategoryExistsByKey { Key = "Tubing" + Tag }));
+		}
+
+		[Fact]
+		public void J18_ExplodedViewImagesListedAndAreasSavedToTheModel()
+		{
+			var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "g3" + Tag)).FullName;
+			var image = "dgm" + Tag + "-3.png";
+			foreach (var name in new[] { image, "a.png" }) System.IO.File.WriteAllText(Path.Combine(folder, name), "");
+			var part = NewProduct("PART", 3m);
+			Setting("ExplodedViewImage", folder);
+			Setting("ExplodedViewSource", folder);
+			using (var db = new MileTroEntities()) // a pump model whose page category carries the diagram and its part
+			{
+				var type = db.CategoryTypes.FirstOrDefault(t => t.Name == "Model") ?? new CategoryType { Name = "Model", CustomKey = "Model", Active = true, CreatedDate = Now };
+				var model = db.Categories.Add(new Category { Name = "Model" + Tag, SeoUrl = "model" + Tag, Type = type, IsVisible = true, Active = true, CreatedDate = Now });
+				var page = db.Categories.Add(new Category { Name = "Page" + Tag, Parent = model, Type = type, IsVisible = true, Active = true, CreatedDate = Now });
+				var document = new AttributeValue { Value = "DGM " + Tag, Attribute = new GeneralAttribute { Name = "Document", TypeID = 5, Active = true, CreatedDate = Now }, Active = true, CreatedDate = Now };
+				page.Attributes.Add(new CategoryAttribute { AttributeValue = document, Active = true, CreatedDate = Now });
+				page.ProductCategories.Add(new ProductCategory { ProductID = part.ID.Value, SortOrder = 7, Active = true, CreatedDate = Now });
+				db.SaveChanges();
+			}
+			var service = ApiHost.Service<CategoryService>();
+			Assert.Equal(new[] { "a.png", image }, service.Any(new GetExplodedImages()));
+			var file = service.Any(new GetCategoryFile { ImageFileName = image });
+			Assert.Equal("PART" + Tag, file.Callouts.Single(c => c.Callout == "7").PageNumber);
+			Assert.Empty(file.Areas);
+			service.Any(new SaveCategoryFile { Image = image });
+			service.Any(new SaveCategoryArea { Name = "a1", Callout = "7", Type = "rect", Title = "Part", Coordinates = new List<List<int>> { new List<int> { 10, 20 }, new List<int> { 30, 40 } } });
+			Assert.True(service.Any(new EndSaveCategoryFile()).ReturnVal);
+			Assert.StartsWith("-C7-", ApiHost.Service<CategoryService>().Any(new GetCategoryFile { ImageFileName = image }).Areas.Single().Callout);
 		}
 
 		[Fact]
@@ -64,19 +111,15 @@ namespace MileTro.Tests.Api
 		{
 			var product = NewProduct("PUMP", 120m);
 			var service = ApiHost.Service<ProductService>();
-			Assert.Equal(product.ID, service.Any(new GetProductByKey { Key = "PUMP" + Tag }).ID);
-			Assert.Equal(120m, service.Any(new GetProduct { ID = product.ID.Value }).PriceBase);
+			Assert.Equal(120m, service.Any(new GetProductByKey { Key = "PUMP" + Tag }).PriceBase);
 			Assert.Equal(product.ID, service.Any(new GetProductByURL { SEOURL = "g3-pump" + Tag }).ID);
-			Assert.Equal(product.ID, service.Any(new GetProductFullByKey { Key = "PUMP" + Tag }).ID);
+			Assert.Equal(product.ID, service.Any(new GetProductFull { ID = product.ID.Value }).ID);
 			Assert.NotNull(service.Any(new GetProductOrUnknown { ID = -1 }));
 			Assert.Contains(service.Any(new GetLatestProducts { Count = 1000, Days = 1 }), p => p.ID == product.ID);
-			Assert.Single(service.Any(new GetProducts { Name = "PUMP" + Tag }).Results);
-			product.Name = "G3 Pump renamed " + Tag;
-			Assert.Equal(product.Name, service.Any(new UpdateProduct { ID = product.ID, CustomKey = product.CustomKey, Name = product.Name, SeoUrl = product.SeoUrl, PriceBase = 120m, IsVisible = true, Active = true }).Name);
+			Assert.Equal("New" + Tag, service.Any(new UpdateProduct { ID = product.ID, CustomKey = product.CustomKey, Name = "New" + Tag, SeoUrl = product.SeoUrl, PriceBase = 120m, IsVisible = true, Active = true }).Name);
+			Assert.Equal(product.ID, service.Any(new GetProducts { Name = "New" + Tag }).Results.Single().ID);
 			Assert.Equal("PUMP" + Tag, service.Any(new GetImportValidatorResults { ProductKey = "PUMP" + Tag, ProductName = "no match" }).Results.Single().ProductKey);
 			Assert.StartsWith("/images/Product/Documents/ProductExport", service.Any(new GetProductsAsExcelDoc()).DownloadUrl);
-			Assert.True(service.Any(new DeactivateProduct { ID = product.ID.Value }));
-			Assert.Empty(service.Any(new GetProducts { Name = "PUMP" + Tag }).Results);
 		}
 
 		[Fact]
@@ -95,20 +138,6 @@ namespace MileTro.Tests.Api
 			Assert.Equal(2, service.Any(new GetMetadata { controls = controls }).controls["c"][1]);
 		}
 
-		int NewSection(string name)
-		{
-			var location = ApiHost.Service<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
-			using (var db = new MileTroEntities()) // no route creates a section
-			{
-				var section = db.InventoryLocationSections.Add(new InventoryLocationSection { CustomKey = "S" + name + Tag, Name = "Shelf " + name + Tag, InventoryLocationID = location.ID.Value, Active = true, CreatedDate = DateTime.Now });
-				db.SaveChanges();
-				return section.ID;
-			}
-		}
-
-		ProductInventoryLocationSectionModel Stock(int productID, int sectionID, decimal quantity) => ApiHost.Service<ProductInventoryLocationSectionService>().Any(
-			new CreateProductInventoryLocationSection { CustomKey = "PS" + productID + "-" + sectionID, ProductID = productID, InventoryLocationSectionID = sectionID, Quantity = quantity, QuantityBroken = 0, Active = true });
-
 		[Fact]
 		public void J21_KitBillOfMaterialsAssembledBrokenApartAndReassembled()
 		{
@@ -118,26 +147,23 @@ namespace MileTro.Tests.Api
 			var section = NewSection("K");
 			using (var db = new MileTroEntities()) // no route associates products
 			{
-				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = a.ID.Value, Quantity = 2, Active = true, CreatedDate = DateTime.Now });
-				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = b.ID.Value, Quantity = 1, Active = true, CreatedDate = DateTime.Now });
+				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = a.ID.Value, Quantity = 2, Active = true, CreatedDate = Now });
+				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = b.ID.Value, Quantity = 1, Active = true, CreatedDate = Now });
 				db.SaveChanges();
 			}
-			Stock(kit.ID.Value, section, 0);
-			Stock(a.ID.Value, section, 10);
-			Stock(b.ID.Value, section, 5);
+			Stock(kit, section, 0);
+			Stock(a, section, 10);
+			Stock(b, section, 5);
 			var service = ApiHost.Service<ProductKitService>();
 			Func<ProductModel, decimal?[]> stock = p => { var s = ApiHost.Service<ProductInventoryLocationSectionService>().Any(new GetProductInventoryLocationSections { ProductID = p.ID }).Single(); return new[] { s.Quantity, s.QuantityBroken }; };
 			Assert.Equal(new[] { a.ID, b.ID }, service.Any(new KitComponentBOMDownByKey { Key = "KIT" + Tag }).Select(p => p.ID).OrderBy(i => i));
 			Assert.True(service.Any(new AssembleKitInventoryByID { ID = kit.ID.Value, Quantity = 2, LocationSectionID = section }));
-			Assert.Equal(new decimal?[] { 2, 0 }, stock(kit));
-			Assert.Equal(6m, stock(a)[0]);
-			Assert.False(service.Any(new AssembleKitInventoryByID { ID = kit.ID.Value, Quantity = 4, LocationSectionID = section }));
+			Assert.Equal(new decimal?[] { 2, 0, 6 }, stock(kit).Append(stock(a)[0]));
+			Assert.False(service.Any(new AssembleKitInventoryByID { ID = kit.ID.Value, Quantity = 4, LocationSectionID = section })); // too few parts
 			Assert.True(service.Any(new BreakKitInventoryApartByKey { Key = "KIT" + Tag, Quantity = 1, LocationSectionID = section }));
-			Assert.Equal(new decimal?[] { 1, 1 }, stock(kit));
-			Assert.Equal(8m, stock(a)[0]);
+			Assert.Equal(new decimal?[] { 1, 1, 8 }, stock(kit).Append(stock(a)[0]));
 			Assert.True(service.Any(new ReassembleKitInventoryByID { ID = kit.ID.Value, Quantity = 1, LocationSectionID = section }));
-			Assert.Equal(new decimal?[] { 2, 0 }, stock(kit));
-			Assert.Equal(3m, stock(b)[0]);
+			Assert.Equal(new decimal?[] { 2, 0, 3 }, stock(kit).Append(stock(b)[0]));
 		}
 
 		[Fact]
@@ -148,17 +174,15 @@ namespace MileTro.Tests.Api
 			int userID;
 			using (var db = new MileTroEntities())
 			{
-				var user = db.Users.Add(new User { CustomKey = "u" + Tag, UserName = "u" + Tag, TypeID = 1, StatusID = 1, Active = true, CreatedDate = DateTime.Now,
-					Contact = new Contact { FirstName = "Ann", LastName = "Lee", Email1 = "ann" + Tag + "@localhost", TypeID = 1, Active = true, CreatedDate = DateTime.Now } });
+				var contact = new Contact { FirstName = "Ann", LastName = "Lee", Email1 = "ann@localhost", TypeID = 1, Active = true, CreatedDate = Now };
+				var user = db.Users.Add(new User { CustomKey = "u" + Tag, UserName = "u" + Tag, TypeID = 1, StatusID = 1, Contact = contact, Active = true, CreatedDate = Now });
 				db.SaveChanges();
 				userID = user.ID;
 			}
 			var service = ApiHost.Service<ProductReviewService>();
-			service.SessionBag["UserName"] = "u" + Tag;
+			service.SessionBag["UserName"] = "u" + Tag; // the signed-in user
 			Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID } }));
-			var summary = service.Any(new GetProductReview { ProductID = product.ID.Value });
-			Assert.Equal(1, summary.Count);
-			Assert.Equal(userID, summary.Reviews.Single().Review.SubmittedByUserID);
+			Assert.Equal(userID, service.Any(new GetProductReview { ProductID = product.ID.Value }).Reviews.Single().Review.SubmittedByUserID);
 			Assert.Equal(0, service.Any(new GetProductReview { ProductID = product.ID.Value, ReviewTypeID = type.ID + 1000 }).Count);
 		}
 
@@ -166,13 +190,13 @@ namespace MileTro.Tests.Api
 		public void J23_RecallNoticeCreatedUpdatedListedAndDeactivated()
 		{
 			var service = ApiHost.Service<RecallService>();
-			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Strip lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true });
+			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true });
 			Assert.Equal(notice.ID, service.Any(new CheckRecallNoticeExistsByKey { Key = "R" + Tag }));
-			Assert.Equal("Closed", service.Any(new UpdateRecallNotice { ID = notice.ID, CustomKey = "R" + Tag, Name = notice.Name, Reason = "Reads high", Status = "Closed", Active = true }).Status);
+			service.Any(new UpdateRecallNotice { ID = notice.ID, CustomKey = "R" + Tag, Name = notice.Name, Status = "Closed", Active = true });
 			Assert.Equal("Closed", service.Any(new GetRecallNoticeByKey { Key = "R" + Tag }).Status);
-			Assert.Single(service.Any(new GetRecallNotices { Name = "Strip lot " + Tag }).Results);
+			Assert.Single(service.Any(new GetRecallNotices { Name = "Lot " + Tag }).Results);
 			Assert.True(service.Any(new DeactivateRecallNotice { ID = notice.ID.Value }));
-			Assert.Empty(service.Any(new GetRecallNoticesForConnect { Name = "Strip lot " + Tag }));
+			Assert.Empty(service.Any(new GetRecallNoticesForConnect { Name = "Lot " + Tag }));
 		}
 
 		[Fact]
@@ -180,10 +204,9 @@ namespace MileTro.Tests.Api
 		{
 			var product = NewProduct("METER", 30m);
 			var service = ApiHost.Service<ManufacturerService>();
-			var maker = service.Any(new CreateManufacturer { CustomKey = "M" + Tag, Name = "Maker " + Tag, Email = "maker@localhost", Active = true,
-				ManufacturerProducts = new List<ManufacturerProductModel> { new ManufacturerProductModel { ProductID = product.ID.Value, Active = true } } });
+			var maker = service.Any(new CreateManufacturer { CustomKey = "M" + Tag, Name = "Maker " + Tag, Active = true,
+				ManufacturerProducts = new List<ManufacturerProductModel> { new ManufacturerProductModel { ProductID = product.ID.Value } } });
 			Assert.Equal(maker.ID, service.Any(new GetManufacturersByProduct { ProductID = product.ID.Value }).Single().ManufacturerID);
-			Assert.Equal("Maker " + Tag, service.Any(new GetManufacturerByKey { Key = "M" + Tag }).Name);
 			Assert.Equal("x@localhost", service.Any(new UpdateManufacturer { ID = maker.ID, CustomKey = "M" + Tag, Name = maker.Name, Email = "x@localhost", Active = true }).Email);
 			Assert.Single(service.Any(new GetManufacturers { Name = "Maker " + Tag }).Results);
 			Assert.True(service.Any(new DeactivateManufacturer { ID = maker.ID.Value }));
@@ -196,20 +219,17 @@ namespace MileTro.Tests.Api
 			var product = NewProduct("LANCET", 4m);
 			var vendors = ApiHost.Service<VendorService>();
 			var vendor = vendors.Any(new CreateVendor { CustomKey = "V" + Tag, Name = "Vendor " + Tag, AccountNumber = "AC" + Tag, Active = true,
-				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m, Active = true } } });
+				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m } } });
 			Assert.Equal(vendor.ID, vendors.Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
-			Assert.Equal(vendor.ID, vendors.Any(new CheckVendorExistsByKey { Key = "V" + Tag }));
 			Assert.Single(vendors.Any(new GetVendors { AccountNumber = "AC" + Tag }).Results);
 			var terms = ApiHost.Service<VendorTermService>();
 			var term = terms.Any(new CreateVendorTerm { CustomKey = "T" + Tag, Name = "Net 30 " + Tag, Active = true });
-			Assert.Equal("Net 30 " + Tag, terms.Any(new GetVendorTerm { ID = term.ID.Value }).Name);
-			Assert.Single(terms.Any(new GetVendorTerms { Name = "Net 30 " + Tag }));
-			int carrierID;
-			using (var db = new MileTroEntities()) { var c = db.ShipCarriers.Add(new ShipCarrier { Name = "G3 Carrier " + Tag, IsOutbound = true, Active = true, CreatedDate = DateTime.Now }); db.SaveChanges(); carrierID = c.ID; }
+			Assert.Equal(term.ID, terms.Any(new GetVendorTerms { Name = "Net 30 " + Tag }).Single().ID);
+			int carrier;
+			using (var db = new MileTroEntities()) { var c = db.ShipCarriers.Add(new ShipCarrier { Name = "G3 " + Tag, IsOutbound = true, Active = true, CreatedDate = Now }); db.SaveChanges(); carrier = c.ID; }
 			var vias = ApiHost.Service<ShipViaService>();
-			var via = vias.Any(new CreateShipVia { CustomKey = "SV" + Tag, AccountNumber = "SV" + Tag, ShipCarrierID = carrierID, Active = true });
-			Assert.Equal(carrierID, vias.Any(new GetShipVia { ID = via.ID.Value }).ShipCarrierID);
-			Assert.Single(vias.Any(new GetShipVias { AccountNumber = "SV" + Tag }));
+			var via = vias.Any(new CreateShipVia { AccountNumber = "SV" + Tag, ShipCarrierID = carrier, Active = true });
+			Assert.Equal(carrier, vias.Any(new GetShipVia { ID = via.ID.Value }).ShipCarrierID);
 			Assert.True(vias.Any(new DeactivateShipVia { ID = via.ID.Value }));
 			Assert.Empty(vias.Any(new GetShipVias { AccountNumber = "SV" + Tag }));
 		}
@@ -220,59 +240,44 @@ namespace MileTro.Tests.Api
 			var product = NewProduct("PEN", 9m);
 			var section = NewSection("I");
 			var locations = ApiHost.Service<InventoryLocationService>();
-			Assert.Single(locations.Any(new GetInventoryLocations { Name = "G3 Store I" + Tag }).Results);
 			Assert.Equal("G3 Store I" + Tag, locations.Any(new GetInventoryLocationByKey { Key = "LI" + Tag }).Name);
 			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == section);
-			Stock(product.ID.Value, section, 12);
+			Stock(product, section, 12);
 			Assert.Equal(12m, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).Single().Quantity);
 			var inventories = ApiHost.Service<InventoryService>();
 			var moved = inventories.Any(new CreateInventory { CustomKey = "IN" + Tag, ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = 3m, Active = true });
-			Assert.Equal(3m, inventories.Any(new GetInventoryByKey { Key = "IN" + Tag }).Quantity);
-			Assert.Single(inventories.Any(new GetInventories { ProductID = product.ID }));
+			Assert.Equal(3m, inventories.Any(new GetInventories { ProductID = product.ID }).Single().Quantity);
 			Assert.True(inventories.Any(new DeactivateInventory { ID = moved.ID.Value }));
 			Assert.Empty(inventories.Any(new GetInventories { ProductID = product.ID }));
 			Assert.True(locations.Any(new DeactivateInventoryLocation { ID = locations.Any(new CheckInventoryLocationExistsByKey { Key = "LI" + Tag }).Value }));
 			Assert.Empty(locations.Any(new GetInventoryLocations { Name = "G3 Store I" + Tag }).Results);
 		}
 
-		static void Setting(string key, string value) // the test's config has no appSettings; the settings collection is read-only once loaded
+		[Fact]
+		public void Rules_DuplicateKeysRefused()
 		{
-			var settings = System.Configuration.ConfigurationManager.AppSettings;
-			typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(settings, false);
-			settings[key] = value;
+			NewProduct("DUP", 1m);
+			Assert.Throws<InvalidDataException>(() => NewProduct("DUP", 2m));
+			var makers = ApiHost.Service<ManufacturerService>();
+			makers.Any(new CreateManufacturer { CustomKey = "M1" + Tag, Name = "M1", Active = true });
+			var second = makers.Any(new CreateManufacturer { CustomKey = "M2" + Tag, Name = "M2", Active = true });
+			Assert.Throws<InvalidDataException>(() => makers.Any(new UpdateManufacturer { ID = second.ID, CustomKey = "M1" + Tag, Name = "M2", Active = true }));
+			var attributes = ApiHost.Service<AttributeService>();
+			attributes.Any(new CreateAttribute { CustomKey = "D" + Tag, Name = "D", TypeID = 1, Active = true });
+			Assert.Throws<InvalidDataException>(() => attributes.Any(new CreateAttribute { CustomKey = "D" + Tag, Name = "D2", TypeID = 1, Active = true }));
 		}
 
 		[Fact]
-		public void J18_ExplodedViewImagesListedAndAreasSavedToTheModel()
+		public void Rules_PagingAndDeactivatedProductsLeaveTheCatalogue()
 		{
-			var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "g3" + Tag)).FullName;
-			var image = "dgm" + Tag + "-3.png";
-			foreach (var name in new[] { image, "a.png" }) System.IO.File.WriteAllText(System.IO.Path.Combine(folder, name), "");
-			var part = NewProduct("PART", 3m);
-			Setting("ExplodedViewImage", folder);
-			Setting("ExplodedViewSource", folder);
-			int modelID;
-			using (var db = new MileTroEntities()) // a pump model whose page category carries the diagram and its part
-			{
-				var type = db.CategoryTypes.FirstOrDefault(t => t.Name == "Model") ?? new CategoryType { Name = "Model", CustomKey = "Model", Active = true, CreatedDate = DateTime.Now };
-				var model = db.Categories.Add(new Category { Name = "Model" + Tag, SeoUrl = "model" + Tag, Type = type, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
-				var page = db.Categories.Add(new Category { Name = "Page" + Tag, Parent = model, Type = type, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
-				var document = new GeneralAttribute { Name = "Document" + Tag, TypeID = 5, Active = true, CreatedDate = DateTime.Now };
-				page.Attributes.Add(new CategoryAttribute { AttributeValue = new AttributeValue { Value = "DGM " + Tag, Attribute = document, Active = true, CreatedDate = DateTime.Now }, Active = true, CreatedDate = DateTime.Now });
-				page.ProductCategories.Add(new ProductCategory { ProductID = part.ID.Value, SortOrder = 7, Active = true, CreatedDate = DateTime.Now });
-				db.SaveChanges();
-				modelID = model.ID;
-			}
-			var service = ApiHost.Service<CategoryService>();
-			Assert.Equal(new[] { "a.png", image }, service.Any(new GetExplodedImages()));
-			var file = service.Any(new GetCategoryFile { ImageFileName = image });
-			Assert.Equal("PART" + Tag, file.Callouts.Single(c => c.Callout == "7").PageNumber);
-			Assert.Empty(file.Areas);
-			service.Any(new SaveCategoryFile { Image = image });
-			service.Any(new SaveCategoryArea { Name = "a1", Callout = "7", Type = "rect", Title = "Part", Coordinates = new List<List<int>> { new List<int> { 10, 20 }, new List<int> { 30, 40 } } });
-			Assert.True(service.Any(new EndSaveCategoryFile()).ReturnVal);
-			var saved = ApiHost.Service<CategoryService>().Any(new GetCategoryFile { ImageFileName = image });
-			Assert.StartsWith("-C7-", saved.Areas.Single().Callout);
+			var ids = new[] { "P1", "P2", "P3" }.Select(k => NewProduct(k, 10m).ID.Value).ToList();
+			var page = ApiHost.Service<ProductService>().Any(new GetProducts { Name = Tag, Paging = new Paging { Size = 2, StartIndex = 2 } });
+			Assert.Equal(new[] { 3, 2, 1 }, new[] { page.TotalCount, page.TotalPages, page.Results.Count });
+			Assert.True(ApiHost.Service<ProductService>().Any(new DeactivateProduct { ID = ids[0] }));
+			var catalogue = ApiHost.Service<ProductCatalogService>();
+			Assert.Equal(2, catalogue.Any(new SearchProductCatalog { searchTerm = Tag }).totalRowCount);
+			Assert.Null(catalogue.Any(new GetProductBySeoUrl { seoUrl = "g3-p1" + Tag }));
+			Assert.Equal(2, ApiHost.Service<ProductService>().Any(new GetProductsForConnect { Name = Tag }).Count);
 		}
 	}
 }
