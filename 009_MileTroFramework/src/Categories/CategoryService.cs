@@ -220,7 +220,7 @@ namespace MileTro.Framework.Categories
 
             var rtn = new EndSaveResponse();
             rtn.ReturnVal = true;
-            rtn.TotalAreas = 0;
+            rtn.TotalAreas = dict.Count;
             return rtn;
         }
 

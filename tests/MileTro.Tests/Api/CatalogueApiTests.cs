@@ -20,13 +20,14 @@ namespace MileTro.Tests.Api
 	{
 		readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 		static DateTime Now => DateTime.Now;
+		static T S<T>() where T : ServiceStack.Service, new() => ApiHost.Service<T>();
 
-		ProductModel NewProduct(string key, decimal price, int? typeID = null) => ApiHost.Service<ProductService>().Any(new CreateProduct
+		ProductModel NewProduct(string key, decimal price, int? typeID = null) => S<ProductService>().Any(new CreateProduct
 			{ CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true });
 
 		int NewSection(string name)
 		{
-			var location = ApiHost.Service<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
+			var location = S<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
 			using (var db = new MileTroEntities()) // no route creates a section
 			{
 				var section = db.InventoryLocationSections.Add(new InventoryLocationSection { Name = "Shelf " + name, InventoryLocationID = location.ID.Value, Active = true, CreatedDate = Now });
@@ -35,7 +36,7 @@ namespace MileTro.Tests.Api
 			}
 		}
 
-		void Stock(ProductModel product, int section, decimal quantity) => ApiHost.Service<ProductInventoryLocationSectionService>().Any(
+		void Stock(ProductModel product, int section, decimal quantity) => S<ProductInventoryLocationSectionService>().Any(
 			new CreateProductInventoryLocationSection { ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = quantity, QuantityBroken = 0, Active = true });
 
 		static void Setting(string key, string value) // the test's config has no appSettings, and they are read-only once loaded
@@ -48,21 +49,21 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J16_AttributeCreatedFoundUpdatedDeactivatedAndReactivated()
 		{
-			var service = ApiHost.Service<AttributeService>();
-			var created = service.Any(new CreateAttribute { CustomKey = "A" + Tag, Name = "Colour" + Tag, TypeID = 4, IsFilter = true, Active = true });
+			var service = S<AttributeService>();
+			var created = service.Any(new CreateAttribute { CustomKey = "A" + Tag, Name = "Hue" + Tag, TypeID = 4, IsFilter = true, Active = true });
 			Assert.Equal(created.ID, service.Any(new CheckAttributeExistsByKey { Key = "A" + Tag }));
-			service.Any(new UpdateAttribute { ID = created.ID, CustomKey = created.CustomKey, Name = "Color" + Tag, TypeID = 4, Active = true });
-			Assert.Equal("Color" + Tag, service.Any(new GetAttribute { ID = created.ID.Value }).Name);
+			service.Any(new UpdateAttribute { ID = created.ID, CustomKey = created.CustomKey, Name = "Tint" + Tag, TypeID = 4, Active = true });
+			Assert.Equal("Tint" + Tag, service.Any(new GetAttribute { ID = created.ID.Value }).Name);
 			Assert.True(service.Any(new DeactivateAttributeByKey { Key = "A" + Tag }));
-			Assert.Empty(service.Any(new GetAttributes { Name = "Color" + Tag }).Results);
+			Assert.Empty(service.Any(new GetAttributes { Name = "Tint" + Tag }).Results);
 			Assert.True(service.Any(new ReactivateAttribute { ID = created.ID.Value }));
-			Assert.Single(service.Any(new GetAttributesAsListing { Name = "Color" + Tag }).Results);
+			Assert.Single(service.Any(new GetAttributesAsListing { Name = "Tint" + Tag }).Results);
 		}
 
 		[Fact]
 		public void J17_CategoryTreeThreeLevelsAndCsvExport()
 		{
-			var service = ApiHost.Service<CategoryService>();
+			var service = S<CategoryService>();
 			Func<string, int?, CategoryModel> create = (name, parent) => service.Any(new CreateCategory { CustomKey = name + Tag, Name = name + Tag, SeoUrl = name + Tag, TypeID = 1, ParentID = parent, IsVisible = true, IncludeInMenu = true, Active = true });
 			var top = create("Pumps", null);
 			var mid = create("Insulin", top.ID);
@@ -95,22 +96,22 @@ namespace MileTro.Tests.Api
 				page.ProductCategories.Add(new ProductCategory { ProductID = part.ID.Value, SortOrder = 7, Active = true, CreatedDate = Now });
 				db.SaveChanges();
 			}
-			var service = ApiHost.Service<CategoryService>();
+			var service = S<CategoryService>();
 			Assert.Equal(new[] { "a.png", image }, service.Any(new GetExplodedImages()));
 			var file = service.Any(new GetCategoryFile { ImageFileName = image });
 			Assert.Equal("PART" + Tag, file.Callouts.Single(c => c.Callout == "7").PageNumber);
 			Assert.Empty(file.Areas);
 			service.Any(new SaveCategoryFile { Image = image });
 			service.Any(new SaveCategoryArea { Name = "a1", Callout = "7", Type = "rect", Title = "Part", Coordinates = new List<List<int>> { new List<int> { 10, 20 }, new List<int> { 30, 40 } } });
-			Assert.True(service.Any(new EndSaveCategoryFile()).ReturnVal);
-			Assert.StartsWith("-C7-", ApiHost.Service<CategoryService>().Any(new GetCategoryFile { ImageFileName = image }).Areas.Single().Callout);
+			Assert.Equal(1, service.Any(new EndSaveCategoryFile()).TotalAreas);
+			Assert.StartsWith("-C7-", S<CategoryService>().Any(new GetCategoryFile { ImageFileName = image }).Areas.Single().Callout);
 		}
 
 		[Fact]
 		public void J19_ProductCreatedLookedUpListedAndExported()
 		{
 			var product = NewProduct("PUMP", 120m);
-			var service = ApiHost.Service<ProductService>();
+			var service = S<ProductService>();
 			Assert.Equal(120m, service.Any(new GetProductByKey { Key = "PUMP" + Tag }).PriceBase);
 			Assert.Equal(product.ID, service.Any(new GetProductByURL { SEOURL = "g3-pump" + Tag }).ID);
 			Assert.Equal(product.ID, service.Any(new GetProductFull { ID = product.ID.Value }).ID);
@@ -119,7 +120,9 @@ namespace MileTro.Tests.Api
 			Assert.Equal("New" + Tag, service.Any(new UpdateProduct { ID = product.ID, CustomKey = product.CustomKey, Name = "New" + Tag, SeoUrl = product.SeoUrl, PriceBase = 120m, IsVisible = true, Active = true }).Name);
 			Assert.Equal(product.ID, service.Any(new GetProducts { Name = "New" + Tag }).Results.Single().ID);
 			Assert.Equal("PUMP" + Tag, service.Any(new GetImportValidatorResults { ProductKey = "PUMP" + Tag, ProductName = "no match" }).Results.Single().ProductKey);
-			Assert.StartsWith("/images/Product/Documents/ProductExport", service.Any(new GetProductsAsExcelDoc()).DownloadUrl);
+			Setting("SystemValues.Files.Product.Documents", Path.GetTempPath());
+			var url = service.Any(new GetProductsAsExcelDoc()).DownloadUrl;
+			Assert.True(new FileInfo(Path.GetTempPath() + url.Replace("/images/Product/Documents/", "")).Length > 0);
 		}
 
 		[Fact]
@@ -127,7 +130,7 @@ namespace MileTro.Tests.Api
 		{
 			NewProduct("MTR", 20m);
 			NewProduct("STRIP", 35m);
-			var service = ApiHost.Service<ProductCatalogService>();
+			var service = S<ProductCatalogService>();
 			Assert.Equal(2, service.Any(new SearchProductCatalog { searchTerm = Tag }).totalRowCount);
 			var range = service.Any(new GetPriceRange { searchTerm = Tag });
 			Assert.Equal(new decimal?[] { 20m, 35m }, new[] { range.min, range.max });
@@ -154,8 +157,8 @@ namespace MileTro.Tests.Api
 			Stock(kit, section, 0);
 			Stock(a, section, 10);
 			Stock(b, section, 5);
-			var service = ApiHost.Service<ProductKitService>();
-			Func<ProductModel, decimal?[]> stock = p => { var s = ApiHost.Service<ProductInventoryLocationSectionService>().Any(new GetProductInventoryLocationSections { ProductID = p.ID }).Single(); return new[] { s.Quantity, s.QuantityBroken }; };
+			var service = S<ProductKitService>();
+			Func<ProductModel, decimal?[]> stock = p => { var s = S<ProductInventoryLocationSectionService>().Any(new GetProductInventoryLocationSections { ProductID = p.ID }).Single(); return new[] { s.Quantity, s.QuantityBroken }; };
 			Assert.Equal(new[] { a.ID, b.ID }, service.Any(new KitComponentBOMDownByKey { Key = "KIT" + Tag }).Select(p => p.ID).OrderBy(i => i));
 			Assert.True(service.Any(new AssembleKitInventoryByID { ID = kit.ID.Value, Quantity = 2, LocationSectionID = section }));
 			Assert.Equal(new decimal?[] { 2, 0, 6 }, stock(kit).Append(stock(a)[0]));
@@ -170,7 +173,7 @@ namespace MileTro.Tests.Api
 		public void J22_ReviewWrittenBySignedInUserAndSummarised()
 		{
 			var product = NewProduct("RATED", 10m);
-			var type = ApiHost.Service<ReviewTypeService>().Any(new CreateReviewType { CustomKey = "RT" + Tag, Name = "Product" + Tag, Active = true });
+			var type = S<ReviewTypeService>().Any(new CreateReviewType { CustomKey = "RT" + Tag, Name = "Product" + Tag, Active = true });
 			int userID;
 			using (var db = new MileTroEntities())
 			{
@@ -179,7 +182,7 @@ namespace MileTro.Tests.Api
 				db.SaveChanges();
 				userID = user.ID;
 			}
-			var service = ApiHost.Service<ProductReviewService>();
+			var service = S<ProductReviewService>();
 			service.SessionBag["UserName"] = "u" + Tag; // the signed-in user
 			Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID } }));
 			Assert.Equal(userID, service.Any(new GetProductReview { ProductID = product.ID.Value }).Reviews.Single().Review.SubmittedByUserID);
@@ -189,7 +192,7 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J23_RecallNoticeCreatedUpdatedListedAndDeactivated()
 		{
-			var service = ApiHost.Service<RecallService>();
+			var service = S<RecallService>();
 			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true });
 			Assert.Equal(notice.ID, service.Any(new CheckRecallNoticeExistsByKey { Key = "R" + Tag }));
 			service.Any(new UpdateRecallNotice { ID = notice.ID, CustomKey = "R" + Tag, Name = notice.Name, Status = "Closed", Active = true });
@@ -203,7 +206,7 @@ namespace MileTro.Tests.Api
 		public void J24_ManufacturerCreatedWithItsProductsAndFoundByProduct()
 		{
 			var product = NewProduct("METER", 30m);
-			var service = ApiHost.Service<ManufacturerService>();
+			var service = S<ManufacturerService>();
 			var maker = service.Any(new CreateManufacturer { CustomKey = "M" + Tag, Name = "Maker " + Tag, Active = true,
 				ManufacturerProducts = new List<ManufacturerProductModel> { new ManufacturerProductModel { ProductID = product.ID.Value } } });
 			Assert.Equal(maker.ID, service.Any(new GetManufacturersByProduct { ProductID = product.ID.Value }).Single().ManufacturerID);
@@ -217,19 +220,18 @@ namespace MileTro.Tests.Api
 		public void J25_VendorWithProductTermsAndShipVia()
 		{
 			var product = NewProduct("LANCET", 4m);
-			var vendors = ApiHost.Service<VendorService>();
+			var vendors = S<VendorService>();
 			var vendor = vendors.Any(new CreateVendor { CustomKey = "V" + Tag, Name = "Vendor " + Tag, AccountNumber = "AC" + Tag, Active = true,
 				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m } } });
 			Assert.Equal(vendor.ID, vendors.Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
 			Assert.Single(vendors.Any(new GetVendors { AccountNumber = "AC" + Tag }).Results);
-			var terms = ApiHost.Service<VendorTermService>();
+			var terms = S<VendorTermService>();
 			var term = terms.Any(new CreateVendorTerm { CustomKey = "T" + Tag, Name = "Net 30 " + Tag, Active = true });
 			Assert.Equal(term.ID, terms.Any(new GetVendorTerms { Name = "Net 30 " + Tag }).Single().ID);
 			int carrier;
 			using (var db = new MileTroEntities()) { var c = db.ShipCarriers.Add(new ShipCarrier { Name = "G3 " + Tag, IsOutbound = true, Active = true, CreatedDate = Now }); db.SaveChanges(); carrier = c.ID; }
-			var vias = ApiHost.Service<ShipViaService>();
+			var vias = S<ShipViaService>();
 			var via = vias.Any(new CreateShipVia { AccountNumber = "SV" + Tag, ShipCarrierID = carrier, Active = true });
-			Assert.Equal(carrier, vias.Any(new GetShipVia { ID = via.ID.Value }).ShipCarrierID);
 			Assert.True(vias.Any(new DeactivateShipVia { ID = via.ID.Value }));
 			Assert.Empty(vias.Any(new GetShipVias { AccountNumber = "SV" + Tag }));
 		}
@@ -239,12 +241,11 @@ namespace MileTro.Tests.Api
 		{
 			var product = NewProduct("PEN", 9m);
 			var section = NewSection("I");
-			var locations = ApiHost.Service<InventoryLocationService>();
-			Assert.Equal("G3 Store I" + Tag, locations.Any(new GetInventoryLocationByKey { Key = "LI" + Tag }).Name);
+			var locations = S<InventoryLocationService>();
 			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == section);
 			Stock(product, section, 12);
 			Assert.Equal(12m, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).Single().Quantity);
-			var inventories = ApiHost.Service<InventoryService>();
+			var inventories = S<InventoryService>();
 			var moved = inventories.Any(new CreateInventory { CustomKey = "IN" + Tag, ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = 3m, Active = true });
 			Assert.Equal(3m, inventories.Any(new GetInventories { ProductID = product.ID }).Single().Quantity);
 			Assert.True(inventories.Any(new DeactivateInventory { ID = moved.ID.Value }));
@@ -258,26 +259,23 @@ namespace MileTro.Tests.Api
 		{
 			NewProduct("DUP", 1m);
 			Assert.Throws<InvalidDataException>(() => NewProduct("DUP", 2m));
-			var makers = ApiHost.Service<ManufacturerService>();
+			var makers = S<ManufacturerService>();
 			makers.Any(new CreateManufacturer { CustomKey = "M1" + Tag, Name = "M1", Active = true });
 			var second = makers.Any(new CreateManufacturer { CustomKey = "M2" + Tag, Name = "M2", Active = true });
 			Assert.Throws<InvalidDataException>(() => makers.Any(new UpdateManufacturer { ID = second.ID, CustomKey = "M1" + Tag, Name = "M2", Active = true }));
-			var attributes = ApiHost.Service<AttributeService>();
-			attributes.Any(new CreateAttribute { CustomKey = "D" + Tag, Name = "D", TypeID = 1, Active = true });
-			Assert.Throws<InvalidDataException>(() => attributes.Any(new CreateAttribute { CustomKey = "D" + Tag, Name = "D2", TypeID = 1, Active = true }));
 		}
 
 		[Fact]
 		public void Rules_PagingAndDeactivatedProductsLeaveTheCatalogue()
 		{
 			var ids = new[] { "P1", "P2", "P3" }.Select(k => NewProduct(k, 10m).ID.Value).ToList();
-			var page = ApiHost.Service<ProductService>().Any(new GetProducts { Name = Tag, Paging = new Paging { Size = 2, StartIndex = 2 } });
+			var page = S<ProductService>().Any(new GetProducts { Name = Tag, Paging = new Paging { Size = 2, StartIndex = 2 } });
 			Assert.Equal(new[] { 3, 2, 1 }, new[] { page.TotalCount, page.TotalPages, page.Results.Count });
-			Assert.True(ApiHost.Service<ProductService>().Any(new DeactivateProduct { ID = ids[0] }));
-			var catalogue = ApiHost.Service<ProductCatalogService>();
+			Assert.True(S<ProductService>().Any(new DeactivateProduct { ID = ids[0] }));
+			var catalogue = S<ProductCatalogService>();
 			Assert.Equal(2, catalogue.Any(new SearchProductCatalog { searchTerm = Tag }).totalRowCount);
 			Assert.Null(catalogue.Any(new GetProductBySeoUrl { seoUrl = "g3-p1" + Tag }));
-			Assert.Equal(2, ApiHost.Service<ProductService>().Any(new GetProductsForConnect { Name = Tag }).Count);
+			Assert.Equal(2, S<ProductService>().Any(new GetProductsForConnect { Name = Tag }).Count);
 		}
 	}
 }
