@@ -115,6 +115,7 @@ namespace MileTro.Tests.Api
 			Assert.Equal(120m, service.Any(new GetProductByKey { Key = "PUMP" + Tag }).PriceBase);
 			Assert.Equal(product.ID, service.Any(new GetProductByURL { SEOURL = "g3-pump" + Tag }).ID);
 			Assert.Equal(product.ID, service.Any(new GetProductFull { ID = product.ID.Value }).ID);
+			Assert.Equal(product.ID, service.Any(new GetProductByUDI { UDI = "PUMP" + Tag }).ID);
 			Assert.NotNull(service.Any(new GetProductOrUnknown { ID = -1 }));
 			Assert.Contains(service.Any(new GetLatestProducts { Count = 1000, Days = 1 }), p => p.ID == product.ID);
 			Assert.Equal("New" + Tag, service.Any(new UpdateProduct { ID = product.ID, CustomKey = product.CustomKey, Name = "New" + Tag, SeoUrl = product.SeoUrl, PriceBase = 120m, IsVisible = true, Active = true }).Name);
@@ -245,6 +246,7 @@ namespace MileTro.Tests.Api
 			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == section);
 			Stock(product, section, 12);
 			Assert.Equal(12m, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).Single().Quantity);
+			Assert.Equal(section, S<ProductService>().Any(new GetProductInventoryHistory { ID = product.ID.Value }).Single().InventoryLocationSectionID);
 			var inventories = S<InventoryService>();
 			var moved = inventories.Any(new CreateInventory { CustomKey = "IN" + Tag, ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = 3m, Active = true });
 			Assert.Equal(3m, inventories.Any(new GetInventories { ProductID = product.ID }).Single().Quantity);
