@@ -1,7 +1,7 @@
 /*
  * Query filters of single tables, one static class per table or family of tables. As in the base
  * filters, a null or blank argument leaves the query unchanged, and strings match as "contains",
- * ignoring case, unless strict asks for equality. "UserExternalID" is the custom key of the user.
+ * ignoring case, unless strict asks for equality. "UserExternalID" is the custom key or the user name of the user.
  */
 using System;
 using System.Collections.Generic;
@@ -63,7 +63,7 @@ namespace MileTro.Searching
 		{
 			if (search == null) return query;
 			if (search.AccountID.HasValue) { var id = search.AccountID; query = query.Where(x => x.AccountID == id); }
-			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key); }
+			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key || x.User.UserName == key); }
 			if (!Text.Blank(search.ProductKey)) { var key = search.ProductKey.Trim(); query = query.Where(x => x.SalesItems.Any(i => i.Product.CustomKey == key)); }
 			if (!Text.Blank(search.TrackingNumber)) { var number = search.TrackingNumber.Trim(); query = query.Where(x => x.TrackingNumber == number); }
 			if (!Text.Blank(search.FirstName)) { var name = Text.Lower(search.FirstName); query = query.Where(x => x.BillingContact.FirstName.ToLower().Contains(name)); }
@@ -81,7 +81,7 @@ namespace MileTro.Searching
 		{
 			if (search == null) return query;
 			if (search.AccountID.HasValue) { var id = search.AccountID; query = query.Where(x => x.AccountID == id); }
-			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key); }
+			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key || x.User.UserName == key); }
 			if (!Text.Blank(search.ProductKey)) { var key = search.ProductKey.Trim(); query = query.Where(x => x.SalesItems.Any(i => i.Product.CustomKey == key)); }
 			if (!Text.Blank(search.FirstName)) { var name = Text.Lower(search.FirstName); query = query.Where(x => x.BillingContact.FirstName.ToLower().Contains(name)); }
 			if (!Text.Blank(search.LastName)) { var name = Text.Lower(search.LastName); query = query.Where(x => x.BillingContact.LastName.ToLower().Contains(name)); }
@@ -98,7 +98,7 @@ namespace MileTro.Searching
 		{
 			if (search == null) return query;
 			if (search.AccountID.HasValue) { var id = search.AccountID; query = query.Where(x => x.AccountID == id); }
-			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key); }
+			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key || x.User.UserName == key); }
 			return query;
 		}
 
@@ -106,7 +106,7 @@ namespace MileTro.Searching
 		{
 			if (search == null) return query;
 			if (search.AccountID.HasValue) { var id = search.AccountID; query = query.Where(x => x.AccountID == id); }
-			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key); }
+			if (!Text.Blank(search.UserExternalID)) { var key = search.UserExternalID.Trim(); query = query.Where(x => x.User.CustomKey == key || x.User.UserName == key); }
 			return query;
 		}
 

@@ -27,6 +27,8 @@ namespace MileTro.Workflow
 
         private IUserTypeWorkflow UserTypeWorkflow { get; }
 
+        private IAssociateUserAttributeValues AssociateUserAttributesWorkflow { get; }
+
         #endregion
 
 
@@ -51,20 +53,23 @@ namespace MileTro.Workflow
             AssociateNotesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateNotesWorkflow<IUserModel, IUser>>();
             ContactWorkflow = RegistryLoader.ContainerInstance.GetInstance<IContactWorkflow>();
             UserTypeWorkflow = RegistryLoader.ContainerInstance.GetInstance<IUserTypeWorkflow>();
+            AssociateUserAttributesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateUserAttributeValues>();
         }
 
-        public UserWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<IUserModel, IUser> associateNotesWorkflow, IContactWorkflow contactWorkflow, IUserTypeWorkflow userTypeWorkflow) : base(context)
+        public UserWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<IUserModel, IUser> associateNotesWorkflow, IContactWorkflow contactWorkflow, IUserTypeWorkflow userTypeWorkflow, IAssociateUserAttributeValues associateUserAttributesWorkflow) : base(context)
         {
             AssociateNotesWorkflow = associateNotesWorkflow;
             ContactWorkflow = contactWorkflow;
             UserTypeWorkflow = userTypeWorkflow;
+            AssociateUserAttributesWorkflow = associateUserAttributesWorkflow;
         }
 
-        public UserWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<IUserModel, IUser> associateNotesWorkflow, IContactWorkflow contactWorkflow, IUserTypeWorkflow userTypeWorkflow) : base(context, altContext)
+        public UserWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<IUserModel, IUser> associateNotesWorkflow, IContactWorkflow contactWorkflow, IUserTypeWorkflow userTypeWorkflow, IAssociateUserAttributeValues associateUserAttributesWorkflow) : base(context, altContext)
         {
             AssociateNotesWorkflow = associateNotesWorkflow;
             ContactWorkflow = contactWorkflow;
             UserTypeWorkflow = userTypeWorkflow;
+            AssociateUserAttributesWorkflow = associateUserAttributesWorkflow;
         }
         #endregion
         #region Abstract Implementations
@@ -87,6 +92,13 @@ namespace MileTro.Workflow
                 .FilterUsersByAdministrators(search.AdministratorsOnly)
                 .FilterUsersByCustomers(search.CustomersOnly)
                 ;
+        }
+
+        /// <summary>By custom key, else by user name: the services look the signed-in user up by the name signed in with.</summary>
+        public override IUserModel Get(string key)
+        {
+            var entity = string.IsNullOrWhiteSpace(key) ? null : GetDbSet().FilterByUserNameOrCustomKey(key).OrderBy(u => u.CustomKey != key).FirstOrDefault();
+            return entity == null ? null : MapFromConcreteFull(entity);
         }
 
         public bool ApproveUserRegistration(string token, int userID)
@@ -139,8 +151,12 @@ namespace MileTro.Workflow
 
             RelateContact(entity, model, timestamp);
             RelateType(entity, model);
+            RelateStatus(entity, model);
+            RelateAccount(entity, model);
+            if (entity.ID == 0) RelateGroups(entity, model, timestamp); // a new user's own groups (an HCP's "all")
 
             AssociateNotesWorkflow.AssociateObjects(entity, model, timestamp);
+            AssociateUserAttributesWorkflow.AssociateObjects(entity, model, timestamp);
         }
 
         private void RelateStatus(IHaveAStatusBase entity, IHaveAStatusBaseModel model)

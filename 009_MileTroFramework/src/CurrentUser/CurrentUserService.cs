@@ -24,7 +24,7 @@ namespace MileTro.Framework.CurrentUser
 
         public List<AccountAddressModel> Any(GetCurrentUserAddressBook request)
         {
-            var account = Workflows.Accounts.Get(GetCurrentUserName());
+            var account = Workflows.Accounts.Get(CurrentUserName);
 
             if (account == null || !account.ID.HasValue)
             {
@@ -53,7 +53,7 @@ namespace MileTro.Framework.CurrentUser
         {
             request.UserExternalID = CurrentUserName;
 
-            if (request.UserExternalID == null)
+            if (string.IsNullOrWhiteSpace(request.UserExternalID))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -65,7 +65,7 @@ namespace MileTro.Framework.CurrentUser
         {
             request.UserExternalID = CurrentUserName;
 
-            if (request.UserExternalID == null)
+            if (string.IsNullOrWhiteSpace(request.UserExternalID))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -131,7 +131,7 @@ namespace MileTro.Framework.CurrentUser
         {
             request.UserExternalID = CurrentUserName;
 
-            if (request.UserExternalID == null)
+            if (string.IsNullOrWhiteSpace(request.UserExternalID))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -143,7 +143,7 @@ namespace MileTro.Framework.CurrentUser
         {
             request.UserExternalID = CurrentUserName;
 
-            if (request.UserExternalID == null)
+            if (string.IsNullOrWhiteSpace(request.UserExternalID))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -158,7 +158,7 @@ namespace MileTro.Framework.CurrentUser
         {
             request.UserExternalID = CurrentUserName;
 
-            if (request.UserExternalID == null)
+            if (string.IsNullOrWhiteSpace(request.UserExternalID))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -170,7 +170,7 @@ namespace MileTro.Framework.CurrentUser
         {
             request.UserExternalID = CurrentUserName;
 
-            if (request.UserExternalID == null)
+            if (string.IsNullOrWhiteSpace(request.UserExternalID))
             {
                 throw new UnauthorizedAccessException();
             }
