@@ -341,7 +341,8 @@ def gen_map(ent, lvl):
                         elif t.startswith('HashSet'): tail = '.ToHashSet()'
                         else: tail = '.ToList()'
                         if not cast and ALLMAP[x] != te: sel = None
-                        if sel: rhs = 'e.%s?.Select(%s)%s' % (n, sel, tail)
+                        act = '.Where(x => x.Active)' if n == 'Attributes' else ''  # a changed value's old row stays, deactivated
+                        if sel: rhs = 'e.%s?%s.Select(%s)%s' % (n, act, sel, tail)
                     else:
                         via = [(k, v['type']) for k, v in ent_props(x).items() if v['type'] in ALLMAP and k != 'Master' and target_ok(te, v['type']) is not None]
                         if len(via) == 1:

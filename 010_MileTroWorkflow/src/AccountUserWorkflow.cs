@@ -107,14 +107,14 @@ namespace MileTro.Workflow
 		{
 			return EntityContext.AccountUsers
 				.Where(ac => ac.Active && ac.AccountID == currentUser.AccountID && ac.Status.Name == "Pending")
-				.Select(ConvertToInvite).ToList();
+				.ToList().Select(ConvertToInvite).ToList();
 		}
 
 		public List<IAccountUserInviteModel> GetReceivedPendingInvitations(IUserModel currentUser)
 		{
 			return EntityContext.AccountUsers
 				.Where(ac => ac.Active && ac.UserID == currentUser.ID && ac.Status.Name == "Pending")
-				.Select(ConvertToInvite).ToList();
+				.ToList().Select(ConvertToInvite).ToList();
 		}
 
 		private static IAccountUserInviteModel ConvertToInvite(IAccountUser accountUser)

@@ -103,7 +103,7 @@ namespace MileTro.Workflow {
 		/// <returns>The new link.</returns>
 		protected override TISlaveEntity ModelToNewObject(IAttributeModel model, DateTime timestamp) {
 			var result = new TSlaveEntity { CustomKey = model.CustomKey, Active = true, CreatedDate = timestamp, SortOrder = model.SortOrder };
-			if (model.ValueID > 0) {
+			if (model.ValueID > 0 && EntityContext.AttributeValues.Any(v => v.ID == model.ValueID && v.Value == model.Value.Trim())) { // a changed value gets its own row
 				result.AttributeValueID = model.ValueID.Value;
 				return result;
 			}

@@ -42,7 +42,7 @@ namespace MileTro.Workflow
         /// <returns></returns>
         public List<IDeviceReadingModel> GetDevicesInRange(DateTime start, DateTime end, int userID)
         {
-            var result = EntityContext.DeviceReadings.Where(r => r.ReadingDate >= start && r.ReadingDate <= end && r.Device.UserID == userID).Select(BaseModelMapper.MapDeviceReadingModelFromEntityFull).ToList();
+            var result = EntityContext.DeviceReadings.Where(r => r.ReadingDate >= start && r.ReadingDate <= end && r.Device.UserID == userID).ToList().Select(BaseModelMapper.MapDeviceReadingModelFromEntityFull).ToList();
             return result;
         }
 
@@ -68,7 +68,7 @@ namespace MileTro.Workflow
             {
                 int totalPages;
                 int totalCount;
-                var readings = EntityContext.DeviceReadings.Where(r => r.Active && r.DeviceID == device && r.ReadingDate >= search.StartDate && r.ReadingDate <= search.EndDate).OrderBy(d => d.ReadingDate).FilterByPaging(search.Paging, out totalPages, out totalCount).Select(MapFromConcreteFull).ToList();
+                var readings = EntityContext.DeviceReadings.Where(r => r.Active && r.DeviceID == device && r.ReadingDate >= search.StartDate && r.ReadingDate <= search.EndDate).OrderBy(d => d.ReadingDate).FilterByPaging(search.Paging, out totalPages, out totalCount).ToList().Select(MapFromConcreteFull).ToList();
 
                 var preMeal = GetPreMealResults(readings, overValue, underValue);
                 var postMeal = GetPostMealResults(readings, overValue, underValue);
@@ -269,7 +269,7 @@ namespace MileTro.Workflow
             if (device == null) return null;
             var results = new List<ISyncHistoryModel>();
             var allReadings = EntityContext.DeviceReadings.Where(r => r.Active && r.DeviceID == device.ID);
-            foreach (var reading in allReadings)
+            foreach (var reading in allReadings.ToList())
             {
                 if (results.SingleOrDefault(s => s.FullDate == reading.CreatedDate) != null) continue;
                 //get the count

@@ -97,7 +97,7 @@ namespace MileTro.Workflow
         public List<IDeviceModel> GetUserDevices(int userID)
         {
             var results = EntityContext.Devices.Where(d => d.UserID == userID)
-                .Select(MapFromConcreteLite)
+                .ToList().Select(MapFromConcreteLite)
                 .ToList();
             return results;
         }
@@ -323,6 +323,7 @@ namespace MileTro.Workflow
                       ?? DeviceReadingTypeWorkflow.Create(reading.Type);
 
                 reading.Type = type;
+                reading.TypeID = type.ID.GetValueOrDefault();
                 reading.Active = true;
 
                 // Create the device readings
@@ -386,6 +387,7 @@ namespace MileTro.Workflow
                           ?? DeviceReadingTypeWorkflow.Create(deviceReadingModel.Type);
 
                     deviceReadingModel.Type = type;
+                    deviceReadingModel.TypeID = type.ID.GetValueOrDefault();
                 }
 
                 // Create the device readings

@@ -353,7 +353,7 @@ namespace MileTro.Workflow
             IUserModel user = UserWorkflow.Get(userID);
             var primaryHCPID = int.Parse(user.Attributes.Single(a => a.Name == "primary_hcp").Value);
 
-            List<IPatientHCPForMobile> hcps = EntityContext.UserGroups.Include("Group").Where(u => u.UserID == userID).DistinctBy(u => u.Group.UserID).Select(g => new PatientHCPForMobile
+            List<IPatientHCPForMobile> hcps = EntityContext.UserGroups.Include("Group").Where(u => u.UserID == userID).ToList().DistinctBy(u => u.Group.UserID).Select(g => new PatientHCPForMobile
             {
                 IsPrimary = g.Group.User.ID == primaryHCPID,
                 ID = g.Group.User.ID,

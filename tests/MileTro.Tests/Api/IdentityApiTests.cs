@@ -68,7 +68,12 @@ namespace MileTro.Tests.Api
 					}
 				}) { IsBackground = true }.Start();
 			}
-			public bool SentTo(string email, string subject) => Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject);
+			public bool SentTo(string email, string subject)
+			{
+				for (var i = 0; i < 50 && !Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject); i++) System.Threading.Thread.Sleep(100);
+				Assert.True(Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject), string.Join(";", Smtp.ReceivedEmail.Select(m => m.ToAddresses[0].Address + ":" + m.Subject)));
+				return true;
+			}
 			public void Dispose() { web.Close(); Smtp.Stop(); }
 		}
 
@@ -124,6 +129,128 @@ namespace MileTro.Tests.Api
 			me.Any(update);
 			Assert.Equal("Renamed", As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact.FirstName);
 			Assert.Null(ApiHost.Service<CurrentUserService>().Any(new GetCurrentUser()));
+		}
+
+		[Fact]
+		public void J4_J10_PatientCaseCreatedUpdatedListedAndInMyHistory()
+		{
+			var patient = Register("Patient");
+			var cases = ApiHost.Service<PatientCaseService>();
+			var created = cases.Any(new CreatePatientCase { CustomKey = "PC" + patient.UserName, UserID = patient.ID, Active = true, DueDate = DateTime.Today });
+			Assert.True(created.ID > 0);
+			var update = cases.Any(new GetPatientCase { ID = created.ID.Value });
+			Assert.Equal(patient.ID, update.UserID);
+			cases.Any(new UpdatePatientCase { ID = created.ID, CustomKey = created.CustomKey, UserID = patient.ID, Active = true, DueDate = DateTime.Today.AddDays(7) });
+			Assert.Equal(DateTime.Today.AddDays(7), cases.Any(new GetPatientCase { ID = created.ID.Value }).DueDate);
+			Assert.Single(cases.Any(new GetPatientCases { CustomKey = created.CustomKey }).Results);
+			Assert.Contains(As<CurrentUserService>(patient).Any(new GetCurrentUserPatientCases()).Results, c => c.ID == created.ID);
+			Assert.Empty(As<CurrentUserSalesOrderService>(patient).Post(new GetCurrentUserSalesOrders()).Results);
+			Assert.True(cases.Any(new DeactivatePatientCase { ID = created.ID.Value }));
+			Assert.Empty(cases.Any(new GetPatientCases { CustomKey = created.CustomKey }).Results);
+			// Not signed in: no one's history
+			Assert.Throws<UnauthorizedAccessException>(() => ApiHost.Service<CurrentUserSalesOrderService>().Post(new GetCurrentUserSalesOrders()));
+		}
+
+		[Fact]
+		public void J5_SupportTeamInvitationSentAcceptedAndRemoved()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			using (var mail = new MailSite())
+			{
+				Assert.True(As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = hcp.Contact.Email1, TypeName = "Healthcare Provider" }));
+				Assert.True(mail.SentTo(hcp.Contact.Email1, "You have been invited to a support team"));
+				Assert.Single(As<AccountUserService>(patient).Any(new GetSentPendingInvitations()));
+				var invite = As<AccountUserService>(hcp).Any(new GetReceivedPendingInvitations()).Single();
+				Assert.True(As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
+				Assert.True(mail.SentTo(patient.Contact.Email1, "Your invitation was accepted"));
+				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
+				Assert.Contains(As<AccountUserService>(patient).Any(new GetMySupportTeam()), u => u.ID == hcp.ID);
+				Assert.Contains(As<AccountUserService>(hcp).Any(new GetUsersISupport()), u => u.ID == patient.ID);
+				Assert.True(As<AccountUserService>(patient).Any(new RemoveSupportTeamMember { SupportMemberUserID = hcp.ID.Value }));
+				Assert.True(mail.SentTo(hcp.Contact.Email1, "You were removed from a support team"));
+				Assert.Empty(As<AccountUserService>(hcp).Any(new GetUsersISupport()));
+				// A new person is invited (and registered), then the invitation is cancelled, once
+				var email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@localhost";
+				As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = email, ContactFirstName = "New", TypeName = "Support Team" });
+				var sent = As<AccountUserService>(patient).Any(new GetSentPendingInvitations()).Single(i => i.ReceiverEmail == email);
+				Assert.True(As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
+				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
+			}
+		}
+
+		[Fact]
+		public void J6_HcpGroupsPatientsAssignedAndRemoved()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			var groups = As<GroupService>(hcp);
+			var name = "G" + patient.UserName;
+			var group = groups.Any(new Create { Name = name, Active = true });
+			Assert.Contains(groups.Any(new GetListOfGroups()), g => g.Name == name && g.Name != "all");
+			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value }));
+			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = name, UserID = patient.ID.Value }));
+			Assert.Contains(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
+			As<UserService>(patient).Any(new AssignPrimaryHCP { HcpID = hcp.ID.Value });
+			Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
+			Assert.True(As<GroupService>(hcp).Any(new RemovePatientFromGroup { GroupName = name, UserID = patient.ID.Value }));
+			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
+			As<GroupService>(hcp).Any(new DeleteGroup { ID = group.ID.Value });
+			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetListOfGroups()), g => g.Name == name);
+		}
+
+		[Fact]
+		public void J7_PrimaryHcpAndPatientAlertFlags()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			Assert.True(As<UserService>(patient).Any(new AssignPrimaryHCP { HcpID = hcp.ID.Value }));
+			Assert.True(As<UserService>(hcp).Any(new IsPrimaryHCP { PatientID = patient.ID.Value }));
+			Assert.Equal("180", As<UserService>(hcp).Any(new GetPatientFlags { PatientID = patient.ID.Value }).OverValue);
+			Assert.True(As<UserService>(hcp).Any(new UpdatePatientFlags { UserID = patient.ID.Value, OverValue = "200" }));
+			Assert.Equal("200", As<UserService>(hcp).Any(new GetPatientFlags { PatientID = patient.ID.Value }).OverValue);
+			Assert.Throws<InvalidOperationException>(() => As<UserService>(patient).Any(new GetPatientFlags { PatientID = patient.ID.Value }));
+			Assert.Throws<InvalidOperationException>(() => As<UserService>(hcp).Any(new AssignPrimaryHCP { HcpID = patient.ID.Value }));
+		}
+
+		static SyncDevice Meter(string serial, params int[] readings) => new SyncDevice
+		{
+			CustomKey = serial, Name = "Meter " + serial, Active = true, Type = new TypeModel { Name = "GlucoseMeter" },
+			DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Reading = r.ToString(), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal" } }).ToList()
+		};
+
+		[Fact]
+		public void J8_J9_DeviceSyncedForPatientAndItsReadingsShown()
+		{
+			var patient = Register("Patient");
+			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			var device = As<DeviceService>(patient).Any(Meter(serial, 90, 250));
+			Assert.Equal(patient.ID, device.UserID);
+			Assert.Equal(2, device.DeviceReadings.Count);
+			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
+			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
+			var dash = As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today });
+			Assert.Equal(2, dash.Results.Count);
+			Assert.Equal(1, dash.All.Above);
+			var history = As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } });
+			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 2);
+			// The meter belongs to that patient: another patient can neither sync it nor use it
+			var other = Register("Patient");
+			Assert.Throws<InvalidOperationException>(() => As<DeviceService>(other).Any(Meter(serial, 100)));
+			Assert.Equal(DeviceSyncStatus.Error, As<DeviceService>(other).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
+			Assert.Throws<HttpError>(() => ApiHost.Service<DeviceService>().Any(new CanSyncDevice { DeviceSerialNumber = serial }));
+		}
+
+		[Fact]
+		public void J8_HcpLinksAMeterToAPatient()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			var device = As<DeviceService>(hcp).Any(Meter(serial, 120));
+			Assert.True(As<DeviceService>(hcp).Any(new LinkDeviceToPatient { DeviceID = device.ID.Value, PatientID = patient.ID.Value }));
+			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
+			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(hcp).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 		}
 	}
 }
