@@ -167,6 +167,9 @@ namespace MileTro.Tests.Api
 				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
 				Assert.Contains(As<AccountUserService>(patient).Any(new GetMySupportTeam()), u => u.ID == hcp.ID);
 				Assert.Contains(As<AccountUserService>(hcp).Any(new GetUsersISupport()), u => u.ID == patient.ID);
+				Assert.Equal(0, As<AccountUserService>(hcp).Any(new GetSupportedUserReadings { UserID = patient.ID.Value, Start = DateTime.Today.AddDays(-1), End = DateTime.Today }).All.NumberOfReadings);
+				Assert.Equal(patient.UserName, As<CurrentUserService>(patient).Any(new Framework.CurrentAccount.GetCurrentAccount()).CustomKey);
+				Assert.Empty(As<CurrentUserService>(patient).Any(new GetCurrentUserAddressBook()));
 				Assert.True(As<AccountUserService>(patient).Any(new RemoveSupportTeamMember { SupportMemberUserID = hcp.ID.Value }));
 				Assert.True(mail.SentTo(hcp.Contact.Email1, "You were removed from a support team"));
 				Assert.Empty(As<AccountUserService>(hcp).Any(new GetUsersISupport()));
@@ -234,11 +237,17 @@ namespace MileTro.Tests.Api
 			Assert.Equal(1, dash.All.Above);
 			var history = As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } });
 			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 2);
+			var synced = history.Results.Single().FullDate;
+			Assert.True(As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
+			Assert.Empty(As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results);
+			Assert.Throws<InvalidOperationException>(() => As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
 			// The meter belongs to that patient: another patient can neither sync it nor use it
 			var other = Register("Patient");
 			Assert.Throws<InvalidOperationException>(() => As<DeviceService>(other).Any(Meter(serial, 100)));
 			Assert.Equal(DeviceSyncStatus.Error, As<DeviceService>(other).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 			Assert.Throws<HttpError>(() => ApiHost.Service<DeviceService>().Any(new CanSyncDevice { DeviceSerialNumber = serial }));
+			Assert.True(As<DeviceService>(patient).Any(new UpdateUserDeviceID { DeviceSerialNumber = serial + "B" }));
+			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial + "B" }).DeviceSyncStatus);
 		}
 
 		[Fact]

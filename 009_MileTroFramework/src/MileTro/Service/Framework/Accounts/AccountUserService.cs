@@ -31,7 +31,7 @@ namespace MileTro.Service.Framework.Accounts
     }
 
     [Route("/AccountUser/CancelSentInvitation", "POST", Summary = "Answer invitation")]
-    public class CancelSentInvitation : IReturn<AccountUserModel>
+    public class CancelSentInvitation : IReturn<bool>
     {
         [ApiMember(Name = "AccountUserID", IsRequired = true, DataType = "int", ParameterType = "body", Description = "Account User ID")]
         public int AccountUserID { get; set; }
