@@ -55,24 +55,15 @@ namespace MileTro.Tests.Api
 				web.Start();
 				new System.Threading.Thread(() =>
 				{
-					while (web.IsListening)
-					{
-						try
-						{
-							var c = web.GetContext();
-							var body = File.ReadAllBytes(root + c.Request.Url.AbsolutePath);
-							c.Response.OutputStream.Write(body, 0, body.Length);
-							c.Response.Close();
-						}
-						catch { return; }
-					}
+					try { for (;;) { var c = web.GetContext(); var body = File.ReadAllBytes(root + c.Request.Url.AbsolutePath); c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } }
+					catch { } // closed
 				}) { IsBackground = true }.Start();
 			}
 			public bool SentTo(string email, string subject)
 			{
-				for (var i = 0; i < 50 && !Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject); i++) System.Threading.Thread.Sleep(100);
-				Assert.True(Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject), string.Join(";", Smtp.ReceivedEmail.Select(m => m.ToAddresses[0].Address + ":" + m.Subject)));
-				return true;
+				Func<bool> sent = () => Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject);
+				for (var i = 0; i < 50 && !sent(); i++) System.Threading.Thread.Sleep(100); // the server takes the mail in the background
+				return sent();
 			}
 			public void Dispose() { web.Close(); Smtp.Stop(); }
 		}
@@ -94,7 +85,7 @@ namespace MileTro.Tests.Api
 				Assert.False(users.Any(new LoginUser { UserName = patient.UserName, Password = "wrong1" }).IsLoggedIn);
 				Assert.StartsWith("ERROR", users.Any(new AuthUserByThirdPartyNoAccount { UserKey = "none" + Guid.NewGuid(), Token = "t" }).Message);
 			}
-			finally { HttpContext.Current = null; }
+			finally { HttpContext.Current = null; AppDomain.CurrentDomain.SetData(".appVPath", null); AppDomain.CurrentDomain.SetData(".appPath", null); }
 			Assert.Equal(patient.UserName, As<UserService>(patient).Get(new GetCurrentDnnUser()).UserAuthName);
 		}
 
