@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Web;
+using ServiceStack;
+using MileTro.Auth;
+using MileTro.Framework.Contacts;
+using MileTro.Framework.CurrentUser;
+using MileTro.Framework.Devices;
+using MileTro.Framework.Patients;
+using MileTro.Models;
+using MileTro.Models.Devices;
+using MileTro.Service.Framework.Accounts;
+using MileTro.Service.Framework.Contacts;
+using netDumbster.smtp;
+using Xunit;
+
+namespace MileTro.Tests.Api
+{
+	public class IdentityApiTests
+	{
+		// A service as the signed-in user calls it: /LoginUser/ leaves the user name in the session bag.
+		static T As<T>(UserModel user) where T : ServiceStack.Service, new()
+		{
+			var session = new CMSAuthUserSession { UserAuthName = user.UserName, IsAuthenticated = true };
+			var svc = ApiHost.Service<T>(session);
+			svc.SaveSession(session);
+			svc.SessionBag["UserName"] = user.UserName;
+			return svc;
+		}
+
+		// Registers a user as the phone app does (RegistrationModel), with a CMS sign-in when a password is given.
+		static UserModel Register(string typeName, string password = null)
+		{
+			var name = typeName.Substring(0, 3) + Guid.NewGuid().ToString("N").Substring(0, 10);
+			return ApiHost.Service<UserService>().Any(new CreateUser
+			{
+				UserName = name, TypeName = typeName, CreateCMSUser = password != null, Password = password,
+				Contact = new ContactModel { FirstName = "F" + name, LastName = "L" + name, Email1 = name + "@localhost", Address = new AddressModel { City = "Springfield", PostalCode = "62701" } },
+				Attributes = new List<AttributeModel> { new AttributeModel { Name = "diabetes_type", Value = "Type 1" } }
+			});
+		}
+
+		// The site the e-mail templates come from (009/Templates) and the SMTP server, where the test config points.
+		sealed class MailSite : IDisposable
+		{
+			public readonly SimpleSmtpServer Smtp = SimpleSmtpServer.Start(2525);
+			readonly HttpListener web = new HttpListener();
+			public MailSite()
+			{
+				var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../009_MileTroFramework"));
+				web.Prefixes.Add("http://localhost:8089/");
+				web.Start();
+				new System.Threading.Thread(() =>
+				{
+					try { for (;;) { var c = web.GetContext(); var body = File.ReadAllBytes(root + c.Request.Url.AbsolutePath); c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } }
+					catch { } // closed
+				}) { IsBackground = true }.Start();
+			}
+			public bool SentTo(string email, string subject)
+			{
+				Func<bool> sent = () => Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject);
+				for (var i = 0; i < 50 && !sent(); i++) System.Threading.Thread.Sleep(100); // the server takes the mail in the background
+				return sent();
+			}
+			public void Dispose() { web.Close(); Smtp.Stop(); }
+		}
+
+		[Fact]
+		public void J1_RegisteredUserSignsInThroughTheCMS()
+		{
+			var patient = Register("Patient", "secret1");
+			AppDomain.CurrentDomain.SetData(".appVPath", "/");
+			AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+			HttpContext.Current = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("/", AppDomain.CurrentDomain.BaseDirectory, "", "", TextWriter.Null)); // for the forms cookie
+			try
+			{
+				var users = ApiHost.Service<UserService>();
+				var login = users.Any(new LoginUser { UserName = patient.UserName, Password = "secret1" });
+				Assert.True(login.IsLoggedIn);
+				Assert.Equal("Patient", login.UserType);
+				Assert.Equal(patient.UserName, users.SessionBag["UserName"]);
+				Assert.False(users.Any(new LoginUser { UserName = patient.UserName, Password = "wrong1" }).IsLoggedIn);
+				Assert.StartsWith("ERROR", users.Any(new AuthUserByThirdPartyNoAccount { UserKey = "none" + Guid.NewGuid(), Token = "t" }).Message);
+			}
+			finally { HttpContext.Current = null; AppDomain.CurrentDomain.SetData(".appVPath", null); AppDomain.CurrentDomain.SetData(".appPath", null); }
+			Assert.Equal(patient.UserName, As<UserService>(patient).Get(new GetCurrentDnnUser()).UserAuthName);
+		}
+
+		[Fact]
+		public void J2_UserRegisteredApprovedDeactivatedAndDeleted()
+		{
+			var user = Register("Patient");
+			var users = ApiHost.Service<UserService>();
+			Assert.Equal(user.UserName, users.Any(new GetUser { ID = user.ID.Value }).UserName);
+			Assert.Equal("Registered", users.Any(new GetUser { ID = user.ID.Value }).Status.Name);
+			Assert.Throws<InvalidOperationException>(() => users.Any(new CreateUser { UserName = "x", TypeName = "Customer", Contact = new ContactModel { Email1 = user.Contact.Email1 }, Attributes = new List<AttributeModel>() }));
+			Assert.False(users.Any(new ApproveUserRegistration { ID = user.ID.Value, Token = "bad" }));
+			Assert.True(users.Any(new ApproveUserRegistration { ID = user.ID.Value, Token = "miletro-test-approval-token" }));
+			users.Any(new DeactivateUser { ID = user.ID.Value });
+			Assert.Empty(users.Any(new GetUsers { Username = user.UserName }).Results);
+			users.Any(new ReactivateUser { ID = user.ID.Value });
+			Assert.Single(users.Any(new GetUsers { Username = user.UserName }).Results);
+			users.Any(new DeleteUser { ID = user.ID.Value });
+			Assert.Null(users.Any(new GetUser { ID = user.ID.Value }));
+		}
+
+		[Fact]
+		public void J3_CurrentUserReadsAndUpdatesTheirProfile()
+		{
+			var user = Register("Patient");
+			var me = As<CurrentUserService>(user);
+			Assert.Equal(user.ID, me.Any(new GetCurrentUser()).ID);
+			Assert.Equal("Type 1", me.Any(new GetCurrentUserMobile()).DiabetesType);
+			Assert.Equal(user.UserName, me.Any(new GetCurrentUserName()).UserName);
+			var update = new UpdateCurrentUser { UserName = user.UserName, TypeID = user.TypeID, StatusID = user.StatusID, Active = true, Contact = user.Contact };
+			update.Contact.FirstName = "Renamed";
+			me.Any(update);
+			Assert.Equal("Renamed", As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact.FirstName);
+			Assert.Null(ApiHost.Service<CurrentUserService>().Any(new GetCurrentUser()));
+		}
+
+		[Fact]
+		public void J4_J10_PatientCaseCreatedUpdatedListedAndInMyHistory()
+		{
+			var patient = Register("Patient");
+			var cases = ApiHost.Service<PatientCaseService>();
+			var created = cases.Any(new CreatePatientCase { CustomKey = "PC" + patient.UserName, UserID = patient.ID, Active = true, DueDate = DateTime.Today });
+			Assert.True(created.ID > 0);
+			var update = cases.Any(new GetPatientCase { ID = created.ID.Value });
+			Assert.Equal(patient.ID, update.UserID);
+			cases.Any(new UpdatePatientCase { ID = created.ID, CustomKey = created.CustomKey, UserID = patient.ID, Active = true, DueDate = DateTime.Today.AddDays(7) });
+			Assert.Equal(DateTime.Today.AddDays(7), cases.Any(new GetPatientCase { ID = created.ID.Value }).DueDate);
+			Assert.Single(cases.Any(new GetPatientCases { CustomKey = created.CustomKey }).Results);
+			Assert.Contains(As<CurrentUserService>(patient).Any(new GetCurrentUserPatientCases()).Results, c => c.ID == created.ID);
+			Assert.Empty(As<CurrentUserSalesOrderService>(patient).Post(new GetCurrentUserSalesOrders()).Results);
+			Assert.True(cases.Any(new DeactivatePatientCase { ID = created.ID.Value }));
+			Assert.Empty(cases.Any(new GetPatientCases { CustomKey = created.CustomKey }).Results);
+			// Not signed in: no one's history
+			Assert.Throws<UnauthorizedAccessException>(() => ApiHost.Service<CurrentUserSalesOrderService>().Post(new GetCurrentUserSalesOrders()));
+		}
+
+		[Fact]
+		public void J5_SupportTeamInvitationSentAcceptedAndRemoved()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			using (var mail = new MailSite())
+			{
+				Assert.True(As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = hcp.Contact.Email1, TypeName = "Healthcare Provider" }));
+				Assert.True(mail.SentTo(hcp.Contact.Email1, "You have been invited to a support team"));
+				Assert.Single(As<AccountUserService>(patient).Any(new GetSentPendingInvitations()));
+				var invite = As<AccountUserService>(hcp).Any(new GetReceivedPendingInvitations()).Single();
+				Assert.True(As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
+				Assert.True(mail.SentTo(patient.Contact.Email1, "Your invitation was accepted"));
+				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
+				Assert.Contains(As<AccountUserService>(patient).Any(new GetMySupportTeam()), u => u.ID == hcp.ID);
+				Assert.Contains(As<AccountUserService>(hcp).Any(new GetUsersISupport()), u => u.ID == patient.ID);
+				Assert.Equal(0, As<AccountUserService>(hcp).Any(new GetSupportedUserReadings { UserID = patient.ID.Value, Start = DateTime.Today.AddDays(-1), End = DateTime.Today }).All.NumberOfReadings);
+				Assert.Equal(patient.UserName, As<CurrentUserService>(patient).Any(new Framework.CurrentAccount.GetCurrentAccount()).CustomKey);
+				Assert.Empty(As<CurrentUserService>(patient).Any(new GetCurrentUserAddressBook()));
+				Assert.True(As<AccountUserService>(patient).Any(new RemoveSupportTeamMember { SupportMemberUserID = hcp.ID.Value }));
+				Assert.True(mail.SentTo(hcp.Contact.Email1, "You were removed from a support team"));
+				Assert.Empty(As<AccountUserService>(hcp).Any(new GetUsersISupport()));
+				// A new person is invited (and registered), then the invitation is cancelled, once
+				var email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@localhost";
+				As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = email, ContactFirstName = "New", TypeName = "Support Team" });
+				var sent = As<AccountUserService>(patient).Any(new GetSentPendingInvitations()).Single(i => i.ReceiverEmail == email);
+				Assert.True(As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
+				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
+			}
+		}
+
+		[Fact]
+		public void J6_HcpGroupsPatientsAssignedAndRemoved()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			var groups = As<GroupService>(hcp);
+			var name = "G" + patient.UserName;
+			var group = groups.Any(new Create { Name = name, Active = true });
+			Assert.Contains(groups.Any(new GetListOfGroups()), g => g.Name == name && g.Name != "all");
+			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value }));
+			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = name, UserID = patient.ID.Value }));
+			Assert.Contains(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
+			As<UserService>(patient).Any(new AssignPrimaryHCP { HcpID = hcp.ID.Value });
+			Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
+			Assert.True(As<GroupService>(hcp).Any(new RemovePatientFromGroup { GroupName = name, UserID = patient.ID.Value }));
+			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
+			As<GroupService>(hcp).Any(new DeleteGroup { ID = group.ID.Value });
+			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetListOfGroups()), g => g.Name == name);
+		}
+
+		[Fact]
+		public void J7_PrimaryHcpAndPatientAlertFlags()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			Assert.True(As<UserService>(patient).Any(new AssignPrimaryHCP { HcpID = hcp.ID.Value }));
+			Assert.True(As<UserService>(hcp).Any(new IsPrimaryHCP { PatientID = patient.ID.Value }));
+			Assert.Equal("180", As<UserService>(hcp).Any(new GetPatientFlags { PatientID = patient.ID.Value }).OverValue);
+			Assert.True(As<UserService>(hcp).Any(new UpdatePatientFlags { UserID = patient.ID.Value, OverValue = "200" }));
+			Assert.Equal("200", As<UserService>(hcp).Any(new GetPatientFlags { PatientID = patient.ID.Value }).OverValue);
+			Assert.Throws<InvalidOperationException>(() => As<UserService>(patient).Any(new GetPatientFlags { PatientID = patient.ID.Value }));
+			Assert.Throws<InvalidOperationException>(() => As<UserService>(hcp).Any(new AssignPrimaryHCP { HcpID = patient.ID.Value }));
+		}
+
+		static SyncDevice Meter(string serial, params int[] readings) => new SyncDevice
+		{
+			CustomKey = serial, Name = "Meter " + serial, Active = true, Type = new TypeModel { Name = "GlucoseMeter" },
+			DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Reading = r.ToString(), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal" } }).ToList()
+		};
+
+		[Fact]
+		public void J8_J9_DeviceSyncedForPatientAndItsReadingsShown()
+		{
+			var patient = Register("Patient");
+			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			var device = As<DeviceService>(patient).Any(Meter(serial, 90, 250));
+			Assert.Equal(patient.ID, device.UserID);
+			Assert.Equal(2, device.DeviceReadings.Count);
+			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
+			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
+			var dash = As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today });
+			Assert.Equal(2, dash.Results.Count);
+			Assert.Equal(1, dash.All.Above);
+			var history = As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } });
+			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 2);
+			var synced = history.Results.Single().FullDate;
+			Assert.True(As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
+			Assert.Empty(As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results);
+			Assert.Throws<InvalidOperationException>(() => As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
+			// The meter belongs to that patient: another patient can neither sync it nor use it
+			var other = Register("Patient");
+			Assert.Throws<InvalidOperationException>(() => As<DeviceService>(other).Any(Meter(serial, 100)));
+			Assert.Equal(DeviceSyncStatus.Error, As<DeviceService>(other).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
+			Assert.Throws<HttpError>(() => ApiHost.Service<DeviceService>().Any(new CanSyncDevice { DeviceSerialNumber = serial }));
+			Assert.True(As<DeviceService>(patient).Any(new UpdateUserDeviceID { DeviceSerialNumber = serial + "B" }));
+			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial + "B" }).DeviceSyncStatus);
+		}
+
+		[Fact]
+		public void J8_HcpLinksAMeterToAPatient()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			var device = As<DeviceService>(hcp).Any(Meter(serial, 120));
+			Assert.True(As<DeviceService>(hcp).Any(new LinkDeviceToPatient { DeviceID = device.ID.Value, PatientID = patient.ID.Value }));
+			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
+			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(hcp).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
+		}
+	}
+}
