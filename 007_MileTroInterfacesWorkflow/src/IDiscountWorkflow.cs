@@ -11,6 +11,8 @@ namespace MileTro.Interfaces.Workflow
 	public interface IDiscountWorkflow : IWorkflowForNameableBases<IDiscountModel, IDiscountSearchModel, IDiscount, Discount>
 	{
 		IDiscountModel GetDiscount(int id);
+		int Create(MileTro.Models.DiscountModel model);
+		IDiscountModel Update(MileTro.Models.DiscountModel model);
 		bool Enable(IDiscountModel model);
 		bool Disable(IDiscountModel model);
 		List<IDiscountModel> Search(string searchTerm = "", bool? active = null);

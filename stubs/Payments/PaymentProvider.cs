@@ -3,6 +3,9 @@
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
 
+// The build sets GenerateAssemblyInfo false, so the csproj's InternalsVisibleTo item is not emitted.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("MileTro.Tests")]
+
 namespace MileTro.Integration.Payment
 {
 	/// <summary>The switch of the billing stand-ins; internal, so only the tests can set it.</summary>

@@ -118,7 +118,7 @@ namespace MileTro.Framework.Discounts
 				ProductTypes = request.ProductTypes,
 				Categories = request.Categories
 			};
-			return Workflows.Discounts.Create(discount);
+			return Workflows.Discounts.GetDiscount(Workflows.Discounts.Create(discount));
 		}
 		
 		public Interfaces.Models.IDiscountModel Any(UpdateDiscount request)

@@ -292,7 +292,7 @@ namespace MileTro.Framework.Shopping
 				},
 				SessionCartGuid,
 				"Cart"
-			) ? (SalesItemBaseModel)null : null;
+			) ? Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", new TaxProvider(), CurrentAccount?.IsTaxable ?? true).SalesItems.FirstOrDefault(i => i.ProductID == request.ID) as SalesItemBaseModel : null;
 
 			// Return result
 			return result;

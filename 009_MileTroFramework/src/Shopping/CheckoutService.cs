@@ -24,7 +24,7 @@ namespace MileTro.Framework.Shopping {
 			}
 
 			var taxProvider = new TaxProvider();
-			var cart = Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, isTaxable: CurrentAccount?.IsTaxable ?? true);
+			var cart = Workflows.Carts.Get(currentModel.CartID ?? SessionCartGuid, CurrentAccountPricePointKey, "Cart", taxProvider: taxProvider, isTaxable: CurrentAccount?.IsTaxable ?? true);
 			var result = Workflows.PayPalCheckout.DoPayPalCheckoutReturnAction(currentModel, cart, CurrentAccountPricePointKey, taxProvider, CurrentAccount?.IsTaxable ?? true, CurrentUser);
 
 			return (CheckoutResult)result;
@@ -41,6 +41,9 @@ namespace MileTro.Framework.Shopping {
 			request.CartID = SessionCartGuid;
 			request.ExternalUserID = CurrentUserName;
 			var result = Workflows.PayPalCheckout.DoPayPalCheckout(request, cart);
+			if(!result.Succeeded) {
+				return (CheckoutResult)result;
+			}
 			Response.SetPermanentCookie("ShoppingCart", null);
 			SessionBag[CartSessionId] = null;
 			SessionBag["CurrentCartModel"] = request;
