@@ -28,7 +28,7 @@ namespace MileTro.Workflow
 		public override IEnumerable<ISalesItemBaseModel> GetCartLineItems()
 		{
 			var disc = this.BadDiscounts[DiscountType.Product];
-			return (from item in this.Cart.Discounts.Where(item => item.DiscountTypeID == (int)DiscountType.Product && !disc.Contains(item.ID.Value))
+			return (from item in this.Cart.Discounts.Where(item => item.DiscountTypeID == (int)DiscountType.OrderAmount && !disc.Contains(item.ID.Value))
 					let amt = this.GetDiscountImpact(item)
 					select new SalesItemBaseModel { Active = true , ItemType = (int)CartItemType.Misc, ID = item.ID.GetValueOrDefault(), ProductName = item.Name, ProductDescription = item.Description, UnitCorePrice = amt, ExtendedPrice = amt}).ToList();
 		}
@@ -36,7 +36,7 @@ namespace MileTro.Workflow
 		public override decimal GetDiscountTotals()
 		{
 			var disc = this.BadDiscounts[DiscountType.Product];
-            var total = (from item in this.Cart.Discounts.Where(item => item.DiscountTypeID == (int)DiscountType.Product && !disc.Contains(item.ID.Value))
+            var total = (from item in this.Cart.Discounts.Where(item => item.DiscountTypeID == (int)DiscountType.OrderAmount && !disc.Contains(item.ID.Value))
                     let amt = this.GetDiscountImpact(item)
                        select new { amt }).Sum(x => x.amt);
             return total;

@@ -113,6 +113,7 @@ namespace MileTro.Framework.Discounts
 				UsageLimitByUser = request.UsageLimitByUser,
 				Priority = request.Priority,
 				CanCombine = request.CanCombine,
+				Enable = request.Enable,
 				Codes = request.Codes,
 				Products = request.Products,
 				ProductTypes = request.ProductTypes,

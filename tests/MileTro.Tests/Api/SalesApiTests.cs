@@ -72,11 +72,29 @@ namespace MileTro.Tests.Api
 
 			var code = "G4OFF" + Tag;
 			On<DiscountService>(session).Any(new CreateDiscount { Name = "G4 " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 10m, Enable = true, Codes = new List<DiscountModel> { new DiscountModel { Code = code } } });
-			Assert.True(cart().Any(new AddDiscount { Code = code }).Valid);
+			var applied = cart().Any(new AddDiscount { Code = code });
+			Assert.True(applied.Valid, applied.Message);
 			var discounted = cart().Any(new GetCurrentCart());
 			Assert.Contains(discounted.Discounts, d => d.Name == "G4 " + Tag);
 			Assert.Equal(40m, discounted.Totals.Total);
 			Assert.Throws<ArgumentException>(() => cart().Any(new AddDiscount { Code = "NONE" + Tag }));
+		}
+
+		[Fact]
+		public void J30_DiscountCreatedUpdatedDisabledEnabled()
+		{
+			var discounts = ApiHost.Service<DiscountService>();
+			var created = discounts.Any(new CreateDiscount { Name = "G4D " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 5m, Enable = true, Codes = new List<DiscountModel> { new DiscountModel { Code = "G4D" + Tag } } });
+			var id = created.ID.Value;
+			Assert.Equal("G4D" + Tag, discounts.Any(new GetDiscountDefinition { ID = id }).Codes.Single().Code);
+			discounts.Any(new UpdateDiscount { ID = id, Name = "G4E " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 7m, Enable = true, Active = true });
+			Assert.Equal(7m, discounts.Any(new GetDiscount { ID = id }).Value);
+			Assert.Contains(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag }), d => d.ID == id);
+			discounts.Any(new DisableDiscount { ID = id });
+			Assert.Null(discounts.Any(new GetDiscount { ID = id }));
+			Assert.DoesNotContain(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag, Active = true }), d => d.ID == id);
+			discounts.Any(new EnableDiscount { ID = id });
+			Assert.Equal("G4E " + Tag, discounts.Any(new GetDiscount { ID = id }).Name);
 		}
 
 		[Fact]
