@@ -57,6 +57,15 @@ namespace MileTro.Workflow
             PriceFactory = priceFactory;
         }
 
+        protected override void AssignAdditionalProperties(IDM.ICart entity, ICartModel model, DateTime timestamp)
+        {
+            // A cart update (POST /Cart/Current) carries its shipping address and due date only: the cart keeps its key and stays active.
+            if (entity.ID == 0) base.AssignAdditionalProperties(entity, model, timestamp);
+            entity.UpdatedDate = timestamp;
+            if (model.ShippingAddress != null) entity.ShippingAddressID = model.ShippingAddress.ID ?? RegistryLoader.ContainerInstance.GetInstance<IAddressWorkflow>().Create(model.ShippingAddress).ID;
+            if (model.DueDate != null) entity.DueDate = model.DueDate;
+        }
+
         protected override IDbSet<DM.Cart> GetDbSet()
         {
             return EntityContext.Carts;

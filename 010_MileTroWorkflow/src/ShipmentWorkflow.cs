@@ -58,6 +58,9 @@ namespace MileTro.Workflow
 			entity.DateDelivered = model.DateDelivered;
 			entity.ShipDate = model.ShipDate;
 			entity.TrackingNumber = model.TrackingNumber;
+			entity.Destination = model.Destination;
+			entity.OriginContactID = model.OriginContactID;
+			entity.DestinationContactID = model.DestinationContactID;
 			if (model.EstimatedDeliveryDate.HasValue)
 				entity.EstimatedDeliveryDate = model.EstimatedDeliveryDate.Value;
 			RelateShipmentStatus(entity, model);
