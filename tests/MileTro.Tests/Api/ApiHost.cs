@@ -26,8 +26,12 @@ namespace MileTro.Tests.Api
                 {
                     // The database first: under Mono, EF no longer finds the test's config once the host has initialised.
                     using (var db = new MileTro.DataModel.MileTroEntities()) db.Database.Initialize(false);
+                    // Under Mono, System.Web puts its own config system in (with no Web.config to read) as the host initialises: the test's is put back.
+                    var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                    var testConfig = configSystem?.GetValue(null);
                     host = new BasicAppHost();
                     host.Init();
+                    if (testConfig != null) configSystem.SetValue(null, testConfig);
                 }
             }
             var request = new BasicRequest();

@@ -115,9 +115,14 @@ namespace MileTro.Tests.Api
 			StandIn.Approve = true;
 			try
 			{
-				var approved = checkout().Any(CheckoutOf<Checkout>("ann@localhost"));
-				Assert.True(approved.Succeeded, approved.ErrorMessage);
-				Assert.Equal(25m, On<SalesOrderService>(session).Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);
+				using (var server = netDumbster.smtp.SimpleSmtpServer.Start(2525))
+				{
+					var approved = checkout().Any(CheckoutOf<Checkout>("ann" + Tag + "@localhost"));
+					Assert.True(approved.Succeeded, approved.ErrorMessage);
+					for (var i = 0; i < 100 && server.ReceivedEmailCount == 0; i++) System.Threading.Thread.Sleep(100);
+					Assert.Equal("ann" + Tag + "@localhost", server.ReceivedEmail.First().ToAddresses.First().Address);
+					Assert.Equal(25m, On<SalesOrderService>(session).Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);
+				}
 
 				On<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("PAYPAL", 12m), Quantity = 1 });
 				var token = checkout().Any(CheckoutOf<PaypalCheckout>("ann@localhost")).Token;

@@ -303,7 +303,7 @@ namespace MileTro.Controller
             var mail = new MailMessage();
             using (WebClient wc = new WebClient())
             {
-                string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SalesOrder.ShippedNotification.BodyTemplatePath"]);
+                string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + ConfigurationManager.AppSettings["SystemValues.SalesOrder.ShippedNotification.BodyTemplatePath"]);
 
                 mail.From = new MailAddress(ConfigurationManager.AppSettings["SystemValues.Checkout.Confirmation.From"]);
 
@@ -344,7 +344,7 @@ namespace MileTro.Controller
             var mail = new MailMessage();
             using (WebClient wc = new WebClient())
             {
-                string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SalesOrder.PartiallyShippedNotification.BodyTemplatePath"]);
+                string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + ConfigurationManager.AppSettings["SystemValues.SalesOrder.PartiallyShippedNotification.BodyTemplatePath"]);
 
                 mail.From = new MailAddress(ConfigurationManager.AppSettings["SystemValues.Checkout.Confirmation.From"]);
 
@@ -393,7 +393,7 @@ namespace MileTro.Controller
                 var mail = new MailMessage();
                 using (WebClient wc = new WebClient())
                 {
-                    string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SalesOrder.InvoiceNotification.BodyTemplatePath"]);
+                    string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + ConfigurationManager.AppSettings["SystemValues.SalesOrder.InvoiceNotification.BodyTemplatePath"]);
 
                     mail.From = new MailAddress(ConfigurationManager.AppSettings["SystemValues.Checkout.Confirmation.From"]);
 
@@ -468,7 +468,7 @@ namespace MileTro.Controller
                 var mail = new MailMessage();
                 using (WebClient wc = new WebClient())
                 {
-                    string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SalesOrder.PaymentReceiptNotification.BodyTemplatePath"]);
+                    string body = wc.DownloadString(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + ConfigurationManager.AppSettings["SystemValues.SalesOrder.PaymentReceiptNotification.BodyTemplatePath"]);
 
                     mail.From = new MailAddress(ConfigurationManager.AppSettings["SystemValues.Checkout.Confirmation.From"]);
 
