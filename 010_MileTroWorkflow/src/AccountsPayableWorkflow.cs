@@ -57,13 +57,14 @@ namespace MileTro.Workflow
                                 .FilterPurchaseOrdersByPurchaseOrderStatusName(search.PurchaseOrderStatus)
                                 .OrderBy(BaseSearchExtensions.OrderByID<PurchaseOrder>())
                                 .FilterByPaging(search.Paging, out totalPages, out totalCount)
+                                .ToList() // MySQL's EF provider can't translate the received-date subquery
                                 .Select(po => new AccountsPayableSearchResultModel
                                 {
                                     PurchaseOrderNumber = po.ID,
                                     OrderNumber = po.AssociatedSalesOrders.Select(sopo => sopo.ID).FirstOrDefault(),
                                     TotalAmount = po.Total,
                                     EstimatedArrival = po.EstimatedReceiptDate,
-                                    PurchaseOrderStatus = po.Status.Description,
+                                    PurchaseOrderStatus = po.Status?.Description,
                                     DateRelease = po.ReleaseDate,
                                     DateReceived = po.SalesItems.Any(poi => poi.DateReceived != null) ? po.SalesItems.Where(poi => poi.DateReceived != null).Select(poi => poi.DateReceived.Value).OrderByDescending(x => x).FirstOrDefault() : (System.DateTime?)null ,
                                 })

@@ -52,12 +52,13 @@ namespace MileTro.Workflow
         {
             return EntityContext.SalesOrders
                                 .FilterByActive()
-                                .FilterByID(search.SalesOrderNumber)
+                                .FilterByID(search.SalesOrderNumber > 0 ? search.SalesOrderNumber : (int?)null) // 0: any order
                                 .FilterSalesOrdersByUserExternalID(search.AccountName)
                                 .FilterSalesOrdersByBillingFirstName(search.BillingFirstName)
                                 .FilterSalesOrdersByBillingLastName(search.BillingLastName)
                                 .OrderBy(BaseSearchExtensions.OrderByID<SalesOrder>())
                                 .FilterByPaging(search.Paging, out totalPages, out totalCount)
+                                .ToList() // the rows first: the map reads their relations
                                 .Select(Map)
                                 .ToList<IAccountsReceivableSearchResultModel>();
         }
@@ -72,14 +73,14 @@ namespace MileTro.Workflow
                 SalesOrderDate = x.CreatedDate,
                 PaymentAmount = x.SalesOrderPayments?.Sum(sop => sop.Payment.Amount ?? decimal.Zero) ?? 0,
                 PaymentAuthorized = false,
-                AccountName = x.User.UserName,
+                AccountName = x.User?.UserName,
                 BillingFirstName = x.BillingContact?.FirstName ?? string.Empty,
                 BillingLastName = x.BillingContact?.LastName ?? string.Empty,
                 Quantity = x.SalesItems?.Sum(soi => soi.Quantity) ?? 0,
                 PaymentReceived = null,
                 PaymentMethodName = "",
                 PaymentMethodID = 0,
-                StatusName = x.Status.Name,
+                StatusName = x.Status?.Name,
                 StatusID = x.StatusID,
             };
     }

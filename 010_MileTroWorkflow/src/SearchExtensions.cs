@@ -201,7 +201,7 @@ namespace MileTro.Searching
 
 		public static IQueryable<PurchaseOrder> FilterPurchaseOrdersByShippingCarrierID(this IQueryable<PurchaseOrder> query, int? id)
 		{
-			if (!id.HasValue) return query;
+			if (!(id > 0)) return query; // the payables search model sends 0 for "any"
 			return query.Where(x => x.ShipCarrierID == id);
 		}
 
@@ -214,7 +214,7 @@ namespace MileTro.Searching
 
 		public static IQueryable<PurchaseOrder> FilterPurchaseOrdersByPurchaseOrderStatusID(this IQueryable<PurchaseOrder> query, int? id)
 		{
-			if (!id.HasValue) return query;
+			if (!(id > 0)) return query; // the payables search model sends 0 for "any"
 			return query.Where(x => x.StatusID == id);
 		}
 

@@ -72,6 +72,9 @@ namespace MileTro.Workflow
 			entity.AccountKey = model.AccountKey;
 			entity.BillingContact = AssignContact(entity.BillingContact, model.BillingContact, timestamp);
 			entity.ShippingContact = AssignContact(entity.ShippingContact, model.ShippingContact, timestamp);
+			// A contact given by its ID only (e.g. the current user's, on a new purchase order)
+			if (entity.BillingContact == null && model.BillingContactID > 0) { entity.BillingContactID = model.BillingContactID.Value; }
+			if (entity.ShippingContact == null && model.ShippingContactID > 0) { entity.ShippingContactID = model.ShippingContactID.Value; }
 			RelateStatus(model.StatusID, model.Status, entity, timestamp);
 			RelateType(model.TypeID, model.Type, entity, timestamp);
 		}

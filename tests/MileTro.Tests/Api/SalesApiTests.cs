@@ -36,7 +36,7 @@ namespace MileTro.Tests.Api
 		}
 
 		/// <summary>A user of a new account, signed in on the service's session.</summary>
-		internal string SignIn(IRequest session, bool onHold = false)
+		internal int SignIn(IRequest session, bool onHold = false)
 		{
 			var name = "g4user" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			using (var db = new MileTroEntities())
@@ -47,7 +47,7 @@ namespace MileTro.Tests.Api
 				db.SaveChanges();
 			}
 			On<CartService>(session).SessionBag["UserName"] = name;
-			return name;
+			using (var db = new MileTroEntities()) return db.Accounts.Single(a => a.CustomKey == name).ID;
 		}
 
 		static T CheckoutOf<T>(string email) where T : CheckoutModel, new() => new T
