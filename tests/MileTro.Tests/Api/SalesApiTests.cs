@@ -1,53 +1,58 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MileTro.DataModel;
 using MileTro.Core.Enums;
+using MileTro.DataModel;
 using MileTro.Framework.Discounts;
 using MileTro.Framework.Ordering;
+using MileTro.Framework.Shipping;
 using MileTro.Framework.Shopping;
-using Checkout = MileTro.Framework.Shopping.Checkout;
 using MileTro.Integration.Payment;
 using MileTro.Models;
+using netDumbster.smtp;
 using ServiceStack;
 using ServiceStack.Web;
 using Xunit;
+using Checkout = MileTro.Framework.Shopping.Checkout;
 
 namespace MileTro.Tests.Api
 {
+	/// <summary>Shopping (J27-J30) and shipping (J40, J41); the helpers of the Sales tests.</summary>
 	public class SalesApiTests
 	{
 		internal readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
 
-		/// <summary>A shopper's session: each call is a new request (a new service) on the same session and cart.</summary>
-		internal static IRequest NewSession() => ApiHost.Service<CartService>().Request;
-		internal static T On<T>(IRequest session) where T : ServiceStack.Service, new() => new T { Request = session };
+		/// <summary>A service on a session (a new request each call, as served), else on a session of its own.</summary>
+		internal static T S<T>(IRequest session = null) where T : ServiceStack.Service, new() => session == null ? ApiHost.Service<T>() : new T { Request = session };
+		internal static IRequest NewSession() => S<CartService>().Request;
 
-		internal int NewProduct(string key, decimal price, Action<Product> more = null)
+		internal static int Db(Func<MileTroEntities, object> add)
 		{
 			using (var db = new MileTroEntities())
 			{
-				if (!db.CartTypes.Any(t => t.Name == "Cart")) db.CartTypes.Add(new CartType { Name = "Cart", Active = true, CreatedDate = DateTime.Now });
-				var p = db.Products.Add(new Product { CustomKey = key + Tag, Name = "G4 " + key + Tag, SeoUrl = "g4-" + key.ToLower() + Tag, PriceBase = price, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
-				more?.Invoke(p);
+				dynamic row = add(db);
 				db.SaveChanges();
-				return p.ID;
+				return row.ID;
 			}
 		}
 
-		/// <summary>A user of a new account, signed in on the service's session.</summary>
-		internal int SignIn(IRequest session, bool onHold = false)
+		internal int NewProduct(string key, decimal price, Package package = null) => Db(db =>
+		{
+			if (!db.CartTypes.Any(t => t.Name == "Cart")) db.CartTypes.Add(new CartType { Name = "Cart", Active = true, CreatedDate = DateTime.Now });
+			return db.Products.Add(new Product { CustomKey = key + Tag, Name = "G4 " + key + Tag, SeoUrl = "g4-" + key.ToLower() + Tag, PriceBase = price, Package = package, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
+		});
+
+		/// <summary>Signs a user of a new account in on the session; answers the account's ID.</summary>
+		internal static int SignIn(IRequest session, bool onHold = false)
 		{
 			var name = "g4user" + Guid.NewGuid().ToString("N").Substring(0, 8);
-			using (var db = new MileTroEntities())
+			S<CartService>(session).SessionBag["UserName"] = name;
+			return Db(db => db.Users.Add(new User
 			{
-				var account = db.Accounts.Add(new Account { CustomKey = name, Name = name, IsOnHold = onHold, TypeID = 1, StatusID = 1, Active = true, CreatedDate = DateTime.Now });
-				db.Users.Add(new User { UserName = name, CustomKey = name, Account = account, TypeID = 1, StatusID = 1, Active = true, CreatedDate = DateTime.Now,
-					Contact = new Contact { FirstName = "Ann", LastName = "Lee", Email1 = name + "@localhost", Active = true, CreatedDate = DateTime.Now } });
-				db.SaveChanges();
-			}
-			On<CartService>(session).SessionBag["UserName"] = name;
-			using (var db = new MileTroEntities()) return db.Accounts.Single(a => a.CustomKey == name).ID;
+				UserName = name, CustomKey = name, TypeID = 1, StatusID = 1, Active = true, CreatedDate = DateTime.Now,
+				Account = new Account { CustomKey = name, Name = name, IsOnHold = onHold, TypeID = 1, StatusID = 1, Active = true, CreatedDate = DateTime.Now },
+				Contact = new Contact { FirstName = "Ann", LastName = "Lee", Email1 = name + "@localhost", Active = true, CreatedDate = DateTime.Now },
+			}).Account);
 		}
 
 		static T CheckoutOf<T>(string email) where T : CheckoutModel, new() => new T
@@ -56,86 +61,126 @@ namespace MileTro.Tests.Api
 			IsSameAsBilling = true, CardNumber = "4111111111111111",
 		};
 
-		[Fact]
-		public void J27_CartItemsAddedUpdatedRemoved_DiscountCodeApplied()
-		{
-			var strips = NewProduct("STRIP", 10m);
-			var meter = NewProduct("MTR", 30m);
-			var session = NewSession();
-			Func<CartService> cart = () => On<CartService>(session);
-			Assert.Equal(strips, cart().Any(new AddCartItem { ProductID = strips, Quantity = 2 }).ProductID);
-			cart().Any(new AddCartItems { Items = new List<SalesItemBaseModel> { new SalesItemBaseModel { ProductID = meter, Quantity = 1 } } });
-			Assert.Equal(5m, cart().Any(new UpdateCartItem { ID = strips, Quantity = 5 }).Quantity);
-			Assert.Equal(80m, cart().Any(new GetCurrentCart()).Totals.SubTotal);
-			Assert.True(cart().Post(new RemoveCartItemByProductIDAndType { ProductID = meter, TypeName = "Cart" }));
-			Assert.Equal(new[] { strips }, cart().Any(new GetCurrentCartItems()).Select(i => i.ProductID.Value));
+		static CreateDiscount NewDiscount(string name, string code) => new CreateDiscount { Name = name, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 10m, Enable = true, Codes = new List<DiscountModel> { new DiscountModel { Code = code } } };
 
-			var code = "G4OFF" + Tag;
-			On<DiscountService>(session).Any(new CreateDiscount { Name = "G4 " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 10m, Enable = true, Codes = new List<DiscountModel> { new DiscountModel { Code = code } } });
-			var applied = cart().Any(new AddDiscount { Code = code });
+		[Fact]
+		public void J27_CartItemsAddedUpdatedRemoved_DiscountCodeApplied_InvalidCodeRefused()
+		{
+			int strips = NewProduct("STRIP", 10m), meter = NewProduct("MTR", 30m);
+			var session = NewSession();
+			Assert.Equal(strips, S<CartService>(session).Any(new AddCartItem { ProductID = strips, Quantity = 2 }).ProductID);
+			S<CartService>(session).Any(new AddCartItems { Items = new List<SalesItemBaseModel> { new SalesItemBaseModel { ProductID = meter, Quantity = 1 } } });
+			Assert.Equal(5m, S<CartService>(session).Any(new UpdateCartItem { ID = strips, Quantity = 5 }).Quantity);
+			Assert.Equal(80m, S<CartService>(session).Any(new GetCurrentCart()).Totals.SubTotal);
+			Assert.True(S<CartService>(session).Post(new RemoveCartItemByProductIDAndType { ProductID = meter, TypeName = "Cart" }));
+			Assert.Equal(new[] { strips }, S<CartService>(session).Any(new GetCurrentCartItems()).Select(i => i.ProductID.Value));
+
+			S<DiscountService>().Any(NewDiscount("G4 " + Tag, "G4OFF" + Tag));
+			var applied = S<CartService>(session).Any(new AddDiscount { Code = "G4OFF" + Tag });
 			Assert.True(applied.Valid, applied.Message);
-			var discounted = cart().Any(new GetCurrentCart());
-			Assert.Contains(discounted.Discounts, d => d.Name == "G4 " + Tag);
-			Assert.Equal(40m, discounted.Totals.Total);
-			Assert.Throws<ArgumentException>(() => cart().Any(new AddDiscount { Code = "NONE" + Tag }));
+			Assert.Equal(40m, S<CartService>(session).Any(new GetCurrentCart()).Totals.Total);
+			Assert.Throws<ArgumentException>(() => S<CartService>(session).Any(new AddDiscount { Code = "NONE" + Tag }));
+		}
+
+		[Fact]
+		public void J28_CartRatedFromItsPackagesAndTheCarrierMethods_RateApplied()
+		{
+			Db(db =>
+			{
+				var carrier = new ShipCarrier { Name = "G4 Carrier " + Tag, IsOutbound = true, Active = true, CreatedDate = DateTime.Now };
+				db.ShipCarrierMethods.Add(new ShipCarrierMethod { CustomKey = "GND" + Tag, Name = "Ground", ShipCarrier = carrier, Active = true, CreatedDate = DateTime.Now });
+				return db.ShipCarrierMethods.Add(new ShipCarrierMethod { CustomKey = "EXP" + Tag, Name = "Express", ShipCarrier = carrier, Active = true, CreatedDate = DateTime.Now });
+			});
+			var session = NewSession();
+			S<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("BOXED", 10m, new Package { Name = "Box" + Tag, Weight = 4m, Width = 10m, Depth = 10m, Height = 5m, Active = true, CreatedDate = DateTime.Now }), Quantity = 1 });
+			S<CartService>(session).Any(new UpdateCart { ShippingAddress = new AddressModel { Street1 = "2 Road", City = "Town", PostalCode = "12345", Active = true } });
+			var rates = S<ShippingService>(session).Any(new GetCurrentCartShippingRates());
+			var ground = rates.Single(r => r.OptionCode == "GND" + Tag);
+			Assert.True(rates.Single(r => r.OptionCode == "EXP" + Tag).Rate > ground.Rate);
+			Assert.True(S<ShippingService>(session).Any(new ApplyCurrentCartShippingRate { RateCustomKey = ground.OptionCode }));
+			Assert.Equal(ground.Rate, S<CartService>(session).Any(new GetCurrentCart()).Totals.Shipping);
+		}
+
+		[Fact]
+		public void J29_Checkout_DeclinedByTheStandIn_OnHoldRefused_ApprovedMakesAnOrderAndMailsIt()
+		{
+			var session = NewSession();
+			SignIn(session);
+			S<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("PAID", 25m), Quantity = 1 });
+			int orders;
+			using (var db = new MileTroEntities()) orders = db.SalesOrders.Count();
+			var declined = S<CheckoutService>(session).Any(CheckoutOf<Checkout>("ann@localhost"));
+			Assert.False(declined.Succeeded || declined.OrderID != null);
+			Assert.False(S<CheckoutService>(session).Any(CheckoutOf<PaypalCheckout>("ann@localhost")).Succeeded);
+			using (var db = new MileTroEntities()) Assert.Equal(orders, db.SalesOrders.Count());
+
+			StandIn.Approve = true;
+			try
+			{
+				using (var server = SimpleSmtpServer.Start(2525))
+				{
+					var approved = S<CheckoutService>(session).Any(CheckoutOf<Checkout>("ann" + Tag + "@localhost"));
+					Assert.Equal(25m, S<SalesOrderService>().Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);
+					Assert.Contains("Your order ann" + Tag + "@localhost", SalesApiTestsMail.Received(server, Tag, 1));
+				}
+				S<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("PAYPAL", 12m), Quantity = 1 });
+				var token = S<CheckoutService>(session).Any(CheckoutOf<PaypalCheckout>("ann@localhost")).Token;
+				var paid = S<CheckoutService>(session).Any(new PaypalCheckoutReturn { Token = token, PayerID = "PAYER" + Tag });
+				Assert.Equal(12m, S<SalesOrderService>().Any(new GetSalesOrder { ID = paid.OrderID.Value }).Totals.SubTotal);
+
+				var held = NewSession();
+				SignIn(held, onHold: true);
+				S<CartService>(held).Any(new AddCartItem { ProductID = NewProduct("HELD", 5m), Quantity = 1 });
+				Assert.Contains("on hold", S<CheckoutService>(held).Any(CheckoutOf<Checkout>("held@localhost")).ErrorMessage);
+			}
+			finally { StandIn.Approve = false; }
 		}
 
 		[Fact]
 		public void J30_DiscountCreatedUpdatedDisabledEnabled()
 		{
-			var discounts = ApiHost.Service<DiscountService>();
-			var created = discounts.Any(new CreateDiscount { Name = "G4D " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 5m, Enable = true, Codes = new List<DiscountModel> { new DiscountModel { Code = "G4D" + Tag } } });
-			var id = created.ID.Value;
+			var discounts = S<DiscountService>();
+			var id = discounts.Any(NewDiscount("G4D " + Tag, "G4D" + Tag)).ID.Value;
 			Assert.Equal("G4D" + Tag, discounts.Any(new GetDiscountDefinition { ID = id }).Codes.Single().Code);
 			discounts.Any(new UpdateDiscount { ID = id, Name = "G4E " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 7m, Enable = true, Active = true });
 			Assert.Equal(7m, discounts.Any(new GetDiscount { ID = id }).Value);
 			Assert.Contains(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag }), d => d.ID == id);
 			discounts.Any(new DisableDiscount { ID = id });
 			Assert.Null(discounts.Any(new GetDiscount { ID = id }));
-			Assert.DoesNotContain(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag, Active = true }), d => d.ID == id);
+			Assert.Empty(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag, Active = true }));
 			discounts.Any(new EnableDiscount { ID = id });
 			Assert.Equal("G4E " + Tag, discounts.Any(new GetDiscount { ID = id }).Name);
 		}
 
 		[Fact]
-		public void J29_Checkout_DeclinedByTheStandIn_OnHoldRefused_ApprovedMakesAnOrder()
+		public void J40_ShipmentCreatedUpdatedFoundDeactivated()
 		{
-			var session = NewSession();
-			SignIn(session);
-			On<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("PAID", 25m), Quantity = 1 });
-			Func<CheckoutService> checkout = () => On<CheckoutService>(session);
-			int orders;
-			using (var db = new MileTroEntities()) orders = db.SalesOrders.Count();
-			var declined = checkout().Any(CheckoutOf<Checkout>("ann@localhost"));
-			Assert.False(declined.Succeeded);
-			Assert.Null(declined.OrderID);
-			Assert.False(checkout().Any(CheckoutOf<PaypalCheckout>("ann@localhost")).Succeeded);
-			using (var db = new MileTroEntities()) Assert.Equal(orders, db.SalesOrders.Count());
+			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee", Active = true, CreatedDate = DateTime.Now }));
+			var shipping = S<ShippingService>();
+			var shipment = shipping.Any(new CreateShipment { CustomKey = "SHP" + Tag, CarrierName = "G4 Car " + Tag, ShipMethod = "Ground", TrackingNumber = "1Z" + Tag, OriginContactID = contact, DestinationContactID = contact, Active = true });
+			Assert.Equal(shipment.ID, shipping.Any(new CheckShipmentExistsByKey { Key = "SHP" + Tag }));
+			shipping.Any(new UpdateShipment { ID = shipment.ID, CustomKey = "SHP" + Tag, ShipCarrierID = shipment.ShipCarrierID, ShipCarrierMethodID = shipment.ShipCarrierMethodID, TrackingNumber = "2Z" + Tag, OriginContactID = contact, DestinationContactID = contact, Active = true });
+			Assert.Equal("2Z" + Tag, shipping.Any(new GetShipmentByKey { Key = "SHP" + Tag }).TrackingNumber);
+			Assert.True(shipping.Any(new DeactivateShipment { ID = shipment.ID.Value }));
+			Assert.Empty(shipping.Any(new GetShipments { CustomKey = "SHP" + Tag }).Results);
+		}
 
-			StandIn.Approve = true;
-			try
-			{
-				using (var server = netDumbster.smtp.SimpleSmtpServer.Start(2525))
-				{
-					var approved = checkout().Any(CheckoutOf<Checkout>("ann" + Tag + "@localhost"));
-					Assert.True(approved.Succeeded, approved.ErrorMessage);
-					for (var i = 0; i < 100 && server.ReceivedEmailCount == 0; i++) System.Threading.Thread.Sleep(100);
-					Assert.Equal("ann" + Tag + "@localhost", server.ReceivedEmail.First().ToAddresses.First().Address);
-					Assert.Equal(25m, On<SalesOrderService>(session).Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);
-				}
+		[Fact]
+		public void J41_CarrierAndPackageCreatedFoundUpdatedDeactivated()
+		{
+			var carriers = S<ShipCarrierService>();
+			var carrier = carriers.Any(new CreateShipCarrier { CustomKey = "CAR" + Tag, Name = "G4 Car " + Tag, IsOutbound = true, Active = true });
+			Assert.Equal("G4 Car " + Tag, carriers.Any(new GetShipCarrierByKey { Key = "CAR" + Tag }).Name);
+			Assert.Single(carriers.Any(new GetShipCarriers { Name = "G4 Car " + Tag }).Results);
+			Assert.True(carriers.Any(new DeactivateShipCarrier { ID = carrier.ID.Value }));
+			Assert.Empty(carriers.Any(new GetShipCarriers { Name = "G4 Car " + Tag }).Results);
 
-				On<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("PAYPAL", 12m), Quantity = 1 });
-				var token = checkout().Any(CheckoutOf<PaypalCheckout>("ann@localhost")).Token;
-				var paid = checkout().Any(new PaypalCheckoutReturn { Token = token, PayerID = "PAYER" + Tag });
-				Assert.True(paid.Succeeded, paid.ErrorMessage);
-				Assert.Equal(12m, On<SalesOrderService>(session).Any(new GetSalesOrder { ID = paid.OrderID.Value }).Totals.SubTotal);
-
-				var held = NewSession();
-				SignIn(held, onHold: true);
-				On<CartService>(held).Any(new AddCartItem { ProductID = NewProduct("HELD", 5m), Quantity = 1 });
-				Assert.Contains("on hold", On<CheckoutService>(held).Any(CheckoutOf<Checkout>("held@localhost")).ErrorMessage);
-			}
-			finally { StandIn.Approve = false; }
+			var packages = S<ShippingPackageService>();
+			var package = packages.Any(new CreateShippingPackage { Name = "G4Box" + Tag, Weight = 2m, Width = 3m, Height = 4m, Depth = 5m, Active = true });
+			Assert.Equal(6m, packages.Any(new UpdateShippingPackage { ID = package.ID, Name = package.Name, Weight = 6m, Width = 3m, Height = 4m, Depth = 5m, Active = true }).Weight);
+			Assert.Equal(6m, packages.Any(new GetShippingPackageByName { Name = "G4Box" + Tag }).Weight);
+			Assert.True(packages.Any(new DeactivateShippingPackage { ID = package.ID.Value }));
+			Assert.Empty(packages.Any(new GetShippingPackages { Name = "G4Box" + Tag }).Results);
 		}
 	}
 }

@@ -29,10 +29,10 @@ namespace MileTro.Tests.Api
 		}
 
 		/// <summary>The subjects and first addressees of the mails received, once <paramref name="count"/> of them are about this test's data.</summary>
-		string[] Received(SimpleSmtpServer server, int count)
+		internal static string[] Received(SimpleSmtpServer server, string tag, int count)
 		{
 			Func<string[]> mails = () => server.ReceivedEmail.Select(m => m.Headers["Subject"] + " " + m.ToAddresses.First().Address).ToArray();
-			for (var i = 0; i < 100 && mails().Count(m => m.Contains(Tag)) < count; i++) Thread.Sleep(100);
+			for (var i = 0; i < 100 && mails().Count(m => m.Contains(tag)) < count; i++) Thread.Sleep(100);
 			return mails();
 		}
 
@@ -52,7 +52,7 @@ namespace MileTro.Tests.Api
 				var notifications = ApiHost.Service<SalesOrderNotificationService>();
 				notifications.Any(new SendShippedNotification { ID = orderID });
 				Assert.True(notifications.Any(new SendReceiptNotificationWithEmail { OrderID = orderID, Email = "ann" + Tag + "@localhost" }));
-				var mails = Received(server, 2);
+				var mails = Received(server, Tag, 2);
 				Assert.Contains("Your order has shipped ann" + Tag + "@localhost", mails);
 				Assert.Contains("Your payment receipt ann" + Tag + "@localhost", mails);
 			}
@@ -72,7 +72,7 @@ namespace MileTro.Tests.Api
 				Assert.Equal("Hello " + Tag, queue.Any(new GetEmailQueue { ID = queued.ID.Value }).Subject);
 				Assert.True(queue.Any(new SetupEmailBatchTimer { Milliseconds = 200, BatchSize = 10 }));
 				Assert.True(queue.Any(new StartEmailBatchTimer()));
-				var mails = Received(server, 1);
+				var mails = Received(server, Tag, 1);
 				queue.Any(new StopEmailBatchTimer());
 				Assert.Contains("Hello " + Tag + " ann@localhost", mails);
 			}

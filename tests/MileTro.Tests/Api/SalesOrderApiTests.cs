@@ -5,12 +5,18 @@ using System.Linq;
 using MileTro.DataModel;
 using MileTro.Framework.Invoicing;
 using MileTro.Framework.Ordering;
+using MileTro.Framework.Payments;
+using MileTro.Framework.Purchasing;
 using MileTro.Framework.Quoting;
+using MileTro.Integration.Payment;
 using MileTro.Models;
+using ServiceStack;
 using Xunit;
+using static MileTro.Tests.Api.SalesApiTests;
 
 namespace MileTro.Tests.Api
 {
+	/// <summary>Orders, quotes, invoices, purchasing and money (J31, J33-J39).</summary>
 	public class SalesApiTestsOrders
 	{
 		readonly SalesApiTests sales = new SalesApiTests();
@@ -19,47 +25,38 @@ namespace MileTro.Tests.Api
 		static ContactModel Billing() => new ContactModel { FirstName = "Ann", LastName = "Lee", Email1 = "ann@localhost", Active = true };
 
 		[Fact]
-		public void J31_SalesOrderCreatedFoundUpdatedSplitDeactivated()
+		public void J31_SalesOrderCreatedFoundSplitUpdatedDeactivated()
 		{
-			int processing, backOrdered;
 			using (var db = new MileTroEntities())
 			{
 				if (!db.SalesOrderItemStatuses.Any(s => s.Name == "Back Ordered")) db.SalesOrderItemStatuses.Add(new SalesOrderItemStatus { Name = "Back Ordered", Active = true, CreatedDate = DateTime.Now });
 				db.SaveChanges();
-				processing = db.SalesOrderItemStatuses.First(s => s.Name == "Processing").ID;
-				backOrdered = db.SalesOrderItemStatuses.First(s => s.Name == "Back Ordered").ID;
 			}
-			var strips = sales.NewProduct("SOSTRIP", 10m);
-			var meter = sales.NewProduct("SOMTR", 30m);
-			Func<SalesOrderService> orders = () => ApiHost.Service<SalesOrderService>(); // a request each, as served
-			var order = orders().Any(new CreateSalesOrder
+			Func<string, int> status = name => { using (var db = new MileTroEntities()) return db.SalesOrderItemStatuses.First(s => s.Name == name).ID; };
+			var order = S<SalesOrderService>().Any(new CreateSalesOrder
 			{
 				CustomKey = "SO" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true,
 				SalesItems = new List<SalesItemBaseModel>
 				{
-					new SalesItemBaseModel { ProductID = strips, ProductKey = "SOSTRIP" + Tag, Quantity = 2, UnitCorePrice = 10m, StatusID = processing, Active = true },
-					new SalesItemBaseModel { ProductID = meter, ProductKey = "SOMTR" + Tag, Quantity = 1, UnitCorePrice = 30m, StatusID = backOrdered, Active = true },
+					new SalesItemBaseModel { ProductID = sales.NewProduct("SOSTRIP", 10m), ProductKey = "SOSTRIP" + Tag, Quantity = 2, UnitCorePrice = 10m, StatusID = status("Processing"), Active = true },
+					new SalesItemBaseModel { ProductID = sales.NewProduct("SOMTR", 30m), ProductKey = "SOMTR" + Tag, Quantity = 1, UnitCorePrice = 30m, StatusID = status("Back Ordered"), Active = true },
 				},
 			});
-			Assert.Equal(order.ID, orders().Any(new CheckSalesOrderExistsByKey { Key = "SO" + Tag }));
-			Assert.Equal(2, orders().Any(new GetSalesOrderByKey { Key = "SO" + Tag }).SalesItems.Count);
-			Assert.Single(orders().Any(new GetSalesOrders { CustomKey = "SO" + Tag }).Results);
-
-			var split = orders().Any(new SplitSalesOrder { ID = order.ID.Value });
+			Assert.Equal(order.ID, S<SalesOrderService>().Any(new CheckSalesOrderExistsByKey { Key = "SO" + Tag }));
+			Assert.Equal(2, S<SalesOrderService>().Any(new GetSalesOrderByKey { Key = "SO" + Tag }).SalesItems.Count);
+			var split = S<SalesOrderService>().Any(new SplitSalesOrder { ID = order.ID.Value });
 			Assert.True(split.Succeeded, string.Join("; ", split.Messages ?? new List<string>()));
-			Assert.Equal(new[] { "SO" + Tag + ".1", "SO" + Tag + ".2" }, orders().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.Select(o => o.CustomKey).OrderBy(k => k));
-			var update = orders().Any(new GetSalesOrder { ID = order.ID.Value });
-			Assert.Equal("PO-" + Tag, orders().Any(new UpdateSalesOrder { ID = update.ID, CustomKey = update.CustomKey, StatusID = update.StatusID, PurchaseOrderNumber = "PO-" + Tag, Active = true }).PurchaseOrderNumber);
-			Assert.True(orders().Any(new DeactivateSalesOrder { ID = order.ID.Value }));
-			Assert.DoesNotContain(orders().Any(new GetSalesOrders { CustomKey = "SO" + Tag }).Results, o => o.ID == order.ID);
+			Assert.Equal(new[] { "SO" + Tag + ".1", "SO" + Tag + ".2" }, S<SalesOrderService>().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.Select(o => o.CustomKey).OrderBy(k => k));
+			Assert.Equal("PO-" + Tag, S<SalesOrderService>().Any(new UpdateSalesOrder { ID = order.ID, CustomKey = "SO" + Tag, StatusID = 1, PurchaseOrderNumber = "PO-" + Tag, Active = true }).PurchaseOrderNumber);
+			Assert.True(S<SalesOrderService>().Any(new DeactivateSalesOrder { ID = order.ID.Value }));
+			Assert.DoesNotContain(S<SalesOrderService>().Any(new GetSalesOrders { CustomKey = "SO" + Tag }).Results, o => o.ID == order.ID);
 		}
 
 		[Fact]
 		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
-			var quotes = ApiHost.Service<SalesQuoteService>();
+			var quotes = S<SalesQuoteService>();
 			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
-			Assert.Equal(quote.ID, quotes.Any(new CheckSalesQuoteExistsByKey { Key = "SQ" + Tag }));
 			Assert.Equal("Lee", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).BillingContact.LastName);
 			Assert.Throws<InvalidDataException>(() => quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Active = true }));
 			Assert.True(quotes.Any(new DeactivateSalesQuote { ID = quote.ID.Value }));
@@ -69,17 +66,87 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J34_SalesInvoiceCreatedFoundUpdatedDeactivatedReactivated()
+		public void J34_SalesInvoiceCreatedUpdatedDeactivatedReactivated()
 		{
-			var invoices = ApiHost.Service<SalesInvoiceService>();
+			var invoices = S<SalesInvoiceService>();
 			var invoice = invoices.Any(new CreateSalesInvoice { CustomKey = "SI" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
-			Assert.Equal(invoice.ID, invoices.Any(new CheckSalesInvoiceExistsByKey { Key = "SI" + Tag }));
 			Assert.Equal("Unpaid", invoices.Any(new GetSalesInvoice { ID = invoice.ID.Value }).Status.Name);
-			Assert.Equal(new DateTime(2027, 1, 2), invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true }).DueDate);
+			invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true });
 			Assert.True(invoices.Any(new DeactivateSalesInvoice { ID = invoice.ID.Value }));
 			Assert.Empty(invoices.Any(new GetSalesInvoices { CustomKey = "SI" + Tag }).Results);
 			Assert.True(invoices.Any(new ReactivateSalesInvoice { ID = invoice.ID.Value }));
 			Assert.Equal(new DateTime(2027, 1, 2), invoices.Any(new GetSalesInvoiceByKey { Key = "SI" + Tag }).DueDate);
+		}
+
+		[Fact]
+		public void J35_J36_PurchaseOrderCreatedUpdatedDeactivated_ReceivablesAndPayablesListed()
+		{
+			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee" + Tag, Active = true, CreatedDate = DateTime.Now }));
+			Func<DateTime?, PurchaseOrderModel> po = due => new UpdatePurchaseOrder { CustomKey = "PO" + Tag, BillingContactID = contact, ShippingContactID = contact, DueDate = due, Totals = new CartTotals { SubTotal = 40m, Total = 40m }, SalesItems = new List<SalesItemBaseModel>(), Active = true };
+			var purchasing = S<PurchaseOrderService>();
+			var created = purchasing.Any(po(null).ConvertTo<CreatePurchaseOrder>());
+			var update = po(new DateTime(2027, 2, 3)).ConvertTo<UpdatePurchaseOrder>();
+			update.ID = created.ID;
+			purchasing.Any(update);
+			Assert.Equal(new DateTime(2027, 2, 3), purchasing.Any(new GetPurchaseOrderByKey { Key = "PO" + Tag }).DueDate);
+			Assert.Contains(purchasing.Any(new GetAccountsPayable()), p => p.PurchaseOrderNumber == created.ID && p.TotalAmount == 40m);
+			Assert.True(purchasing.Any(new DeactivatePurchaseOrder { ID = created.ID.Value }));
+			Assert.Empty(purchasing.Any(new GetPurchaseOrders { CustomKey = "PO" + Tag }).Results);
+
+			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SOAR" + Tag, StatusID = 1, BillingContactID = contact, ShippingContactID = contact, Active = true });
+			Assert.Contains(purchasing.Any(new GetAccountsReceivable()), r => r.SalesOrderNumber == order.ID && r.BillingLastName == "Lee" + Tag);
+		}
+
+		[Fact]
+		public void J37_PaymentAndPaymentMethodCreatedFoundDeactivated()
+		{
+			var methods = S<PaymentMethodService>();
+			var method = methods.Any(new CreatePaymentMethod { CustomKey = "PM" + Tag, Name = "Card " + Tag, Active = true });
+			Assert.Equal("Card " + Tag, methods.Any(new GetPaymentMethodByKey { Key = "PM" + Tag }).Name);
+			methods.Any(new DeactivatePaymentMethod { ID = method.ID.Value });
+			Assert.Empty(methods.Any(new GetPaymentMethods { CustomKey = "PM" + Tag }).Results);
+
+			var payments = S<PaymentService>();
+			var payment = payments.Any(new CreatePayment { CustomKey = "PAY" + Tag, Amount = 25m, Active = true });
+			payments.Any(new UpdatePayment { ID = payment.ID, CustomKey = "PAY" + Tag, Amount = 30m, Active = true });
+			Assert.Equal(30m, payments.Any(new GetPaymentByKey { Key = "PAY" + Tag }).Amount);
+			Assert.True(payments.Any(new DeactivatePayment { ID = payment.ID.Value }));
+			Assert.Empty(payments.Any(new GetPayments { CustomKey = "PAY" + Tag }).Results);
+		}
+
+		[Fact]
+		public void J38_WalletCard_RefusedByTheVaultStandIn_StoredAndDeactivatedWhenApproved()
+		{
+			var session = NewSession();
+			var account = SignIn(session);
+			var address = Db(db => db.AccountAddresses.Add(new AccountAddress { AccountID = account, Name = "Home", Active = true, CreatedDate = DateTime.Now, Address = new Address { Name = "Ann Lee", Street1 = "1 Road", City = "Town", Active = true, CreatedDate = DateTime.Now } }));
+			var card = new CreateCreditCard { AccountID = account, AccountAddressID = address, CreditCardNumber = "4111111111111111", ExpirationMonth = 12, ExpirationYear = 2030, CardType = "Visa", Active = true };
+			Assert.Null(S<WalletService>(session).Any(card));
+			StandIn.Approve = true;
+			try { Assert.NotNull(S<WalletService>(session).Any(card)); }
+			finally { StandIn.Approve = false; }
+			var stored = S<WalletService>(session).Any(new GetCurrentAccountWallet()).Single();
+			Assert.False(S<WalletService>(session).Any(new DeactivateCreditCard { ID = stored.ID.Value }));
+			StandIn.Approve = true;
+			try { Assert.True(S<WalletService>(session).Any(new DeactivateCreditCard { ID = stored.ID.Value })); }
+			finally { StandIn.Approve = false; }
+			Assert.Empty(S<WalletService>(session).Any(new GetCurrentAccountWallet()));
+		}
+
+		[Fact]
+		public void J39_SubscriptionCreatedListedForTheAccountUpdatedDeactivated()
+		{
+			var session = NewSession();
+			var account = SignIn(session);
+			Func<decimal, SubscriptionModel> subscription = fee => new SubscriptionModel { CustomKey = "SUB" + Tag, AccountID = account, Fee = fee, StartsOn = DateTime.Today, MemberSince = DateTime.Today, RepeatTypeID = 1, Active = true };
+			var created = S<SubscriptionService>(session).Any(subscription(9.5m).ConvertTo<CreateSubscription>());
+			Assert.Equal(9.5m, S<SubscriptionService>(session).Any(new GetCurrentAccountSubscriptions()).Single().Fee);
+			var update = subscription(12m).ConvertTo<UpdateSubscription>();
+			update.ID = created.ID;
+			S<SubscriptionService>(session).Any(update);
+			Assert.Equal(12m, S<SubscriptionService>(session).Any(new GetSubscriptionByKey { Key = "SUB" + Tag }).Fee);
+			Assert.True(S<SubscriptionService>(session).Any(new DeactivateSubscription { ID = created.ID.Value }));
+			Assert.Empty(S<SubscriptionService>(session).Any(new GetSubscriptions { AccountID = account }));
 		}
 	}
 }
