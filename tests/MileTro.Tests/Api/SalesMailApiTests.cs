@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using MileTro.DataModel;
 using MileTro.Framework.Messaging;
@@ -14,19 +11,10 @@ using Xunit;
 
 namespace MileTro.Tests.Api
 {
-	/// <summary>Mails sent to a loopback SMTP server (App.config: localhost:2525), their templates read from this checkout's 009.</summary>
+	/// <summary>Mails sent to a loopback SMTP server (App.config: localhost:2525).</summary>
 	public class SalesApiTestsMail
 	{
 		readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-		static SalesApiTestsMail()
-		{
-			var settings = ConfigurationManager.AppSettings;
-			typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-			var dir = AppDomain.CurrentDomain.BaseDirectory;
-			while (!Directory.Exists(Path.Combine(dir, "009_MileTroFramework"))) dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-			settings["SystemValues.SiteRootUrl"] = new Uri(Path.Combine(dir, "009_MileTroFramework")).AbsoluteUri;
-		}
 
 		/// <summary>The subjects and first addressees of the mails received, once <paramref name="count"/> of them are about this test's data.</summary>
 		internal static string[] Received(SimpleSmtpServer server, string tag, int count)
