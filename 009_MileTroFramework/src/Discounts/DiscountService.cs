@@ -113,12 +113,13 @@ namespace MileTro.Framework.Discounts
 				UsageLimitByUser = request.UsageLimitByUser,
 				Priority = request.Priority,
 				CanCombine = request.CanCombine,
+				Enable = request.Enable,
 				Codes = request.Codes,
 				Products = request.Products,
 				ProductTypes = request.ProductTypes,
 				Categories = request.Categories
 			};
-			return Workflows.Discounts.Create(discount);
+			return Workflows.Discounts.GetDiscount(Workflows.Discounts.Create(discount));
 		}
 		
 		public Interfaces.Models.IDiscountModel Any(UpdateDiscount request)

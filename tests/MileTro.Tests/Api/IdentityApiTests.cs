@@ -43,29 +43,17 @@ namespace MileTro.Tests.Api
 			});
 		}
 
-		// The site the e-mail templates come from (009/Templates) and the SMTP server, where the test config points.
+		// The SMTP server the test config points at; the e-mail templates are copied next to the tests.
 		sealed class MailSite : IDisposable
 		{
 			public readonly SimpleSmtpServer Smtp = SimpleSmtpServer.Start(2525);
-			readonly HttpListener web = new HttpListener();
-			public MailSite()
-			{
-				var root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../009_MileTroFramework"));
-				web.Prefixes.Add("http://localhost:8089/");
-				web.Start();
-				new System.Threading.Thread(() =>
-				{
-					try { for (;;) { var c = web.GetContext(); var body = File.ReadAllBytes(root + c.Request.Url.AbsolutePath); c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } }
-					catch { } // closed
-				}) { IsBackground = true }.Start();
-			}
 			public bool SentTo(string email, string subject)
 			{
 				Func<bool> sent = () => Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject);
 				for (var i = 0; i < 50 && !sent(); i++) System.Threading.Thread.Sleep(100); // the server takes the mail in the background
 				return sent();
 			}
-			public void Dispose() { web.Close(); Smtp.Stop(); }
+			public void Dispose() { Smtp.Stop(); }
 		}
 
 		[Fact]
