@@ -26,12 +26,9 @@ namespace MileTro.Tests.Api
                 {
                     // The database first: under Mono, EF no longer finds the test's config once the host has initialised.
                     using (var db = new MileTro.DataModel.MileTroEntities()) db.Database.Initialize(false);
-                    // Under Mono, System.Web puts its own config system in (with no Web.config to read) as the host initialises: the test's is put back.
-                    var configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-                    var testConfig = configSystem?.GetValue(null);
                     host = new BasicAppHost();
                     host.Init();
-                    if (testConfig != null) configSystem.SetValue(null, testConfig);
+                    ServeTemplates();
                 }
             }
             var request = new BasicRequest();
@@ -40,6 +37,26 @@ namespace MileTro.Tests.Api
                 request.Items[SessionFeature.RequestItemsSessionKey] = session;
             }
             return new T { Request = request };
+        }
+
+        /// <summary>The site at SiteRootUrl (localhost:8089) that the e-mail templates are fetched from: 009's templates, copied next to the tests.</summary>
+        static void ServeTemplates()
+        {
+            var web = new System.Net.HttpListener();
+            web.Prefixes.Add("http://localhost:8089/");
+            web.Start();
+            new System.Threading.Thread(() =>
+            {
+                for (;;)
+                {
+                    var context = web.GetContext();
+                    var path = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, context.Request.Url.AbsolutePath.TrimStart('/'));
+                    var body = System.IO.File.Exists(path) ? System.IO.File.ReadAllBytes(path) : new byte[0];
+                    context.Response.StatusCode = body.Length > 0 ? 200 : 404;
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
         }
     }
 }
