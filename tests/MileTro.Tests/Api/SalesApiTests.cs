@@ -102,6 +102,26 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
+		public void J27_CartTaxedFromTheTaxTablesOfItsShippingAddress()
+		{
+			Db(db =>
+			{
+				var country = db.Countries.Add(new Country { Code = "Z" + Tag.Substring(0, 2), Name = "G4 Land " + Tag, Active = true, CreatedDate = DateTime.Now });
+				var region = db.Regions.Add(new Region { Code = "R" + Tag.Substring(0, 2), Name = "G4 Region " + Tag, Country = country, Active = true, CreatedDate = DateTime.Now });
+				db.TaxCountries.Add(new TaxCountry { Country = country, Rate = 0.05m, Active = true, CreatedDate = DateTime.Now });
+				return db.TaxRegions.Add(new TaxRegion { Region = region, Rate = 0.0125m, Active = true, CreatedDate = DateTime.Now }).Region;
+			});
+			Region taxed;
+			using (var db = new MileTroEntities()) taxed = db.Regions.Single(r => r.Name == "G4 Region " + Tag);
+			var session = NewSession();
+			S<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("TAXED", 25m), Quantity = 4 });
+			S<CartService>(session).Any(new UpdateCart { ShippingAddress = new AddressModel { Street1 = "3 Road", City = "Town", CountryID = taxed.CountryID, RegionID = taxed.ID, Active = true } });
+			var totals = S<CartService>(session).Any(new GetCurrentCart()).Totals;
+			Assert.Equal(100m, totals.SubTotal);
+			Assert.Equal(6.25m, totals.Tax);
+		}
+
+		[Fact]
 		public void J29_Checkout_DeclinedByTheStandIn_OnHoldRefused_ApprovedMakesAnOrderAndMailsIt()
 		{
 			var session = NewSession();
