@@ -24,8 +24,6 @@ namespace MileTro.Tests.Api
             {
                 if (host == null)
                 {
-                    // The database first: under Mono, EF no longer finds the test's config once the host has initialised.
-                    using (var db = new MileTro.DataModel.MileTroEntities()) db.Database.Initialize(false);
                     host = new BasicAppHost();
                     host.Init();
                     ServeTemplates();
