@@ -152,6 +152,9 @@ namespace MileTro.Workflow
 
 				var purchaseOrderModel = ConvertToPurchaseOrder(group.Key, group.Value, timestamp);
 				if (purchaseOrderModel == null) continue;
+				// A purchase order requires both contacts: the cart's
+				purchaseOrderModel.BillingContactID = cartModel.BillingContactID;
+				purchaseOrderModel.ShippingContactID = cartModel.ShippingContactID;
 
 				RemoveFromCart(group.Value, timestamp);
 
@@ -307,7 +310,7 @@ namespace MileTro.Workflow
 
 		private static IPurchaseOrderModel ConvertToPurchaseOrder(int vendorID, List<ISalesItemBaseModel> salesItems, DateTime timestamp)
 		{
-			var total = salesItems.Sum(x => x.UnitCorePrice);
+			var total = salesItems.Sum(x => x.UnitCorePrice * x.Quantity);
 			var purcaseOrderModel = new PurchaseOrderModel
 			{
 				Active = true,

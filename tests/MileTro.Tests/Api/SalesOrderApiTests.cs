@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.IO;
 using System.Linq;
 using MileTro.DataModel;
@@ -95,6 +96,25 @@ namespace MileTro.Tests.Api
 
 			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SOAR" + Tag, StatusID = 1, BillingContactID = contact, ShippingContactID = contact, Active = true });
 			Assert.Contains(purchasing.Any(new GetAccountsReceivable()), r => r.SalesOrderNumber == order.ID && r.BillingLastName == "Lee" + Tag);
+		}
+
+		[Fact]
+		public void J35_CartCheckedOutToAPurchaseOrderPerVendor()
+		{
+			var product = sales.NewProduct("POCART", 5m);
+			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee", Active = true, CreatedDate = DateTime.Now }));
+			var cart = Db(db => db.Carts.Add(new Cart { BillingContactID = contact, ShippingContactID = contact, StatusID = 1, Active = true, CreatedDate = DateTime.Now, SalesItems = { new CartItem { ProductID = product, StatusID = 1, Quantity = 3, UnitCorePrice = 5m, Active = true, CreatedDate = DateTime.Now,
+				VendorProduct = new VendorProduct { ProductID = product, Active = true, CreatedDate = DateTime.Now, Vendor = new Vendor { CustomKey = "V" + Tag, Name = "V" + Tag, Active = true, CreatedDate = DateTime.Now } } } } }));
+			var purchasing = S<PurchaseOrderService>();
+			purchasing.Any(new PurchaseOrderCheckout { ID = cart });
+			CartItem item;
+			using (var db = new MileTroEntities()) item = db.CartItems.Include("VendorProduct").Single(i => i.MasterID == cart);
+			var found = purchasing.Any(new GetPurchaseOrders { VendorID = item.VendorProduct.VendorID }).Results.Single();
+			var po = purchasing.Any(new GetPurchaseOrder { ID = found.ID.Value });
+			Assert.Equal(item.VendorProductID, po.SalesItems.Single().VendorProductID);
+			Assert.Equal(15m, po.Totals.Total);
+			Assert.False(item.Active);
+			Assert.Equal(3, item.StatusID);
 		}
 
 		[Fact]

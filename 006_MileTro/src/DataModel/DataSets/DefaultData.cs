@@ -49,6 +49,7 @@ namespace MileTro.DataModel.DataSets
 				"SalesQuote", "SalesInvoice", "PurchaseOrder", "Reserved 13", "User", "ProductAssociation", "ProductCategory", "CompanyProduct", "CompanyCategory");
 			// IDs that 010 names in Enumerations.cs: CartStatuses, CategoryTypeEnum, LibraryTypeEnum.
 			Add(context.CartStatuses, "Pending");
+			Add(context.CartItemStatuses, "Cart", "Reserved 2", "Ordered"); // IDs 1 and 3 as PurchaseOrderWorkflow reads and writes them
 			Add(context.CategoryTypes, "Normal");
 			Add(context.LibraryTypes, "Image", "CategoryImage");
 			Add(context.NoteTypes, "General", "Synchronization", "Special Instructions"); // IDs 2 and 3 as AccountWorkflow and SalesOrderWorkflow write them
