@@ -2,6 +2,7 @@
 // sign-ins live in this process only, passwords salted and hashed; what the API calls works, the rest is not supported.
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Web.Security;
 
@@ -11,12 +12,14 @@ namespace MileTro.Integration.Site
 	{
 		private class SignIn
 		{
+			public int ID;
 			public string Email;
 			public byte[] Salt;
 			public byte[] Hash;
 			public DateTime Created;
 		}
 
+		private static int lastID;
 		private static readonly ConcurrentDictionary<string, SignIn> SignIns = new ConcurrentDictionary<string, SignIn>(StringComparer.OrdinalIgnoreCase);
 
 		private static byte[] HashOf(string password, byte[] salt)
@@ -25,7 +28,7 @@ namespace MileTro.Integration.Site
 		}
 
 		private MembershipUser ToUser(string name, SignIn s) =>
-			new MembershipUser(Name, name, name, s.Email, null, null, true, false, s.Created, DateTime.Now, DateTime.Now, s.Created, DateTime.MinValue);
+			new MembershipUser(Name, name, s.ID, s.Email, null, null, true, false, s.Created, DateTime.Now, DateTime.Now, s.Created, DateTime.MinValue);
 
 		public override MembershipUser CreateUser(string username, string password, string email, string passwordQuestion, string passwordAnswer, bool isApproved, object providerUserKey, out MembershipCreateStatus status)
 		{
@@ -33,7 +36,7 @@ namespace MileTro.Integration.Site
 			if (string.IsNullOrEmpty(password) || password.Length < MinRequiredPasswordLength) { status = MembershipCreateStatus.InvalidPassword; return null; }
 			var salt = new byte[16];
 			using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(salt);
-			var signIn = new SignIn { Email = email, Salt = salt, Hash = HashOf(password, salt), Created = DateTime.Now };
+			var signIn = new SignIn { ID = System.Threading.Interlocked.Increment(ref lastID), Email = email, Salt = salt, Hash = HashOf(password, salt), Created = DateTime.Now };
 			status = SignIns.TryAdd(username, signIn) ? MembershipCreateStatus.Success : MembershipCreateStatus.DuplicateUserName;
 			return status == MembershipCreateStatus.Success ? ToUser(username, signIn) : null;
 		}
@@ -54,7 +57,11 @@ namespace MileTro.Integration.Site
 			return username != null && SignIns.TryGetValue(username, out s) ? ToUser(username, s) : null;
 		}
 
-		public override MembershipUser GetUser(object providerUserKey, bool userIsOnline) => GetUser(providerUserKey as string, userIsOnline);
+		public override MembershipUser GetUser(object providerUserKey, bool userIsOnline)
+		{
+			var found = SignIns.FirstOrDefault(s => providerUserKey is int && s.Value.ID == (int)providerUserKey);
+			return found.Value != null ? ToUser(found.Key, found.Value) : null;
+		}
 
 		public override bool DeleteUser(string username, bool deleteAllRelatedData)
 		{

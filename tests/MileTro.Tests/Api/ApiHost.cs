@@ -2,6 +2,10 @@ using ServiceStack;
 using ServiceStack.Auth;
 using ServiceStack.Host;
 using ServiceStack.Testing;
+using ServiceStack.Text;
+using System.Configuration;
+using MileTro.Models.Providers.Site;
+using MileTro.Utilities;
 
 // The tests share one database: they run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -24,7 +28,7 @@ namespace MileTro.Tests.Api
             {
                 if (host == null)
                 {
-                    host = new BasicAppHost();
+                    host = new BasicAppHost { ConfigureAppHost = h => ServiceAppCommon.Configure(h, h.Container) };
                     host.Init();
                     ServeTemplates();
                 }
@@ -37,18 +41,53 @@ namespace MileTro.Tests.Api
             return new T { Request = request };
         }
 
-        /// <summary>The site at SiteRootUrl (localhost:8089) that the e-mail templates are fetched from: 009's templates, copied next to the tests.</summary>
+        /// <summary>
+        /// The site at SiteRootUrl (localhost), standing in for the CMS site: the e-mail templates (009's, copied next to the tests),
+        /// the CMS's Token/Get and User/Get under AuthenticationPathToSuppress that the DNN provider calls back, and the API's own
+        /// /auth/{provider} under MileTro.DNN.APIBaseUrl that the tokenized sign-in posts to, answered by the auth service in-process.
+        /// </summary>
         static void ServeTemplates()
         {
             var web = new System.Net.HttpListener();
-            web.Prefixes.Add("http://localhost:8089/");
+            web.Prefixes.Add(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + "/");
             web.Start();
             new System.Threading.Thread(() =>
             {
                 for (;;)
                 {
                     var context = web.GetContext();
-                    var path = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, context.Request.Url.AbsolutePath.TrimStart('/'));
+                    var url = context.Request.Url.AbsolutePath;
+                    var cms = ConfigurationManager.AppSettings["SystemValues.AuthenticationPathToSuppress"];
+                    object response = null;
+                    if (url.StartsWith(ConfigurationManager.AppSettings["MileTro.DNN.APIBaseUrl"] + "/auth/"))
+                    {
+                        var dto = JsonSerializer.DeserializeFromStream<Authenticate>(context.Request.InputStream);
+                        response = HostContext.ServiceController.Execute(dto, new BasicRequest(dto));
+                        var result = response as ServiceStack.Web.IHttpResult; // a refusal comes back as an HttpError
+                        if (result != null)
+                        {
+                            context.Response.StatusCode = result.Status;
+                            response = result.Response;
+                        }
+                    }
+                    else if (url == cms + "/Token/Get")
+                    {
+                        response = System.Guid.NewGuid().ToString("N");
+                    }
+                    else if (url == cms + "/User/Get")
+                    {
+                        var user = System.Web.Security.Membership.GetUser(CMSApiEncoder.Decrypt(context.Request.QueryString["id"], false));
+                        response = new ApiResponseGetUser { Success = user != null, Message = user != null ? "User Found" : "User Not Found",
+                            Data = user == null ? null : new CMSUser { UserId = (int)user.ProviderUserKey, UserIdString = user.ProviderUserKey.ToString(), Roles = new string[0] } };
+                    }
+                    if (response != null)
+                    {
+                        context.Response.ContentType = MimeTypes.Json;
+                        JsonSerializer.SerializeToStream(response, context.Response.OutputStream);
+                        context.Response.Close();
+                        continue;
+                    }
+                    var path = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, url.TrimStart('/'));
                     var body = System.IO.File.Exists(path) ? System.IO.File.ReadAllBytes(path) : new byte[0];
                     context.Response.StatusCode = body.Length > 0 ? 200 : 404;
                     context.Response.OutputStream.Write(body, 0, body.Length);

@@ -1,16 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Web;
 using ServiceStack;
 using MileTro.Auth;
+using MileTro.Framework.Accounts;
 using MileTro.Framework.Contacts;
 using MileTro.Framework.CurrentUser;
 using MileTro.Framework.Devices;
 using MileTro.Framework.Patients;
 using MileTro.Models;
+using MileTro.Utilities;
 using MileTro.Models.Devices;
 using MileTro.Service.Framework.Accounts;
 using MileTro.Service.Framework.Contacts;
@@ -32,12 +35,12 @@ namespace MileTro.Tests.Api
 		}
 
 		// Registers a user as the phone app does (RegistrationModel), with a CMS sign-in when a password is given.
-		static UserModel Register(string typeName, string password = null)
+		static UserModel Register(string typeName, string password = null, int? accountID = null)
 		{
 			var name = typeName.Substring(0, 3) + Guid.NewGuid().ToString("N").Substring(0, 10);
 			return ApiHost.Service<UserService>().Any(new CreateUser
 			{
-				UserName = name, TypeName = typeName, CreateCMSUser = password != null, Password = password,
+				UserName = name, TypeName = typeName, CreateCMSUser = password != null, Password = password, AccountID = accountID,
 				Contact = new ContactModel { FirstName = "F" + name, LastName = "L" + name, Email1 = name + "@localhost", Address = new AddressModel { City = "Springfield", PostalCode = "62701" } },
 				Attributes = new List<AttributeModel> { new AttributeModel { Name = "diabetes_type", Value = "Type 1" } }
 			});
@@ -59,7 +62,9 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J1_RegisteredUserSignsInThroughTheCMS()
 		{
-			var patient = Register("Patient", "secret1");
+			var key = "A" + Guid.NewGuid().ToString("N");
+			var account = ApiHost.Service<AccountService>().Any(new CreateAccount { CustomKey = key, Name = key, Active = true, TypeID = 1, StatusID = 1 });
+			var patient = Register("Patient", "secret1", account.ID);
 			AppDomain.CurrentDomain.SetData(".appVPath", "/");
 			AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
 			HttpContext.Current = new HttpContext(new System.Web.Hosting.SimpleWorkerRequest("/", AppDomain.CurrentDomain.BaseDirectory, "", "", TextWriter.Null)); // for the forms cookie
@@ -70,7 +75,19 @@ namespace MileTro.Tests.Api
 				Assert.True(login.IsLoggedIn);
 				Assert.Equal("Patient", login.UserType);
 				Assert.Equal(patient.UserName, users.SessionBag["UserName"]);
-				Assert.False(users.Any(new LoginUser { UserName = patient.UserName, Password = "wrong1" }).IsLoggedIn);
+				// Not the CMS's password, nor a token it issued: the API's /auth refuses it (MileTro.CMS is dnnandtokenized).
+				Assert.Equal(401, Assert.Throws<WebServiceException>(() => users.Any(new LoginUser { UserName = patient.UserName, Password = "wrong1" })).StatusCode);
+				var token = CMSApiEncoder.Encrypt(Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(patient.UserName + "||" + key)), false);
+				var byToken = ApiHost.Service<UserService>();
+				Assert.True(byToken.Any(new AuthUserByThirdParty { AccountKey = key, Token = token }).IsLoggedIn);
+				Assert.Equal(patient.UserName, byToken.SessionBag["UserName"]);
+				Assert.Throws<UnauthorizedAccessException>(() => byToken.Any(new AuthUserByThirdParty { AccountKey = key, Token = CMSApiEncoder.Encrypt(Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(patient.UserName + "||other")), false) }));
+				// The next request carries the forms cookie: the DNN provider looks the user up at the CMS (ApiHost's site) and signs the session in.
+				HttpContext.Current.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(patient.UserName), new string[0]);
+				var refresh = ApiHost.Service<UserService>();
+				((ServiceStack.Host.BasicRequest)refresh.Request).AbsoluteUri = ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + "/DesktopModules/MileTro/API/User/RefreshAuthentication";
+				Assert.True(refresh.Post(new RefreshAuthentication()).IsLoggedIn);
+				Assert.Equal(patient.UserName, refresh.GetSession().UserAuthName);
 				Assert.StartsWith("ERROR", users.Any(new AuthUserByThirdPartyNoAccount { UserKey = "none" + Guid.NewGuid(), Token = "t" }).Message);
 			}
 			finally { HttpContext.Current = null; AppDomain.CurrentDomain.SetData(".appVPath", null); AppDomain.CurrentDomain.SetData(".appPath", null); }
