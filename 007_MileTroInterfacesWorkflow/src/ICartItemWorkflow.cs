@@ -18,6 +18,6 @@ namespace MileTro.Interfaces.Workflow
 		ICartItem Create(ISalesItemBaseModel model, Guid? cartSessionID, string cartType, bool addAttributes, int? currentUserID);
 		bool Update(List<ISalesItemBaseModel> models, Guid? cartSessionId, string cartType);
 		bool Update(ISalesItemBaseModel model, Guid? cartSessionId, string cartType);
-		bool Deactivate(int productID, string typeName);
+		bool Deactivate(int productID, string typeName, Guid? cartSessionID);
 	}
 }

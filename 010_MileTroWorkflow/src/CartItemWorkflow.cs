@@ -376,10 +376,11 @@ namespace MileTro.Workflow
 		/// </summary>
 		/// <param name="productID">The product identifier.</param>
 		/// <param name="typeName">Name of the type.</param>
+		/// <param name="cartSessionID">The cart session identifier.</param>
 		/// <returns>bool.</returns>
-		public bool Deactivate(int productID, string typeName)
+		public bool Deactivate(int productID, string typeName, Guid? cartSessionID)
 		{
-			var cartItem = GetDbSet().FilterCartItemsByProductID(productID).FilterByCartTypeName(typeName, false).FirstOrDefault();
+			var cartItem = GetDbSet().FilterCartItemsByProductID(productID).FilterByCartTypeName(typeName, false).FilterByCartSessionID(cartSessionID).FirstOrDefault();
 			return Deactivate(cartItem);
 		}
 

@@ -351,7 +351,7 @@ namespace MileTro.Workflow
         public List<IPatientHCPForMobile> GetHCPs(int userID)
         {
             IUserModel user = UserWorkflow.Get(userID);
-            var primaryHCPID = int.Parse(user.Attributes.Single(a => a.Name == "primary_hcp").Value);
+            var primaryHCPID = int.Parse(user.Attributes.SingleOrDefault(a => a.Name == "primary_hcp")?.Value ?? "0");
 
             List<IPatientHCPForMobile> hcps = EntityContext.UserGroups.Include("Group").Where(u => u.UserID == userID).ToList().DistinctBy(u => u.Group.UserID).Select(g => new PatientHCPForMobile
             {

@@ -339,7 +339,7 @@ namespace MileTro.Framework.Shopping
 			Contract.Requires<ArgumentNullException>(request != null, "request != null");
 
 			// Return result
-			return Workflows.CartItems.Deactivate(request.ProductID, request.TypeName);
+			return Workflows.CartItems.Deactivate(request.ProductID, request.TypeName, SessionCartGuid);
 		}
 
 		/// <summary>

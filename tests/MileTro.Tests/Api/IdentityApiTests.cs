@@ -190,6 +190,7 @@ namespace MileTro.Tests.Api
 			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value }));
 			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = name, UserID = patient.ID.Value }));
 			Assert.Contains(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
+			Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && !h.IsPrimary); // no primary chosen yet
 			As<UserService>(patient).Any(new AssignPrimaryHCP { HcpID = hcp.ID.Value });
 			Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
 			Assert.True(As<GroupService>(hcp).Any(new RemovePatientFromGroup { GroupName = name, UserID = patient.ID.Value }));

@@ -67,12 +67,15 @@ namespace MileTro.Tests.Api
 		public void J27_CartItemsAddedUpdatedRemoved_DiscountCodeApplied_InvalidCodeRefused()
 		{
 			int strips = NewProduct("STRIP", 10m), meter = NewProduct("MTR", 30m);
+			var other = NewSession();
+			S<CartService>(other).Any(new AddCartItem { ProductID = meter, Quantity = 1 });
 			var session = NewSession();
 			Assert.Equal(strips, S<CartService>(session).Any(new AddCartItem { ProductID = strips, Quantity = 2 }).ProductID);
 			S<CartService>(session).Any(new AddCartItems { Items = new List<SalesItemBaseModel> { new SalesItemBaseModel { ProductID = meter, Quantity = 1 } } });
 			Assert.Equal(5m, S<CartService>(session).Any(new UpdateCartItem { ID = strips, Quantity = 5 }).Quantity);
 			Assert.Equal(80m, S<CartService>(session).Any(new GetCurrentCart()).Totals.SubTotal);
 			Assert.True(S<CartService>(session).Post(new RemoveCartItemByProductIDAndType { ProductID = meter, TypeName = "Cart" }));
+			Assert.Single(S<CartService>(other).Any(new GetCurrentCartItems())); // only the current session's cart loses it
 			Assert.Equal(new[] { strips }, S<CartService>(session).Any(new GetCurrentCartItems()).Select(i => i.ProductID.Value));
 
 			S<DiscountService>().Any(NewDiscount("G4 " + Tag, "G4OFF" + Tag));
