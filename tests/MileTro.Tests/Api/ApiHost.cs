@@ -22,6 +22,9 @@ namespace MileTro.Tests.Api
         static readonly object Gate = new object();
         static BasicAppHost host;
 
+        /// <summary>The port of the tests' SMTP server, as the mail settings name it.</summary>
+        public static int SmtpPort => ((System.Net.Configuration.SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp")).Network.Port;
+
         public static T Service<T>(IAuthSession session = null) where T : ServiceStack.Service, new()
         {
             lock (Gate)

@@ -49,7 +49,7 @@ namespace MileTro.Tests.Api
 		// The SMTP server the test config points at; the e-mail templates are copied next to the tests.
 		sealed class MailSite : IDisposable
 		{
-			public readonly SimpleSmtpServer Smtp = SimpleSmtpServer.Start(2525);
+			public readonly SimpleSmtpServer Smtp = SimpleSmtpServer.Start(ApiHost.SmtpPort);
 			public bool SentTo(string email, string subject)
 			{
 				Func<bool> sent = () => Smtp.ReceivedEmail.Any(m => m.ToAddresses.Any(a => a.Address == email) && m.Subject == subject);

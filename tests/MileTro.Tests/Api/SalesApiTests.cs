@@ -140,7 +140,7 @@ namespace MileTro.Tests.Api
 			StandIn.Approve = true;
 			try
 			{
-				using (var server = SimpleSmtpServer.Start(2525))
+				using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
 				{
 					var approved = S<CheckoutService>(session).Any(CheckoutOf<Checkout>("ann" + Tag + "@localhost"));
 					Assert.Equal(25m, S<SalesOrderService>().Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);

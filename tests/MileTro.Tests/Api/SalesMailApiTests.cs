@@ -11,7 +11,7 @@ using Xunit;
 
 namespace MileTro.Tests.Api
 {
-	/// <summary>Mails sent to a loopback SMTP server (App.config: localhost:2525).</summary>
+	/// <summary>Mails sent to a loopback SMTP server (App.config's mail settings).</summary>
 	public class SalesApiTestsMail
 	{
 		readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -35,7 +35,7 @@ namespace MileTro.Tests.Api
 				db.SaveChanges();
 				orderID = order.ID;
 			}
-			using (var server = SimpleSmtpServer.Start(2525))
+			using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
 			{
 				var notifications = ApiHost.Service<SalesOrderNotificationService>();
 				notifications.Any(new SendShippedNotification { ID = orderID });
@@ -49,7 +49,7 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J42_QueuedMailSentByTheTimer_TemplatesKept()
 		{
-			using (var server = SimpleSmtpServer.Start(2525))
+			using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
 			{
 				var queue = ApiHost.Service<EmailQueueService>();
 				var queued = queue.Any(new AddEmailToQueue
