@@ -203,7 +203,7 @@ public class JobTests
     public async Task PendingInvitesListCancelAndAnswer()
     {
         var api = SignedIn().Answer("/AccountUser/GetSentPendingInvitations", new[] { new { AccountUserID = 3, ReceiverFirstName = "Doc", ReceiverLastName = "Tor", Status = "Pending" } })
-            .Answer("/AccountUser/CancelSentInvitation", new { ID = 3, AccountID = 1 }).Answer("/AccountUser/AnswerInvitation", "true");
+            .Answer("/AccountUser/CancelSentInvitation", "true").Answer("/AccountUser/AnswerInvitation", "true");
         var vm = new PendingInvitesPageViewModel();
         await vm.FetchDataAsync(true);
         Assert.Equal("Doc Tor", vm.Invitations.Single().Name);

@@ -277,8 +277,7 @@ public class QueryManager
 			string s = await SendPostRequest(URL_CancelInvitation, data);
 			if (s != null)
 			{
-				// The API answers with the cancelled AccountUserModel.
-				return JSonSerializer.DeserializeObject<AccountUserModel>(s) != null;
+				return JSonSerializer.DeserializeObject<bool>(s);
 			}
 		}
 		catch (Exception)
