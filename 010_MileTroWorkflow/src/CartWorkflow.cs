@@ -64,6 +64,7 @@ namespace MileTro.Workflow
             entity.UpdatedDate = timestamp;
             if (model.ShippingAddress != null) entity.ShippingAddressID = model.ShippingAddress.ID ?? RegistryLoader.ContainerInstance.GetInstance<IAddressWorkflow>().Create(model.ShippingAddress).ID;
             if (model.DueDate != null) entity.DueDate = model.DueDate;
+            if (model.Totals != null) entity.SubtotalFees = model.Totals.Fees;
         }
 
         protected override IDbSet<DM.Cart> GetDbSet()

@@ -34,9 +34,9 @@ namespace MileTro.Workflow
 		/// <param name="active">The active state - true/false, or null for both.</param>
 		public List<IDiscountModel> Search(string searchTerm = "" /*must be "" to avoid replacing w/ null*/, bool? active = null)
 		{
-			var query = active != true
+			var query = active == null
 				? EntityContext.Discounts
-				: EntityContext.Discounts.FilterByActive();
+				: EntityContext.Discounts.Where(d => d.Active == active.Value);
 			if (!string.IsNullOrWhiteSpace(searchTerm))
 				query = query.Where(
 					d => d.Name.Contains(searchTerm) ||

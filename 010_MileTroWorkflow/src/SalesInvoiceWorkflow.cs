@@ -175,6 +175,7 @@ namespace MileTro.Workflow
 				 .FilterByActive()
 				 .FilterSalesInvoicesBySearchModel(search)
 				 .OrderByDescending(so => so.CreatedDate)
+				 .ToList()
 				 .Select(BaseModelMapper.CreateSalesInvoiceModelFromEntityLite)
 				 .ToList();
 		}

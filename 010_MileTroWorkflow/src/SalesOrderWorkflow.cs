@@ -118,7 +118,7 @@ namespace MileTro.Workflow
 
 		public List<ISalesOrderModel> SearchForConnect(ISalesOrderSearchModel search)
 		{
-			return EntityContext.SalesOrders.FilterByActive().FilterSalesOrderBySearchModel(search).OrderByDescending(so => so.CreatedDate).Select(BaseModelMapper.MapLiteSalesOrderOld).ToList();
+			return EntityContext.SalesOrders.FilterByActive().FilterSalesOrderBySearchModel(search).OrderByDescending(so => so.CreatedDate).ToList().Select(BaseModelMapper.MapLiteSalesOrderOld).ToList();
 		}
 
 		public ISalesOrderModel CreateViaCheckoutProcess(ICheckoutModel checkout, string accountPricePointKey, IUserModel user, string paymentTransID, ITaxProvider taxProvider, bool isTaxable)

@@ -22,7 +22,7 @@ namespace MileTro.Framework.Purchasing
 
   [Authenticate]
   [Route("/PurchaseOrder/PurchaseOrders/ForConnect", "POST", Summary = "Use to get purchase orders")]
-  public class GetPurchaseOrdersForConnect : PurchaseOrderSearchModel, IReturn<List<PurchaseOrderSearchResultModel>> { }
+  public class GetPurchaseOrdersForConnect : PurchaseOrderSearchModel, IReturn<List<PurchaseOrderModel>> { }
 
   [Authenticate]
   [Route("/PurchaseOrder/PurchaseOrders/Listing", "POST", Summary = "Use to get purchase orders")]
@@ -80,11 +80,11 @@ namespace MileTro.Framework.Purchasing
       return GetPagedResults(request, true);
     }
 
-    public List<PurchaseOrderSearchResultModel> Any(GetPurchaseOrdersForConnect request)
+    public List<PurchaseOrderModel> Any(GetPurchaseOrdersForConnect request)
     {
       int currentPage;
       int totalPages;
-      return Workflows.PurchaseOrders.Search(request, false, out currentPage, out totalPages).Cast<PurchaseOrderSearchResultModel>().ToList();
+      return Workflows.PurchaseOrders.Search(request, false, out currentPage, out totalPages).Cast<PurchaseOrderModel>().ToList();
     }
 
     public PurchaseOrderModel Any(GetPurchaseOrder request)

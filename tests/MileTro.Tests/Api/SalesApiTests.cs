@@ -82,6 +82,8 @@ namespace MileTro.Tests.Api
 			var applied = S<CartService>(session).Any(new AddDiscount { Code = "G4OFF" + Tag });
 			Assert.True(applied.Valid, applied.Message);
 			Assert.Equal(40m, S<CartService>(session).Any(new GetCurrentCart()).Totals.Total);
+			Assert.True(S<CartService>(session).Any(new AddBufferFeeToCart { AmountToFee = "$5" }));
+			Assert.Equal(45m, S<CartService>(session).Any(new GetCurrentCart()).Totals.Total);
 			Assert.Throws<ArgumentException>(() => S<CartService>(session).Any(new AddDiscount { Code = "NONE" + Tag }));
 		}
 
@@ -168,6 +170,7 @@ namespace MileTro.Tests.Api
 			discounts.Any(new UpdateDiscount { ID = id, Name = "G4E " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 7m, Enable = true, Active = true });
 			Assert.Equal(7m, discounts.Any(new GetDiscount { ID = id }).Value);
 			Assert.Contains(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag }), d => d.ID == id);
+			Assert.Empty(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag, Active = false }));
 			discounts.Any(new DisableDiscount { ID = id });
 			Assert.Null(discounts.Any(new GetDiscount { ID = id }));
 			discounts.Any(new EnableDiscount { ID = id });

@@ -38,6 +38,10 @@ namespace MileTro.Tests.Api
 			using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
 			{
 				var notifications = ApiHost.Service<SalesOrderNotificationService>();
+				var session = SalesApiTests.NewSession();
+				SalesApiTests.SignIn(session);
+				SalesApiTests.S<SalesOrderNotificationService>(session).Any(new SendUserRegistrationNotification { Email = "Confirmation" });
+				Assert.Contains("with MileTro.", server.ReceivedEmail.Last().Data);
 				notifications.Any(new SendShippedNotification { ID = orderID });
 				Assert.True(notifications.Any(new SendReceiptNotificationWithEmail { OrderID = orderID, Email = "ann" + Tag + "@localhost" }));
 				var mails = Received(server, Tag, 2);

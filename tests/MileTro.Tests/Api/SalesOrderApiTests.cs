@@ -45,6 +45,7 @@ namespace MileTro.Tests.Api
 			});
 			Assert.Equal(order.ID, S<SalesOrderService>().Any(new CheckSalesOrderExistsByKey { Key = "SO" + Tag }));
 			Assert.Equal(2, S<SalesOrderService>().Any(new GetSalesOrderByKey { Key = "SO" + Tag }).SalesItems.Count);
+			Assert.Contains(S<SalesOrderService>().Any(new GetSalesOrdersForConnect()), o => o.ID == order.ID);
 			var split = S<SalesOrderService>().Any(new SplitSalesOrder { ID = order.ID.Value });
 			Assert.True(split.Succeeded, string.Join("; ", split.Messages ?? new List<string>()));
 			Assert.Equal(new[] { "SO" + Tag + ".1", "SO" + Tag + ".2" }, S<SalesOrderService>().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.Select(o => o.CustomKey).OrderBy(k => k));
@@ -72,6 +73,7 @@ namespace MileTro.Tests.Api
 			var invoices = S<SalesInvoiceService>();
 			var invoice = invoices.Any(new CreateSalesInvoice { CustomKey = "SI" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
 			Assert.Equal("Unpaid", invoices.Any(new GetSalesInvoice { ID = invoice.ID.Value }).Status.Name);
+			Assert.Contains(S<SalesInvoiceService>().Any(new GetSalesInvoicesForConnect()), i => i.ID == invoice.ID);
 			invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true });
 			Assert.True(invoices.Any(new DeactivateSalesInvoice { ID = invoice.ID.Value }));
 			Assert.Empty(invoices.Any(new GetSalesInvoices { CustomKey = "SI" + Tag }).Results);
@@ -110,6 +112,7 @@ namespace MileTro.Tests.Api
 			CartItem item;
 			using (var db = new MileTroEntities()) item = db.CartItems.Include("VendorProduct").Single(i => i.MasterID == cart);
 			var found = purchasing.Any(new GetPurchaseOrders { VendorID = item.VendorProduct.VendorID }).Results.Single();
+			Assert.Equal(found.ID, purchasing.Any(new GetPurchaseOrdersForConnect { VendorID = item.VendorProduct.VendorID }).Single().ID);
 			var po = purchasing.Any(new GetPurchaseOrder { ID = found.ID.Value });
 			Assert.Equal(item.VendorProductID, po.SalesItems.Single().VendorProductID);
 			Assert.Equal(15m, po.Totals.Total);

@@ -169,8 +169,8 @@ namespace MileTro.Controller
                 var userSubject = string.Format("SystemValues.Checkout.{0}.Subject", templateName);
                 mail.Subject = ConfigurationManager.AppSettings[userSubject];
 
-                ReplaceValues(mail.Subject, null, string.Empty, string.Empty, string.Empty, string.Empty);
-                ReplaceValues(body, null, string.Empty, string.Empty, string.Empty, string.Empty);
+                mail.Subject = ReplaceValues(mail.Subject, null, string.Empty, string.Empty, string.Empty, string.Empty);
+                body = ReplaceValues(body, null, string.Empty, string.Empty, string.Empty, string.Empty);
 
                 mail.IsBodyHtml = true;
                 mail.Body = body;
