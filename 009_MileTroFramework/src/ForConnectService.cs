@@ -75,6 +75,7 @@ namespace MileTro.Framework
 		public List<StatusModel> Any(GetSalesOrderItemStatusesForConnect request) => ForConnect(Workflows.SalesOrderItemStatuses, request).Cast<StatusModel>().ToList();
 		public List<StatusModel> Any(GetSalesOrderStatusesForConnect request) => ForConnect(Workflows.SalesOrderStatuses, request).Cast<StatusModel>().ToList();
 		public List<TypeModel> Any(GetSalesOrderTypesForConnect request) => ForConnect(Workflows.SalesOrderTypes, request).Cast<TypeModel>().ToList();
+		public List<StatusModel> Any(GetSalesQuoteItemStatusesForConnect request) => ForConnect(Workflows.SalesQuoteItemStatuses, request).Cast<StatusModel>().ToList();
 		public List<StatusModel> Any(GetSalesQuoteStatusesForConnect request) => ForConnect(Workflows.SalesQuoteStatuses, request).Cast<StatusModel>().ToList();
 		public List<TypeModel> Any(GetSalesQuoteTypesForConnect request) => ForConnect(Workflows.SalesQuoteTypes, request).Cast<TypeModel>().ToList();
 		public List<TypeModel> Any(GetSettingTypesForConnect request) => ForConnect(Workflows.SettingTypes, request).Cast<TypeModel>().ToList();

@@ -69,5 +69,14 @@ namespace MileTro.Workflow
 		/// The map from concrete mapping function.
 		/// </value>
 		public override Func<DeviceReadingType, IDeviceReadingTypeModel> MapFromConcreteList => Mapper.BaseModelMapper.MapDeviceReadingTypeModelFromEntityList;
+
+		/// <summary>
+		/// Copies the reading type's value after the typable fields.
+		/// </summary>
+		protected override void AssignAdditionalProperties(IDeviceReadingType entity, IDeviceReadingTypeModel model, DateTime timestamp)
+		{
+			base.AssignAdditionalProperties(entity, model, timestamp);
+			entity.Value = model.Value;
+		}
 	}
 }

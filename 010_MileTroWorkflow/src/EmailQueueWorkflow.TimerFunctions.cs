@@ -7,7 +7,7 @@ namespace MileTro.Workflow
 {
 	public partial class EmailQueueWorkflow
 	{
-		private Timer EmailBatchTimer { get; set; }
+		private static Timer EmailBatchTimer { get; set; }
 
 		public bool StopEmailBatchTimer()
 		{

@@ -81,7 +81,8 @@ namespace MileTro.Workflow
 				});
 			}
 
-			var status = EmailStatusWorkflow.ResolveWithAutoGenerate(model.StatusID, model.Status);
+			var status = EmailStatusWorkflow.ResolveWithAutoGenerate(model.StatusID, model.Status)
+				?? EmailStatusWorkflow.Cache.First(x => x.Name == "Unprocessed");
 
 			if (status.ID.HasValue)
 				entity.StatusID = status.ID.Value;
@@ -100,7 +101,8 @@ namespace MileTro.Workflow
 				});
 			}
 
-			var type = EmailTypeWorkflow.ResolveWithAutoGenerate(model.TypeID, model.Type);
+			var type = EmailTypeWorkflow.ResolveWithAutoGenerate(model.TypeID, model.Type)
+				?? EmailTypeWorkflow.Cache.First(x => x.Name == "General");
 
 			if (type.ID.HasValue)
 				entity.TypeID = type.ID.Value;

@@ -31,6 +31,11 @@ namespace MileTro.Workflow
 			return query;
 		}
 
+		protected override void AssignAdditionalProperties(IEventLog entity, IEventLogModel model, System.DateTime timestamp)
+		{
+			base.AssignAdditionalProperties(entity, model, timestamp);
+			entity.DataID = model.DataID;
+		}
 
 		public EventLogWorkflow() { }
 		public EventLogWorkflow(IMileTroEntities context) : base(context) { }

@@ -14,6 +14,10 @@ namespace MileTro.Framework.Quoting
 	[Route("/Quoting/SalesQuoteItemStatuses/Listing", "GET", Summary = "Use to get a list of sales quote item statuses as a listing only (for dropdowns)")]
 	public class GetSalesQuoteItemStatusesAsListing : StatusSearchModel, IReturn<SalesQuoteItemStatusPagedResults> { }
 
+	[Authenticate("DalrafenConnectCredentialsAuthProvider")]
+	[Route("/Quoting/SalesQuoteItemStatuses/ForConnect", "POST", Summary = "Get All Accounts")]
+	public class GetSalesQuoteItemStatusesForConnect : StatusSearchModel, IReturn<System.Collections.Generic.List<StatusModel>> { }
+
 	#endregion
 
 	#region Get By ID or Key

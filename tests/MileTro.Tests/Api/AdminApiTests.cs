@@ -167,6 +167,7 @@ namespace MileTro.Tests.Api
 			var last = service.Any(new CreateEventLog { Name = name, Description = "second", DataID = 2, Active = true });
 			Assert.Equal(last.ID, service.Any(new GetLastEventLog { Name = name }).ID);
 			Assert.Equal("second", service.Any(new GetEventLog { ID = last.ID.Value }).Description);
+			Assert.Equal(2, last.DataID);
 			Assert.Equal(2, service.Any(new GetEventLogs { Name = name }).Count);
 			Assert.True(service.Any(new DeactivateEventLog { ID = last.ID.Value }));
 			Assert.Single(service.Any(new GetEventLogs { Name = name }));
@@ -191,6 +192,9 @@ namespace MileTro.Tests.Api
 			Assert.Equal(type.ID, types.Any(new CheckDeviceTypeExistsByKey { Key = type.CustomKey }));
 			Assert.True(types.Any(new DeleteDeviceTypeByKey { Key = type.CustomKey }));
 			Assert.Null(types.Any(new CheckDeviceTypeExistsByKey { Key = type.CustomKey }));
+			Assert.Equal("mg/dL", ApiHost.Service<DeviceReadingTypeService>().Any(new CreateDeviceReadingType { CustomKey = NewKey("Rt"), Name = "Glucose", Value = "mg/dL", Active = true }).Value);
+			var itemStatus = ApiHost.Service<Framework.Quoting.SalesQuoteItemStatusService>().Any(new Framework.Quoting.CreateSalesQuoteItemStatus { CustomKey = NewKey("Qi"), Name = "Open", Active = true });
+			Assert.Single(ApiHost.Service<ForConnectService>().Any(new Framework.Quoting.GetSalesQuoteItemStatusesForConnect { CustomKey = itemStatus.CustomKey }));
 		}
 
 		class UploadedFile : IHttpFile

@@ -55,13 +55,13 @@ namespace MileTro.Tests.Api
 				var queued = queue.Any(new AddEmailToQueue
 				{
 					AddressFrom = "noreply@localhost", AddressesTo = "ann@localhost", Subject = "Hello " + Tag, Body = "<p>Hi</p>", IsHtml = true, Active = true,
-					Status = new StatusModel { Name = "Unprocessed" }, Type = new TypeModel { Name = "General" },
 				});
+				Assert.Equal("Unprocessed General", queued.StatusName + " " + queued.TypeName);
 				Assert.Equal("Hello " + Tag, queue.Any(new GetEmailQueue { ID = queued.ID.Value }).Subject);
 				Assert.True(queue.Any(new SetupEmailBatchTimer { Milliseconds = 200, BatchSize = 10 }));
-				Assert.True(queue.Any(new StartEmailBatchTimer()));
+				Assert.True(ApiHost.Service<EmailQueueService>().Any(new StartEmailBatchTimer())); // each request has its own service
 				var mails = Received(server, Tag, 1);
-				queue.Any(new StopEmailBatchTimer());
+				ApiHost.Service<EmailQueueService>().Any(new StopEmailBatchTimer());
 				Assert.Contains("Hello " + Tag + " ann@localhost", mails);
 			}
 
