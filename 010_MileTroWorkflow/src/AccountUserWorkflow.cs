@@ -164,7 +164,7 @@ namespace MileTro.Workflow
 			invite = Update(invite);
 
 			var currentUser = UserWorkflow.Get(userID);
-			switch (currentUser.Type.Name)
+			switch (accepted ? currentUser.Type.Name : null)
 			{
 				case "Healthcare Provider":
 					var user = EntityContext.Users.Include(p => p.Attributes).Include(p => p.Attributes.Select(a => a.AttributeValue)).FirstOrDefault(u => u.AccountID == invite.Account.ID);

@@ -57,7 +57,7 @@ namespace MileTro.Workflow
         public IDashboardModel GetReadingsForDashboard(IDeviceSearchModel search, int requesterID)
         {
             var user = UserWorkflow.Get(search.UserID);
-            var device = user.Devices.FirstOrDefault(d => d.TypeName == "GlucoseMeter")?.ID;
+            var device = user.Devices.FirstOrDefault(d => d.Active && d.TypeName == "GlucoseMeter")?.ID;
             var over = user.Attributes.FirstOrDefault(a => a.Name == "over_value")?.Value;
             var under = user.Attributes.FirstOrDefault(a => a.Name == "under_value")?.Value;
             int overValue;
@@ -235,7 +235,7 @@ namespace MileTro.Workflow
             }
             var user = UserWorkflow.Get(userID);
             //check if the user has a device of their own
-            var userHasDevice = user.Devices.Any(d => d.Type.Name == device.TypeName);
+            var userHasDevice = user.Devices.Any(d => d.TypeName == device.TypeName);
             if (userHasDevice)
             {
                 //if so, then we want to ensure that this glucose meter (or whatever type of device) is "in limbo"

@@ -56,7 +56,7 @@ namespace MileTro.Workflow
             var result = EntityContext.Devices.Include(d => d.User)
                 .Include(d => d.User.Attributes)
                 .Include(d => d.DeviceReadings)
-                .FirstOrDefault(d => d.UserID == userID && d.Type.Name == deviceTypeName);
+                .FirstOrDefault(d => d.Active && d.UserID == userID && d.Type.Name == deviceTypeName);
             if (null == result)
             {
                 return null;
@@ -96,7 +96,7 @@ namespace MileTro.Workflow
         /// </returns>
         public List<IDeviceModel> GetUserDevices(int userID)
         {
-            var results = EntityContext.Devices.Where(d => d.UserID == userID)
+            var results = EntityContext.Devices.Where(d => d.Active && d.UserID == userID)
                 .ToList().Select(MapFromConcreteLite)
                 .ToList();
             return results;
@@ -133,7 +133,7 @@ namespace MileTro.Workflow
             if (user.Devices != null)
             {
                 // Verify that there is not another device of the same type with a different serial number already associated with this user
-                IDeviceModel other = user.Devices.FirstOrDefault(d => d.TypeName == "GlucoseMeter");
+                IDeviceModel other = user.Devices.FirstOrDefault(d => d.Active && d.TypeName == "GlucoseMeter");
 
                 // No other devices of this type, we need to create a new one
                 if (null == other)

@@ -309,7 +309,7 @@ namespace MileTro.Workflow
 
         public IUserModel UpgradeToPatient(int id)
         {
-            var user = Get(id);
+            var user = (UserModel)Get(id);
 
             if (user?.Type == null)
             {
@@ -333,7 +333,7 @@ namespace MileTro.Workflow
             user.TypeName = patientType.Name;
 
             if (user.Attributes == null)
-                user.Attributes = new List<IAttributeModel>();
+                user.Attributes = new List<AttributeModel>();
 
             user.Attributes.Add(new AttributeModel { Name = "over_percentage", Value = ConfigurationManager.AppSettings["over_percentage"] });
             user.Attributes.Add(new AttributeModel { Name = "over_value", Value = ConfigurationManager.AppSettings["over_value"] });
@@ -500,11 +500,11 @@ namespace MileTro.Workflow
                 LastName = user.Contact.LastName,
                 Phone = user.Contact.Phone1,
                 Email = user.Contact.Email1,
-                DiabetesType = user.Attributes.Single(a => a.Name == "diabetes_type").Value,
+                DiabetesType = user.Attributes.SingleOrDefault(a => a.Name == "diabetes_type")?.Value,
                 DOB = user.Contact.DateOfBirth.GetValueOrDefault().Date,
-                City = user.Contact.Address.City,
-                State = user.Contact.Address.RegionID.GetValueOrDefault(),
-                Zip = user.Contact.Address.PostalCode,
+                City = user.Contact.Address?.City,
+                State = user.Contact.Address?.RegionID ?? 0,
+                Zip = user.Contact.Address?.PostalCode,
             };
 
             return returnModel;

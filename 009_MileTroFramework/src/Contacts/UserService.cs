@@ -321,7 +321,7 @@ namespace MileTro.Framework.Contacts
 
 		public UserModel Any(UpgradeToPatient request)
 		{
-			var user = CurrentUser;
+			var user = Workflows.Users.UpgradeToPatient(CurrentUser?.ID ?? 0);
 			if(user == null)
 				throw new InvalidOperationException("Only Support team Users can Upgrade to Patient");
 			var updateUser = new UpdateUser
@@ -361,16 +361,20 @@ namespace MileTro.Framework.Contacts
 			var user = Workflows.Users.Get(CurrentUser.ID ?? 0);
 			if(request.FromMobile)
 			{
-				user.Attributes.Single(a => a.Name == "diabetes_type").Value = request.Attributes.Single(a => a.Name == "diabetes_type").Value;
+				if(request.Attributes?.Any(a => a.Name == "diabetes_type") == true)
+					user.Attributes.Single(a => a.Name == "diabetes_type").Value = request.Attributes.Single(a => a.Name == "diabetes_type").Value;
 				ContactModel cont = new ContactModel();
 				cont = (ContactModel)CurrentUser.Contact;
 				cont.Email1 = request.Contact.Email1;
 				cont.FirstName = request.Contact.FirstName;
 				cont.Phone1 = request.Contact.Phone1;
 				cont.DateOfBirth = request.Contact.DateOfBirth;
-				cont.Address.PostalCode = request.Contact.Address.PostalCode;
-				cont.Address.RegionID = request.Contact.Address.RegionID;
-				cont.Address.City = request.Contact.Address.City;
+				if(request.Contact.Address != null)
+				{
+					cont.Address.PostalCode = request.Contact.Address.PostalCode;
+					cont.Address.RegionID = request.Contact.Address.RegionID;
+					cont.Address.City = request.Contact.Address.City;
+				}
 				user.UserName = request.UserName;
 				user.Contact = cont;
 			}

@@ -110,6 +110,9 @@ namespace MileTro.Tests.Api
 			Assert.Single(users.Any(new GetUsers { Username = user.UserName }).Results);
 			users.Any(new DeleteUser { ID = user.ID.Value });
 			Assert.Null(users.Any(new GetUser { ID = user.ID.Value }));
+			var support = Register("Support Team", "secret2");
+			Assert.Equal("Patient", As<UserService>(support).Any(new UpgradeToPatient()).Type.Name);
+			Assert.Equal("180", As<UserService>(Register("Healthcare Provider")).Any(new GetPatientFlags { PatientID = support.ID.Value }).OverValue);
 		}
 
 		[Fact]
@@ -125,6 +128,9 @@ namespace MileTro.Tests.Api
 			me.Any(update);
 			Assert.Equal("Renamed", As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact.FirstName);
 			Assert.Null(ApiHost.Service<CurrentUserService>().Any(new GetCurrentUser()));
+			// The phone app's support-team profile carries no diabetes type nor address
+			var support = Register("Support Team");
+			Assert.Equal("Renamed", As<UserService>(support).Any(new UpdateUserSecure { FromMobile = true, UserName = support.UserName, Contact = new ContactModel { Email1 = support.Contact.Email1, FirstName = "Renamed" }, Attributes = new List<AttributeModel>() }).Contact.FirstName);
 		}
 
 		[Fact]
@@ -173,8 +179,31 @@ namespace MileTro.Tests.Api
 				var email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@localhost";
 				As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = email, ContactFirstName = "New", TypeName = "Support Team" });
 				var sent = As<AccountUserService>(patient).Any(new GetSentPendingInvitations()).Single(i => i.ReceiverEmail == email);
+				Assert.Equal("New", As<CurrentUserService>(new UserModel { UserName = email }).Any(new GetCurrentUserMobile()).FirstName); // no diabetes type nor address
 				Assert.True(As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
 				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
+			}
+		}
+
+		[Fact]
+		public void J5_PatientWithNoAccountAnswersAnHcp_DeclineLinksNoOne()
+		{
+			var patient = Register("Patient");
+			var hcp = Register("Healthcare Provider");
+			using (var mail = new MailSite())
+			{
+				As<AccountUserService>(hcp).Any(new SendInvitation { ContactEmail = patient.Contact.Email1, TypeName = "Patient" });
+				var invite = As<AccountUserService>(patient).Any(new GetReceivedPendingInvitations()).Single();
+				Assert.True(As<AccountUserService>(patient).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
+				Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
+				Assert.Contains(As<AccountUserService>(patient).Any(new GetMySupportTeam()), u => u.ID == hcp.ID);
+				Assert.True(As<AccountUserService>(patient).Any(new RemoveSupportTeamMember { SupportMemberUserID = hcp.ID.Value }));
+				var other = Register("Patient");
+				As<AccountUserService>(other).Any(new SendInvitation { ContactEmail = hcp.Contact.Email1, TypeName = "Healthcare Provider" });
+				invite = As<AccountUserService>(hcp).Any(new GetReceivedPendingInvitations()).Single();
+				Assert.True(As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = false }));
+				Assert.Empty(As<GroupService>(other).Any(new GetPatientHCPS()));
+				Assert.False(mail.SentTo(other.Contact.Email1, "Your invitation was accepted"));
 			}
 		}
 
@@ -245,6 +274,10 @@ namespace MileTro.Tests.Api
 			Assert.Throws<HttpError>(() => ApiHost.Service<DeviceService>().Any(new CanSyncDevice { DeviceSerialNumber = serial }));
 			Assert.True(As<DeviceService>(patient).Any(new UpdateUserDeviceID { DeviceSerialNumber = serial + "B" }));
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial + "B" }).DeviceSyncStatus);
+			// A new meter replaces it: the old one is put aside, the new one syncs and shows
+			As<DeviceService>(patient).Any(new UpdateUserDevice { UserID = patient.ID, CustomKey = serial + "C", Active = true });
+			Assert.Single(As<DeviceService>(patient).Any(Meter(serial + "C", 80)).DeviceReadings);
+			Assert.Single(As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results);
 		}
 
 		[Fact]
@@ -253,10 +286,13 @@ namespace MileTro.Tests.Api
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+			As<DeviceService>(patient).Any(Meter(serial + "P", 100)); // the patient's own meter, replaced by the linked one
 			var device = As<DeviceService>(hcp).Any(Meter(serial, 120));
+			As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value });
 			Assert.True(As<DeviceService>(hcp).Any(new LinkDeviceToPatient { DeviceID = device.ID.Value, PatientID = patient.ID.Value }));
-			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
+			Assert.Equal(serial, As<DeviceService>(patient).Any(new GetDevices()).Single().CustomKey);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(hcp).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
+			Assert.Equal("110", As<GroupService>(hcp).Any(new GetHCPPatients { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results.Single().AvgGlucoseLevel);
 		}
 	}
 }

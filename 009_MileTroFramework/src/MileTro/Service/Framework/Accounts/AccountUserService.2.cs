@@ -57,7 +57,7 @@ namespace MileTro.Service.Framework.Accounts
 
             var toReturn = Workflows.AccountUsers.AnswerInvitation(user.ID.GetValueOrDefault(), request.AccountUserID, request.Accepted);
 
-            if(!toReturn) return false;
+            if(!toReturn || !request.Accepted) return toReturn;
             
             var notificationController = new MileTro.Controller.NotificationController(Workflows);
             var invSender = Workflows.AccountUsers.GetInvitationSender(request.AccountUserID);
