@@ -19,7 +19,7 @@ namespace MileTro.Workflow
 
 		public IAccountPricePointModel Get(string accountKey, string pricePointKey)
 		{
-			return GetDbSet().FilterByAccountCustomKey(accountKey).FilterByPricePointCustomKey(pricePointKey).Select(MapFromConcreteFull).FirstOrDefault();
+			return GetDbSet().FilterByAccountCustomKey(accountKey).FilterByPricePointCustomKey(pricePointKey).ToList().Select(MapFromConcreteFull).FirstOrDefault();
 		}
 
 		protected override IQueryable<AccountPricePoint> FilterQueryByModelExtension(IQueryable<AccountPricePoint> query, IAccountPricePointSearchModel search)

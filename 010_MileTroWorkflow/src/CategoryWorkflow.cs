@@ -221,7 +221,7 @@ namespace MileTro.Workflow
                 .OrderBy(x => x.SortOrder)
                 .ThenBy(x => x.DisplayName ?? x.Name);
 
-            return search.IncludeChildrenInResults ? masterCatQuery.Select(ProductCategorySelectorWithChildrenFunc(search.ProductID)).ToList() : masterCatQuery.Select(ProductCategorySelectorFunc(search.ProductID)).ToList();
+            return search.IncludeChildrenInResults ? masterCatQuery.ToList().Select(ProductCategorySelectorWithChildrenFunc(search.ProductID)).ToList() : masterCatQuery.ToList().Select(ProductCategorySelectorFunc(search.ProductID)).ToList();
         }
 
         private static Func<Category, IProductCategorySelectorModel> ProductCategorySelectorWithChildrenFunc(int productID)

@@ -83,6 +83,7 @@ namespace MileTro.Workflow
 			return query
 				.OrderBy(BaseSearchExtensions.OrderByID<CategoryAttribute>())
 				.FilterByPaging(search.Paging, out totalPages, out totalCount)
+				.ToList()
 				.Select(AttributeMapper.CategoryAttributeMap)
 				.OrderBy(x => x.Name)
 				.Distinct()
@@ -103,6 +104,7 @@ namespace MileTro.Workflow
 			return query
 				.OrderBy(BaseSearchExtensions.OrderByID<ProductAttribute>())
 				.FilterByPaging(search.Paging, out totalPages, out totalCount)
+				.ToList()
 				.Select(BaseModelMapper.MapProductAttributeModelFromEntityList)
 				.OrderBy(a => a.Name)
 				.Distinct()

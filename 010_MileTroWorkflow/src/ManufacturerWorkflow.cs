@@ -24,6 +24,7 @@ namespace MileTro.Workflow
 				.FilterManufacturerProductsByActiveManufacturers()
 				.FilterManufacturerProductsByActiveProducts()
 				.FilterManufacturerProductsByProductID(productID)
+				.ToList()
 				.Select(BaseModelMapper.CreateManufacturerProductModelFromEntityList)
 				.ToList();
 			return rtn;

@@ -26,21 +26,29 @@ namespace MileTro.Workflow
 		public ProductWorkflow()
 		{
 			PriceFactory = RegistryLoader.ContainerInstance.GetInstance<IPriceFactory>();
+			AssociateProductCategoriesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductCategoriesWorkflow>();
+			AssociateProductAttributesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductAttributeValues>();
 		}
 
-		public ProductWorkflow(IMileTroEntities context, IPriceFactory priceFactory)
+		public ProductWorkflow(IMileTroEntities context, IPriceFactory priceFactory, IAssociateProductCategoriesWorkflow associateProductCategoriesWorkflow, IAssociateProductAttributeValues associateProductAttributesWorkflow)
 			: base(context)
 		{
 			PriceFactory = priceFactory;
+			AssociateProductCategoriesWorkflow = associateProductCategoriesWorkflow;
+			AssociateProductAttributesWorkflow = associateProductAttributesWorkflow;
 		}
 
-		public ProductWorkflow(IMileTroEntities context, IMileTroEntities altContext, IPriceFactory priceFactory)
+		public ProductWorkflow(IMileTroEntities context, IMileTroEntities altContext, IPriceFactory priceFactory, IAssociateProductCategoriesWorkflow associateProductCategoriesWorkflow, IAssociateProductAttributeValues associateProductAttributesWorkflow)
 			: base(context, altContext)
 		{
 			PriceFactory = priceFactory;
+			AssociateProductCategoriesWorkflow = associateProductCategoriesWorkflow;
+			AssociateProductAttributesWorkflow = associateProductAttributesWorkflow;
 		}
 
 		private IPriceFactory PriceFactory { get; }
+		private IAssociateProductCategoriesWorkflow AssociateProductCategoriesWorkflow { get; }
+		private IAssociateProductAttributeValues AssociateProductAttributesWorkflow { get; }
 
 		/// <summary>The variants whose prices add to a catalogue item's price (none unless set).</summary>
 		public List<int> LocationSpecificVariantIDs { get; set; } = new List<int>();
@@ -132,6 +140,8 @@ namespace MileTro.Workflow
 			entity.SortOrder = model.SortOrder;
 			entity.CompanyID = model.CompanyID;
 			entity.PackageID = model.PackageID;
+			AssociateProductCategoriesWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductAttributesWorkflow.AssociateObjects(entity, model, timestamp);
 		}
 
 		public int? CreateLegacyProductWithKey(string productKey, string productName)

@@ -58,6 +58,13 @@ namespace MileTro.Workflow
 
 		private IShipCarrierWorkflow ShipCarrierWorkflow { get; }
 
+		/// <summary>Narrows the base search by the account number, when given.</summary>
+		protected override IQueryable<ShipVia> FilterQueryByModelExtension(IQueryable<ShipVia> query, IShipViaSearchModel search)
+		{
+			var accountNumber = search.AccountNumber;
+			return base.FilterQueryByModelExtension(query, search).Where(x => string.IsNullOrEmpty(accountNumber) || x.AccountNumber == accountNumber);
+		}
+
 		/// <summary>Assigns additional properties on the EntityModel before it is updated/created.</summary>
 		/// <param name="entity">The entity.</param>
 		/// <param name="model">The model.</param>

@@ -5,6 +5,7 @@ using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using System;
 using System.Data.Entity;
+using System.Linq;
 
 namespace MileTro.Workflow
 {
@@ -36,6 +37,12 @@ namespace MileTro.Workflow
 		#endregion
 
 		#region Methods
+		protected override IQueryable<TaxCountry> FilterQueryByModelExtension(IQueryable<TaxCountry> query, ITaxCountrySearchModel search)
+		{
+			var id = search.CountryID;
+			return base.FilterQueryByModelExtension(query, search).Where(x => id == null || x.CountryID == id);
+		}
+
 		protected override void AssignAdditionalProperties(ITaxCountry entity, ITaxCountryModel model, DateTime timestamp)
 		{
 			base.AssignAdditionalProperties(entity, model, timestamp);

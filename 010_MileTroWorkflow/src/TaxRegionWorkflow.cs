@@ -5,6 +5,7 @@ using MileTro.Interfaces.Workflow;
 using MileTro.Mapper;
 using System;
 using System.Data.Entity;
+using System.Linq;
 
 namespace MileTro.Workflow
 {
@@ -36,6 +37,12 @@ namespace MileTro.Workflow
 		#endregion
 
 		#region Methods
+		protected override IQueryable<TaxRegion> FilterQueryByModelExtension(IQueryable<TaxRegion> query, ITaxRegionSearchModel search)
+		{
+			var id = search.RegionID;
+			return base.FilterQueryByModelExtension(query, search).Where(x => id == null || x.RegionID == id);
+		}
+
 		protected override void AssignAdditionalProperties(ITaxRegion entity, ITaxRegionModel model, DateTime timestamp)
 		{
 			base.AssignAdditionalProperties(entity, model, timestamp);

@@ -118,6 +118,7 @@ namespace MileTro.Workflow
 				.FilterVendorProductsByActiveVendors()
 				.FilterVendorProductsByActiveProducts()
 				.FilterVendorProductsByProductID(productID)
+				.ToList()
 				.Select(VendorProductMapper.Map)
 				.ToList<IVendorProductModel>();
 

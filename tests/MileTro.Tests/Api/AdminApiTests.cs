@@ -116,12 +116,14 @@ namespace MileTro.Tests.Api
 			var tax = service.Any(new CreateTaxCountry { CustomKey = NewKey("T"), Name = "VAT", Rate = 0.2m, CountryID = country.ID.Value, Active = true });
 			Assert.Equal(0.2m, service.Any(new GetTaxCountry { ID = tax.ID.Value }).Rate);
 			Assert.Contains(service.Any(new GetTaxCountries { CountryID = country.ID }), t => t.ID == tax.ID);
+			Assert.Empty(service.Any(new GetTaxCountries { CountryID = -1 }));
 			service.Any(new DeactivateTaxCountry { ID = tax.ID.Value });
 			Assert.DoesNotContain(service.Any(new GetTaxCountries { CountryID = country.ID }), t => t.ID == tax.ID);
 			var region = ApiHost.Service<RegionService>().Any(new CreateRegion { CustomKey = NewKey("R"), Name = "Region", Code = "RG", CountryID = country.ID.Value, Active = true });
 			var regionTaxes = ApiHost.Service<TaxRegionService>();
 			var regionTax = regionTaxes.Any(new CreateTaxRegion { CustomKey = NewKey("T"), Name = "State tax", Rate = 0.05m, RegionID = region.ID.Value, Active = true });
 			Assert.Equal(0.05m, regionTaxes.Any(new GetTaxRegion { ID = regionTax.ID.Value }).Rate);
+			Assert.Empty(regionTaxes.Any(new GetTaxRegions { RegionID = -1 }));
 		}
 
 		[Fact]
@@ -135,7 +137,7 @@ namespace MileTro.Tests.Api
 			var account = NewAccount(ApiHost.Service<AccountService>());
 			var service = ApiHost.Service<AccountPricePointService>();
 			var link = service.Any(new CreateAccountPricePoint { AccountID = account.ID.Value, PricePointID = point.ID.Value, Active = true });
-			Assert.Equal(link.ID, service.Any(new GetAccountPricePointByKey { AccountKey = account.CustomKey, PricePointKey = key }).ID);
+			Assert.Equal(link.ID, ApiHost.Service<AccountPricePointService>().Any(new GetAccountPricePointByKey { AccountKey = account.CustomKey, PricePointKey = key }).ID);
 			var product = ApiHost.Service<ProductService>().Any(new CreateProduct { CustomKey = NewKey("Pr"), Name = "Strips " + key, SeoUrl = "strips-" + key.ToLower(), PriceBase = 12m, IsVisible = true, Active = true });
 			var products = ApiHost.Service<ProductPricePointService>();
 			products.Any(new CreateProductPricePoint { ProductID = product.ID.Value, PricePointKey = key, Price = 9.5m, MinQuantity = 1, Active = true });

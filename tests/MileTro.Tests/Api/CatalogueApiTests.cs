@@ -70,7 +70,10 @@ namespace MileTro.Tests.Api
 			var low = create("Tubing", mid.ID);
 			Assert.Equal(low.ID, service.Any(new GetCategoriesThreeLevels { ID = top.ID }).Single().Children.Single().Children.Single().ID);
 			Assert.Equal(mid.ID, service.Post(new GetCategoryTree { ParentID = top.ID }).Single().ID);
+			Assert.Contains(S<CategoryService>().Post(new GetCategoryTree { TypeID = 1 }), c => c.ID == top.ID && c.HasChildren == true);
 			Assert.Equal(3, service.Any(new GetCategories { Name = Tag }).TotalCount);
+			var hue = service.Any(new CreateCategory { CustomKey = "Hue" + Tag, Name = "Hue" + Tag, TypeID = 1, Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Hue" + Tag, Value = "Red" } } });
+			Assert.Equal("Red", service.Any(new GetCategoryAttribute { CategoryID = hue.ID }).Single().Value);
 			var csv = (ServiceStack.HttpResult)service.Any(new ExportCategory { ID = mid.ID.Value });
 			Assert.Contains("\"Insulin" + Tag + "\"", new StreamReader(csv.ResponseStream).ReadToEnd());
 			Assert.True(service.Any(new DeleteCategoryByKey { Key = "Tubing" + Tag }));
@@ -124,6 +127,17 @@ namespace MileTro.Tests.Api
 			Setting("SystemValues.Files.Product.Documents", Path.GetTempPath());
 			var url = service.Any(new GetProductsAsExcelDoc()).DownloadUrl;
 			Assert.True(new FileInfo(Path.GetTempPath() + url.Replace("/images/Product/Documents/", "")).Length > 0);
+		}
+
+		[Fact]
+		public void J19_ProductSavedWithItsCategoriesAndAttributes()
+		{
+			var category = S<CategoryService>().Any(new CreateCategory { CustomKey = "Strips" + Tag, Name = "Strips" + Tag, TypeID = 1, IsVisible = true, Active = true });
+			var service = S<ProductService>();
+			var product = service.Any(new CreateProduct { CustomKey = "STR" + Tag, Name = "G3 STR" + Tag, SeoUrl = "g3-str" + Tag, PriceBase = 9m, IsVisible = true, Active = true,
+				ProductCategories = new List<ProductCategoryModel> { new ProductCategoryModel { CategoryID = category.ID.Value } }, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Count" + Tag, Value = "50" } } });
+			Assert.Equal(product.ID, service.Any(new GetProducts { CategoryID = category.ID }).Results.Single().ID);
+			Assert.Equal("50", service.Any(new GetProductsAttributes { Name = "Count" + Tag }).Single().Value);
 		}
 
 		[Fact]
@@ -210,7 +224,7 @@ namespace MileTro.Tests.Api
 			var service = S<ManufacturerService>();
 			var maker = service.Any(new CreateManufacturer { CustomKey = "M" + Tag, Name = "Maker " + Tag, Active = true,
 				ManufacturerProducts = new List<ManufacturerProductModel> { new ManufacturerProductModel { ProductID = product.ID.Value } } });
-			Assert.Equal(maker.ID, service.Any(new GetManufacturersByProduct { ProductID = product.ID.Value }).Single().ManufacturerID);
+			Assert.Equal(maker.ID, S<ManufacturerService>().Any(new GetManufacturersByProduct { ProductID = product.ID.Value }).Single().ManufacturerID);
 			Assert.Equal("x@localhost", service.Any(new UpdateManufacturer { ID = maker.ID, CustomKey = "M" + Tag, Name = maker.Name, Email = "x@localhost", Active = true }).Email);
 			Assert.Single(service.Any(new GetManufacturers { Name = "Maker " + Tag }).Results);
 			Assert.True(service.Any(new DeactivateManufacturer { ID = maker.ID.Value }));
@@ -224,7 +238,7 @@ namespace MileTro.Tests.Api
 			var vendors = S<VendorService>();
 			var vendor = vendors.Any(new CreateVendor { CustomKey = "V" + Tag, Name = "Vendor " + Tag, AccountNumber = "AC" + Tag, Active = true,
 				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m } } });
-			Assert.Equal(vendor.ID, vendors.Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
+			Assert.Equal(vendor.ID, S<VendorService>().Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
 			Assert.Single(vendors.Any(new GetVendors { AccountNumber = "AC" + Tag }).Results);
 			var terms = S<VendorTermService>();
 			var term = terms.Any(new CreateVendorTerm { CustomKey = "T" + Tag, Name = "Net 30 " + Tag, Active = true });
@@ -233,6 +247,7 @@ namespace MileTro.Tests.Api
 			using (var db = new MileTroEntities()) { var c = db.ShipCarriers.Add(new ShipCarrier { Name = "G3 " + Tag, IsOutbound = true, Active = true, CreatedDate = Now }); db.SaveChanges(); carrier = c.ID; }
 			var vias = S<ShipViaService>();
 			var via = vias.Any(new CreateShipVia { AccountNumber = "SV" + Tag, ShipCarrierID = carrier, Active = true });
+			Assert.Empty(vias.Any(new GetShipVias { AccountNumber = "none" }));
 			Assert.True(vias.Any(new DeactivateShipVia { ID = via.ID.Value }));
 			Assert.Empty(vias.Any(new GetShipVias { AccountNumber = "SV" + Tag }));
 		}
