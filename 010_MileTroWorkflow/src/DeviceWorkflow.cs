@@ -273,12 +273,12 @@ namespace MileTro.Workflow
         private void AssociateDeviceType(IDevice entity, IDeviceModel model, DateTime timestamp = default(DateTime))
         {
             // Leave if there is no type to be assigned to this device
-            if (model.Type == null && model.TypeID == 0)
+            if (model.Type == null && string.IsNullOrEmpty(model.TypeName))
             {
                 return;
             }
 
-            var type = DeviceTypeWorkflow.GetByName(model.Type.Name)
+            var type = DeviceTypeWorkflow.GetByName(model.Type?.Name ?? model.TypeName)
                        ?? DeviceTypeWorkflow.Create(model.Type);
 
             entity.TypeID = type.ID;

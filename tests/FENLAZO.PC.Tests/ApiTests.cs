@@ -53,7 +53,7 @@ namespace FENLAZO.PC.Tests
         [InlineData(500, false)]   // a failed upload is no longer taken for success
         public async Task UploadPostsTheDeviceAndOnlyA200IsStored(int status, bool stored)
         {
-            Api.Answer("Device/Create", status, "{\"CustomKey\":\"8123456789\"}");
+            Api.Answer("Device/Sync", status, "{\"CustomKey\":\"8123456789\"}");
             var device = new DeviceModel
             {
                 CustomKey = "8123456789",
@@ -66,7 +66,9 @@ namespace FENLAZO.PC.Tests
 
             Assert.Equal(stored, result != null);
             var body = Api.Requests.Last().Body;
+            Assert.Equal("Device/Sync", Api.Requests.Last().Path);
             Assert.Contains("\"CustomKey\":\"8123456789\"", body);
+            Assert.Contains("\"TypeName\":\"GlucoseMeter\"", body);
             Assert.Contains("\"ReadingDate\":\"2024-03-14T07:30:00\",", body);
         }
     }

@@ -44,7 +44,7 @@ namespace FENLAZO.PC.Tests
             Assert.Equal(aSet ? "0" : "8", readings[0].Type.Value);   // D: BeforeMeal as DeviceMeasurementType
             Assert.Equal(aSet ? null : "HI", readings[1].LHFlag);
             if (!aSet) Assert.True(readings[2].IsKetone && readings[2].Reading == "1.2");
-            // The /Device/Create body, as QueryManager serialises it.
+            // The /Device/Sync body, as QueryManager serialises it.
             Assert.Contains("\"CustomKey\":\"8123456789\"", new JSonSerializer().SerializeObject(device));
             Assert.Contains("\"ReadingDate\":\"2024-03-14T07:30:00\"", new JSonSerializer().SerializeObject(device));
         }

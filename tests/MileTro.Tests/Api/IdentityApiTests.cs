@@ -244,7 +244,7 @@ namespace MileTro.Tests.Api
 
 		static SyncDevice Meter(string serial, params int[] readings) => new SyncDevice
 		{
-			CustomKey = serial, Name = "Meter " + serial, Active = true, Type = new TypeModel { Name = "GlucoseMeter" },
+			CustomKey = serial, Name = "Meter " + serial, Active = true, TypeName = "GlucoseMeter", // as the phone and the desktop send it
 			DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Reading = r.ToString(), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal" } }).ToList()
 		};
 
@@ -277,7 +277,8 @@ namespace MileTro.Tests.Api
 			// A new meter replaces it: the old one is put aside, the new one syncs and shows
 			As<DeviceService>(patient).Any(new UpdateUserDevice { UserID = patient.ID, CustomKey = serial + "C", Active = true });
 			Assert.Single(As<DeviceService>(patient).Any(Meter(serial + "C", 80)).DeviceReadings);
-			Assert.Single(As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results);
+			Assert.Equal(2, As<DeviceService>(patient).Any(Meter(serial + "C", 80, 85)).DeviceReadings.Count); // synced again: the new reading added
+			Assert.Equal(2, As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results.Count);
 		}
 
 		[Fact]

@@ -61,7 +61,7 @@ namespace FENLAZO.PC.Core
         private readonly string URL_UpdateUser = $"{ApiUrl}/UpdateUser/";
         private readonly string URL_CreateUser = $"{ApiUrl}/CreateUser/";
         private readonly string URL_ChangePassord = $"{ApiUrl}/User/ChangePassword/";
-        private readonly string URL_SyncDevice = $"{ApiUrl}/Device/Create";
+        private readonly string URL_SyncDevice = $"{ApiUrl}/Device/Sync";
         private readonly string URL_CanSyncDevice = $"{ApiUrl}/Device/CanSync";
 
         #endregion
@@ -127,7 +127,7 @@ namespace FENLAZO.PC.Core
         private async Task<string> SendPostRequest(string url, string data)
         {
             // Sharing CookieJar through this handler is what lets the sign-in session carry over
-            // to CanSync and Create posts.
+            // to CanSync and Sync posts.
             var handler = new HttpClientHandler()
             {
                 CookieContainer = CookieJar,
@@ -208,6 +208,7 @@ namespace FENLAZO.PC.Core
             var response = new DeviceModel();
             try
             {
+                model.TypeName = "GlucoseMeter";
                 var json = _serializer.SerializeObject(model);
                 var ret = await SendPostRequest(URL_SyncDevice, json);
                 if (ret != null)
