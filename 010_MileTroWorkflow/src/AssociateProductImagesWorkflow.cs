@@ -46,7 +46,7 @@ namespace MileTro.Workflow
 
 		protected override Boolean MatchObjectModelWithObjectEntity( IFileModel model, IProductImage entity )
 		{
-			return entity.ProductID == model.ProductID && entity.ID == model.LibraryID;
+			return entity.ProductID == model.ProductID && entity.LibraryID == model.LibraryID;
 		}
 
 		protected override Boolean ValidateObjectModelIsGoodForDatabase( IFileModel model )

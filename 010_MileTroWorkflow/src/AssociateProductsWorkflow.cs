@@ -94,7 +94,7 @@ namespace MileTro.Workflow
 		/// <returns>System.Nullable&lt;System.Int32&gt;.</returns>
 		private int? TryGetProductID(string name, string key)
 		{
-			Contract.Requires<ArgumentNullException>(!string.IsNullOrWhiteSpace(name) || !string.IsNullOrWhiteSpace(key), "Product Name Or Key is required");
+			if (string.IsNullOrWhiteSpace(name) && string.IsNullOrWhiteSpace(key)) return null;
 			var p = EntityContext.Products.FilterByCustomKey(key).FilterByName(name).FirstOrDefault();
 			return p?.ID;
 		}
@@ -107,7 +107,7 @@ namespace MileTro.Workflow
 		/// <returns>IProductAssociation.</returns>
 		protected override IProductAssociation ModelToNewObject(IProductAssociationModel model, DateTime timestamp)
 		{
-			var modelTypeID = model.TypeID.HasValue && model.TypeID.Value > 0 ? model.TypeID.Value : GetOrAddObjectTypeID(model.Type.Name?.Trim(), model.Type.CustomKey?.Trim(), timestamp);
+			var modelTypeID = model.TypeID.HasValue && model.TypeID.Value > 0 ? model.TypeID.Value : model.Type == null ? (int?)null : GetOrAddObjectTypeID(model.Type.Name?.Trim(), model.Type.CustomKey?.Trim(), timestamp);
 			var primaryProductID = model.PrimaryProductID > 0 ? model.PrimaryProductID : TryGetProductID(model.PrimaryProduct?.Name?.Trim(), (model.PrimaryProductKey ?? model.PrimaryProduct?.CustomKey)?.Trim());
 			var associatedProductID = model.AssociatedProductID > 0 ? model.AssociatedProductID : TryGetProductID(model.AssociatedProduct?.Name?.Trim(), (model.AssociatedProductKey ?? model.AssociatedProduct?.CustomKey)?.Trim());
 			if (associatedProductID == null) return null;

@@ -28,27 +28,55 @@ namespace MileTro.Workflow
 			PriceFactory = RegistryLoader.ContainerInstance.GetInstance<IPriceFactory>();
 			AssociateProductCategoriesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductCategoriesWorkflow>();
 			AssociateProductAttributesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductAttributeValues>();
+			AssociateProductImagesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductImagesWorkflow>();
+			AssociateProductFilesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductFilesWorkflow>();
+			AssociateProductPricePointsWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductPricePointsWorkflow>();
+			AssociateProductVendorsWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductVendorsWorkflow>();
+			AssociateProductManufacturersWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductManufacturersWorkflow>();
+			AssociateProductInventoryLocationSectionsWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductInventoryLocationSectionsWorkflow>();
+			AssociateProductsWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateProductsWorkflow>();
 		}
 
-		public ProductWorkflow(IMileTroEntities context, IPriceFactory priceFactory, IAssociateProductCategoriesWorkflow associateProductCategoriesWorkflow, IAssociateProductAttributeValues associateProductAttributesWorkflow)
+		public ProductWorkflow(IMileTroEntities context, IPriceFactory priceFactory, IAssociateProductCategoriesWorkflow associateProductCategoriesWorkflow, IAssociateProductAttributeValues associateProductAttributesWorkflow, IAssociateProductImagesWorkflow associateProductImagesWorkflow, IAssociateProductFilesWorkflow associateProductFilesWorkflow, IAssociateProductPricePointsWorkflow associateProductPricePointsWorkflow, IAssociateProductVendorsWorkflow associateProductVendorsWorkflow, IAssociateProductManufacturersWorkflow associateProductManufacturersWorkflow, IAssociateProductInventoryLocationSectionsWorkflow associateProductInventoryLocationSectionsWorkflow, IAssociateProductsWorkflow associateProductsWorkflow)
 			: base(context)
 		{
 			PriceFactory = priceFactory;
 			AssociateProductCategoriesWorkflow = associateProductCategoriesWorkflow;
 			AssociateProductAttributesWorkflow = associateProductAttributesWorkflow;
+			AssociateProductImagesWorkflow = associateProductImagesWorkflow;
+			AssociateProductFilesWorkflow = associateProductFilesWorkflow;
+			AssociateProductPricePointsWorkflow = associateProductPricePointsWorkflow;
+			AssociateProductVendorsWorkflow = associateProductVendorsWorkflow;
+			AssociateProductManufacturersWorkflow = associateProductManufacturersWorkflow;
+			AssociateProductInventoryLocationSectionsWorkflow = associateProductInventoryLocationSectionsWorkflow;
+			AssociateProductsWorkflow = associateProductsWorkflow;
 		}
 
-		public ProductWorkflow(IMileTroEntities context, IMileTroEntities altContext, IPriceFactory priceFactory, IAssociateProductCategoriesWorkflow associateProductCategoriesWorkflow, IAssociateProductAttributeValues associateProductAttributesWorkflow)
+		public ProductWorkflow(IMileTroEntities context, IMileTroEntities altContext, IPriceFactory priceFactory, IAssociateProductCategoriesWorkflow associateProductCategoriesWorkflow, IAssociateProductAttributeValues associateProductAttributesWorkflow, IAssociateProductImagesWorkflow associateProductImagesWorkflow, IAssociateProductFilesWorkflow associateProductFilesWorkflow, IAssociateProductPricePointsWorkflow associateProductPricePointsWorkflow, IAssociateProductVendorsWorkflow associateProductVendorsWorkflow, IAssociateProductManufacturersWorkflow associateProductManufacturersWorkflow, IAssociateProductInventoryLocationSectionsWorkflow associateProductInventoryLocationSectionsWorkflow, IAssociateProductsWorkflow associateProductsWorkflow)
 			: base(context, altContext)
 		{
 			PriceFactory = priceFactory;
 			AssociateProductCategoriesWorkflow = associateProductCategoriesWorkflow;
 			AssociateProductAttributesWorkflow = associateProductAttributesWorkflow;
+			AssociateProductImagesWorkflow = associateProductImagesWorkflow;
+			AssociateProductFilesWorkflow = associateProductFilesWorkflow;
+			AssociateProductPricePointsWorkflow = associateProductPricePointsWorkflow;
+			AssociateProductVendorsWorkflow = associateProductVendorsWorkflow;
+			AssociateProductManufacturersWorkflow = associateProductManufacturersWorkflow;
+			AssociateProductInventoryLocationSectionsWorkflow = associateProductInventoryLocationSectionsWorkflow;
+			AssociateProductsWorkflow = associateProductsWorkflow;
 		}
 
 		private IPriceFactory PriceFactory { get; }
 		private IAssociateProductCategoriesWorkflow AssociateProductCategoriesWorkflow { get; }
 		private IAssociateProductAttributeValues AssociateProductAttributesWorkflow { get; }
+		private IAssociateProductImagesWorkflow AssociateProductImagesWorkflow { get; }
+		private IAssociateProductFilesWorkflow AssociateProductFilesWorkflow { get; }
+		private IAssociateProductPricePointsWorkflow AssociateProductPricePointsWorkflow { get; }
+		private IAssociateProductVendorsWorkflow AssociateProductVendorsWorkflow { get; }
+		private IAssociateProductManufacturersWorkflow AssociateProductManufacturersWorkflow { get; }
+		private IAssociateProductInventoryLocationSectionsWorkflow AssociateProductInventoryLocationSectionsWorkflow { get; }
+		private IAssociateProductsWorkflow AssociateProductsWorkflow { get; }
 
 		/// <summary>The variants whose prices add to a catalogue item's price (none unless set).</summary>
 		public List<int> LocationSpecificVariantIDs { get; set; } = new List<int>();
@@ -142,6 +170,13 @@ namespace MileTro.Workflow
 			entity.PackageID = model.PackageID;
 			AssociateProductCategoriesWorkflow.AssociateObjects(entity, model, timestamp);
 			AssociateProductAttributesWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductImagesWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductFilesWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductPricePointsWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductVendorsWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductManufacturersWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductInventoryLocationSectionsWorkflow.AssociateObjects(entity, model, timestamp);
+			AssociateProductsWorkflow.AssociateObjects(entity, model, timestamp);
 		}
 
 		public int? CreateLegacyProductWithKey(string productKey, string productName)

@@ -20,26 +20,30 @@ namespace MileTro.Workflow
 	{
 		#region Workflows
 		private IAssociateNotesWorkflow<IPurchaseOrderModel, IPurchaseOrder>	AssociateNotesWorkflow	{ get; }
+		private IAssociatePurchaseOrderAttributes								AssociatePurchaseOrderAttributes	{ get; }
 		private ICartWorkflow													CartWorkflow			{ get; }
 		#endregion
 
 		public PurchaseOrderWorkflow()
 		{
 			AssociateNotesWorkflow	= RegistryLoader.ContainerInstance.GetInstance<IAssociateNotesWorkflow<IPurchaseOrderModel, IPurchaseOrder>>();
+			AssociatePurchaseOrderAttributes	= RegistryLoader.ContainerInstance.GetInstance<IAssociatePurchaseOrderAttributes>();
 			CartWorkflow			= RegistryLoader.ContainerInstance.GetInstance<ICartWorkflow>();
 		}
 
-		public PurchaseOrderWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<IPurchaseOrderModel, IPurchaseOrder> associateNotesWorkflow, ICartWorkflow cartWorkflow)
+		public PurchaseOrderWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<IPurchaseOrderModel, IPurchaseOrder> associateNotesWorkflow, IAssociatePurchaseOrderAttributes associatePurchaseOrderAttributes, ICartWorkflow cartWorkflow)
 			: base(context)
 		{
 			AssociateNotesWorkflow	= associateNotesWorkflow;
+			AssociatePurchaseOrderAttributes	= associatePurchaseOrderAttributes;
 			CartWorkflow			= cartWorkflow;
 		}
 
-		public PurchaseOrderWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<IPurchaseOrderModel, IPurchaseOrder> associateNotesWorkflow, ICartWorkflow cartWorkflow)
+		public PurchaseOrderWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<IPurchaseOrderModel, IPurchaseOrder> associateNotesWorkflow, IAssociatePurchaseOrderAttributes associatePurchaseOrderAttributes, ICartWorkflow cartWorkflow)
 			: base(context, altContext)
 		{
 			AssociateNotesWorkflow	= associateNotesWorkflow;
+			AssociatePurchaseOrderAttributes	= associatePurchaseOrderAttributes;
 			CartWorkflow			= cartWorkflow;
 		}
 
@@ -96,6 +100,7 @@ namespace MileTro.Workflow
 			AssociateSalesItems(entity, model, timestamp);
 
 			// Associated objects
+			AssociatePurchaseOrderAttributes.AssociateObjects(entity, model, timestamp);
 			AssociateNotesWorkflow.AssociateObjects(entity, model, timestamp);
 		}
 

@@ -17,9 +17,14 @@ namespace MileTro.Workflow
 		{
 			get;
 		}
+		private IAssociateSalesQuoteAttributes AssociateSalesQuoteAttributes
+		{
+			get;
+		}
 		protected override void AssignAdditionalProperties(ISalesQuote entity, ISalesQuoteModel model, DateTime timestamp)
 		{
 			base.AssignAdditionalProperties(entity, model, timestamp);
+			AssociateSalesQuoteAttributes.AssociateObjects(entity, model, timestamp);
 			AssociateNotesWorkflow.AssociateObjects(entity, model, timestamp);
 		}
 		protected override IQueryable<SalesQuote> FilterQueryByModelExtension(IQueryable<SalesQuote> query, ISalesQuoteSearchModel search)
@@ -42,14 +47,17 @@ namespace MileTro.Workflow
 		public SalesQuoteWorkflow()
 		{
 			AssociateNotesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote>>();
+			AssociateSalesQuoteAttributes = RegistryLoader.ContainerInstance.GetInstance<IAssociateSalesQuoteAttributes>();
 		}
-		public SalesQuoteWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow) : base(context)
+		public SalesQuoteWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow, IAssociateSalesQuoteAttributes associateSalesQuoteAttributes) : base(context)
 		{
 			AssociateNotesWorkflow = associateNotesWorkflow;
+			AssociateSalesQuoteAttributes = associateSalesQuoteAttributes;
 		}
-		public SalesQuoteWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow) : base(context, altContext)
+		public SalesQuoteWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow, IAssociateSalesQuoteAttributes associateSalesQuoteAttributes) : base(context, altContext)
 		{
 			AssociateNotesWorkflow = associateNotesWorkflow;
+			AssociateSalesQuoteAttributes = associateSalesQuoteAttributes;
 		}
 		#region Abstract Properties
 		protected override IDbSet<SalesQuote> GetDbSet()

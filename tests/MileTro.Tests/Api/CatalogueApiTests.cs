@@ -12,6 +12,7 @@ using MileTro.Framework.Reviews;
 using MileTro.Framework.Vendors;
 using MileTro.Interfaces.Workflow;
 using MileTro.Models;
+using ServiceStack;
 using Xunit;
 
 namespace MileTro.Tests.Api
@@ -22,8 +23,9 @@ namespace MileTro.Tests.Api
 		static DateTime Now => DateTime.Now;
 		static T S<T>() where T : ServiceStack.Service, new() => ApiHost.Service<T>();
 
-		ProductModel NewProduct(string key, decimal price, int? typeID = null) => S<ProductService>().Any(new CreateProduct
-			{ CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true });
+		ProductModel NewProduct(string key, decimal price, int? typeID = null, params ProductModel[] parts) => S<ProductService>().Any(new CreateProduct
+			{ CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true,
+				ProductAssociations = parts.GroupBy(p => p.ID.Value).Select(g => new ProductAssociationModel { AssociatedProductID = g.Key, Quantity = g.Count(), Active = true }).ToList() });
 
 		int NewSection(string name)
 		{
@@ -132,12 +134,18 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J19_ProductSavedWithItsCategoriesAndAttributes()
 		{
-			var category = S<CategoryService>().Any(new CreateCategory { CustomKey = "Strips" + Tag, Name = "Strips" + Tag, TypeID = 1, IsVisible = true, Active = true });
+			var category = S<CategoryService>().Any(new CreateCategory { CustomKey = "Strips" + Tag, Name = "Strips" + Tag, TypeID = 1, IsVisible = true, Active = true, Images = new List<FileModel> { new FileModel { FileName = "c.jpg" } } }); // a library row no product image has
 			var service = S<ProductService>();
 			var product = service.Any(new CreateProduct { CustomKey = "STR" + Tag, Name = "G3 STR" + Tag, SeoUrl = "g3-str" + Tag, PriceBase = 9m, IsVisible = true, Active = true,
 				ProductCategories = new List<ProductCategoryModel> { new ProductCategoryModel { CategoryID = category.ID.Value } }, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Count" + Tag, Value = "50" } } });
 			Assert.Equal(product.ID, service.Any(new GetProducts { CategoryID = category.ID }).Results.Single().ID);
 			Assert.Equal("50", service.Any(new GetProductsAttributes { Name = "Count" + Tag }).Single().Value);
+			var full = service.Any(new UpdateProduct { ID = product.ID, CustomKey = "STR" + Tag, Name = "G3 STR" + Tag, PriceBase = 9m, IsVisible = true, Active = true, ProductImages = new List<FileModel> { new FileModel { FileName = "str.jpg" } },
+				VendorProducts = new List<VendorProductModel> { new VendorProductModel { VendorKey = "V" + Tag, VendorName = "V" + Tag } }, ProductPricePoints = new List<ProductPricePointModel> { new ProductPricePointModel { PricePointKey = "PP" + Tag, PricePointName = "PP" + Tag, Price = 8m } } });
+			Func<ProductModel, object[]> rows = p => new object[] { p.ProductImages.Single().FileName, p.VendorProducts.Single().VendorKey, p.ProductPricePoints.Single().Price, p.ProductImages[0].ID, p.VendorProducts[0].ID, p.ProductPricePoints[0].ID, p.ProductCategories.Count };
+			Assert.Equal(new object[] { "str.jpg", "V" + Tag, 8m }, rows(full).Take(3));
+			service.Any(service.Any(new GetProductFull { ID = product.ID.Value }).ConvertTo<UpdateProduct>()); // posted back as fetched
+			Assert.Equal(rows(full), rows(service.Any(new GetProductFull { ID = product.ID.Value })));
 		}
 
 		[Fact]
@@ -159,16 +167,10 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J21_KitBillOfMaterialsAssembledBrokenApartAndReassembled()
 		{
-			var kit = NewProduct("KIT", 50m, 1);
 			var a = NewProduct("NEEDLE", 5m);
 			var b = NewProduct("SWAB", 7m);
+			var kit = NewProduct("KIT", 50m, 1, a, a, b); // two needles, one swab
 			var section = NewSection("K");
-			using (var db = new MileTroEntities()) // no route associates products
-			{
-				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = a.ID.Value, Quantity = 2, Active = true, CreatedDate = Now });
-				db.ProductAssociations.Add(new ProductAssociation { PrimaryProductID = kit.ID.Value, AssociatedProductID = b.ID.Value, Quantity = 1, Active = true, CreatedDate = Now });
-				db.SaveChanges();
-			}
 			Stock(kit, section, 0);
 			Stock(a, section, 10);
 			Stock(b, section, 5);

@@ -58,8 +58,9 @@ namespace MileTro.Tests.Api
 		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
 			var quotes = S<SalesQuoteService>();
-			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
+			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } } });
 			Assert.Equal("Lee", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).BillingContact.LastName);
+			Assert.Equal("yes", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).Attributes.Single().Value);
 			Assert.Throws<InvalidDataException>(() => quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Active = true }));
 			Assert.True(quotes.Any(new DeactivateSalesQuote { ID = quote.ID.Value }));
 			Assert.Empty(quotes.Any(new GetSalesQuotes { CustomKey = "SQ" + Tag }).Results);
@@ -85,13 +86,14 @@ namespace MileTro.Tests.Api
 		public void J35_J36_PurchaseOrderCreatedUpdatedDeactivated_ReceivablesAndPayablesListed()
 		{
 			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee" + Tag, Active = true, CreatedDate = DateTime.Now }));
-			Func<DateTime?, PurchaseOrderModel> po = due => new UpdatePurchaseOrder { CustomKey = "PO" + Tag, BillingContactID = contact, ShippingContactID = contact, DueDate = due, Totals = new CartTotals { SubTotal = 40m, Total = 40m }, SalesItems = new List<SalesItemBaseModel>(), Active = true };
+			Func<DateTime?, PurchaseOrderModel> po = due => new UpdatePurchaseOrder { CustomKey = "PO" + Tag, BillingContactID = contact, ShippingContactID = contact, DueDate = due, Totals = new CartTotals { SubTotal = 40m, Total = 40m }, SalesItems = new List<SalesItemBaseModel>(), Attributes = new List<AttributeModel> { new AttributeModel { Name = "Dock" + Tag, Value = "B" } }, Active = true };
 			var purchasing = S<PurchaseOrderService>();
 			var created = purchasing.Any(po(null).ConvertTo<CreatePurchaseOrder>());
 			var update = po(new DateTime(2027, 2, 3)).ConvertTo<UpdatePurchaseOrder>();
 			update.ID = created.ID;
 			purchasing.Any(update);
 			Assert.Equal(new DateTime(2027, 2, 3), purchasing.Any(new GetPurchaseOrderByKey { Key = "PO" + Tag }).DueDate);
+			Assert.Equal("B", purchasing.Any(new GetPurchaseOrderByKey { Key = "PO" + Tag }).Attributes.Single().Value);
 			Assert.Contains(purchasing.Any(new GetAccountsPayable()), p => p.PurchaseOrderNumber == created.ID && p.TotalAmount == 40m);
 			Assert.True(purchasing.Any(new DeactivatePurchaseOrder { ID = created.ID.Value }));
 			Assert.Empty(purchasing.Any(new GetPurchaseOrders { CustomKey = "PO" + Tag }).Results);
