@@ -54,6 +54,7 @@ namespace FENLAZO.PC.Tests
         public async Task UploadPostsTheDeviceAndOnlyA200IsStored(int status, bool stored)
         {
             Api.Answer("Device/Sync", status, "{\"CustomKey\":\"8123456789\"}");
+            Api.Answer("Device/CanSync", 200, "{\"DeviceSyncStatus\":\"OK\",\"UserID\":7}");   // a clinician's patient
             var device = new DeviceModel
             {
                 CustomKey = "8123456789",
@@ -69,6 +70,7 @@ namespace FENLAZO.PC.Tests
             Assert.Equal("Device/Sync", Api.Requests.Last().Path);
             Assert.Contains("\"CustomKey\":\"8123456789\"", body);
             Assert.Contains("\"TypeName\":\"GlucoseMeter\"", body);
+            Assert.Contains("\"UserID\":7,", body);
             Assert.Contains("\"ReadingDate\":\"2024-03-14T07:30:00\",", body);
         }
     }

@@ -361,16 +361,20 @@ namespace MileTro.Framework.Contacts
 			var user = Workflows.Users.Get(CurrentUser.ID ?? 0);
 			if(request.FromMobile)
 			{
+				if(request.Attributes?.Any(a => a.Name == "diabetes_type") == true && user.Attributes.All(a => a.Name != "diabetes_type"))
+					((UserModel)user).Attributes.Add(new AttributeModel { Name = "diabetes_type" });
 				if(request.Attributes?.Any(a => a.Name == "diabetes_type") == true)
 					user.Attributes.Single(a => a.Name == "diabetes_type").Value = request.Attributes.Single(a => a.Name == "diabetes_type").Value;
 				ContactModel cont = new ContactModel();
 				cont = (ContactModel)CurrentUser.Contact;
 				cont.Email1 = request.Contact.Email1;
 				cont.FirstName = request.Contact.FirstName;
+				cont.LastName = request.Contact.LastName;
 				cont.Phone1 = request.Contact.Phone1;
 				cont.DateOfBirth = request.Contact.DateOfBirth;
 				if(request.Contact.Address != null)
 				{
+					cont.Address = cont.Address ?? new AddressModel();
 					cont.Address.PostalCode = request.Contact.Address.PostalCode;
 					cont.Address.RegionID = request.Contact.Address.RegionID;
 					cont.Address.City = request.Contact.Address.City;

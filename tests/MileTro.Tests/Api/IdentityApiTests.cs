@@ -34,17 +34,20 @@ namespace MileTro.Tests.Api
 			return svc;
 		}
 
-		// Registers a user as the phone app does (RegistrationModel), with a CMS sign-in when a password is given.
-		static UserModel Register(string typeName, string password = null, int? accountID = null)
+		// Registers a user with the phone app's body (RegistrationViewModel's RegistrationModel), which signs in to the CMS.
+		static UserModel Register(string typeName, string password = "secret", int? accountID = null, string email = null)
 		{
-			var name = typeName.Substring(0, 3) + Guid.NewGuid().ToString("N").Substring(0, 10);
+			var name = email ?? typeName.Substring(0, 3) + Guid.NewGuid().ToString("N").Substring(0, 10) + "@localhost";
 			return ApiHost.Service<UserService>().Any(new CreateUser
 			{
-				UserName = name, TypeName = typeName, CreateCMSUser = password != null, Password = password, AccountID = accountID,
-				Contact = new ContactModel { FirstName = "F" + name, LastName = "L" + name, Email1 = name + "@localhost", Address = new AddressModel { City = "Springfield", PostalCode = "62701" } },
-				Attributes = new List<AttributeModel> { new AttributeModel { Name = "diabetes_type", Value = "Type 1" } }
+				UserName = name, Password = password, CreateCMSUser = true, CreateCEFUser = true, StatusID = 1, TypeName = typeName, AccountID = accountID,
+				Contact = new ContactModel { Email1 = name, FirstName = "F" + name, LastName = "L" + name, Phone1 = "5550100", DateOfBirth = new DateTime(1980, 1, 2), Address = new AddressModel { PostalCode = "62701", RegionCustom = "IL", CountryCustom = "United States", City = "Springfield" } },
+				Attributes = new List<AttributeModel> { new AttributeModel { Name = "diabetes_type", Value = "Type 1" }, new AttributeModel { Name = "glucose_unit", Value = "mg/dL" } }
 			});
 		}
+
+		// NewInvitationViewModel's body
+		static SendInvitation Invite(string email, string typeName) => new SendInvitation { ContactEmail = email, ContactFirstName = "New", ContactLastName = "Person", TypeName = typeName };
 
 		// The SMTP server the test config points at; the e-mail templates are copied next to the tests.
 		sealed class MailSite : IDisposable
@@ -128,10 +131,21 @@ namespace MileTro.Tests.Api
 			me.Any(update);
 			Assert.Equal("Renamed", As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact.FirstName);
 			Assert.Null(ApiHost.Service<CurrentUserService>().Any(new GetCurrentUser()));
-			// The phone app's support-team profile carries no diabetes type nor address
+			// The phone's My Account bodies: a patient's, and a support member's (no diabetes type nor address)
+			As<UserService>(user).Any(MyAccount(user.UserName, "LADA"));
+			var mobile = As<CurrentUserService>(user).Any(new GetCurrentUserMobile());
+			Assert.Equal("F2 L2 LADA Chicago 62702", string.Join(" ", mobile.FirstName, mobile.LastName, mobile.DiabetesType, mobile.City, mobile.Zip));
 			var support = Register("Support Team");
-			Assert.Equal("Renamed", As<UserService>(support).Any(new UpdateUserSecure { FromMobile = true, UserName = support.UserName, Contact = new ContactModel { Email1 = support.Contact.Email1, FirstName = "Renamed" }, Attributes = new List<AttributeModel>() }).Contact.FirstName);
+			Assert.Equal("F2", As<UserService>(support).Any(MyAccount(support.UserName, null)).Contact.FirstName);
 		}
+
+		// MyAccountViewModel's BuildPatientModel (with a diabetes type) or BuildSupportModel
+		static UpdateUserSecure MyAccount(string email, string diabetesType) => new UpdateUserSecure
+		{
+			UserName = email, FromMobile = true, CreateCMSUser = true, DNNRoles = true, StatusID = 1, TypeName = diabetesType == null ? "Support Team" : "Patient",
+			Contact = new ContactModel { Email1 = email, FirstName = "F2", LastName = "L2", Phone1 = diabetesType == null ? null : "5550101", DateOfBirth = diabetesType == null ? (DateTime?)null : new DateTime(1981, 2, 3), Address = diabetesType == null ? null : new AddressModel { PostalCode = "62702", RegionCustom = "IL", CountryCustom = "United States", City = "Chicago" } },
+			Attributes = diabetesType == null ? new List<AttributeModel>() : new List<AttributeModel> { new AttributeModel { Name = "diabetes_type", Value = diabetesType }, new AttributeModel { Name = "glucose_unit", Value = "mmol/L" } }
+		};
 
 		[Fact]
 		public void J4_J10_PatientCaseCreatedUpdatedListedAndInMyHistory()
@@ -160,7 +174,7 @@ namespace MileTro.Tests.Api
 			var hcp = Register("Healthcare Provider");
 			using (var mail = new MailSite())
 			{
-				Assert.True(As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = hcp.Contact.Email1, TypeName = "Healthcare Provider" }));
+				Assert.True(As<AccountUserService>(patient).Any(Invite(hcp.Contact.Email1, "Healthcare Provider")));
 				Assert.True(mail.SentTo(hcp.Contact.Email1, "You have been invited to a support team"));
 				Assert.Single(As<AccountUserService>(patient).Any(new GetSentPendingInvitations()));
 				var invite = As<AccountUserService>(hcp).Any(new GetReceivedPendingInvitations()).Single();
@@ -177,9 +191,15 @@ namespace MileTro.Tests.Api
 				Assert.Empty(As<AccountUserService>(hcp).Any(new GetUsersISupport()));
 				// A new person is invited (and registered), then the invitation is cancelled, once
 				var email = "new" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@localhost";
-				As<AccountUserService>(patient).Any(new SendInvitation { ContactEmail = email, ContactFirstName = "New", TypeName = "Support Team" });
+				As<AccountUserService>(patient).Any(Invite(email, "Support Team"));
 				var sent = As<AccountUserService>(patient).Any(new GetSentPendingInvitations()).Single(i => i.ReceiverEmail == email);
 				Assert.Equal("New", As<CurrentUserService>(new UserModel { UserName = email }).Any(new GetCurrentUserMobile()).FirstName); // no diabetes type nor address
+				// Signed up at the CMS, they become a patient on the phone, which then sends their patient profile
+				System.Web.Security.Membership.CreateUser(email, "secret", email);
+				As<UserService>(new UserModel { UserName = email }).Any(new UpgradeToPatient());
+				As<UserService>(new UserModel { UserName = email }).Any(MyAccount(email, "Type 2"));
+				var mobile = As<CurrentUserService>(new UserModel { UserName = email }).Any(new GetCurrentUserMobile());
+				Assert.Equal("Type 2 Chicago", mobile.DiabetesType + " " + mobile.City);
 				Assert.True(As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
 				Assert.Throws<InvalidOperationException>(() => As<AccountUserService>(patient).Any(new CancelSentInvitation { AccountUserID = sent.AccountUserID }));
 			}
@@ -188,18 +208,19 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J5_PatientWithNoAccountAnswersAnHcp_DeclineLinksNoOne()
 		{
-			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
+			var email = "pat" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@localhost";
 			using (var mail = new MailSite())
 			{
-				As<AccountUserService>(hcp).Any(new SendInvitation { ContactEmail = patient.Contact.Email1, TypeName = "Patient" });
+				As<AccountUserService>(hcp).Any(Invite(email, "Patient")); // someone new, who then registers on the phone
+				var patient = Register("Patient", email: email);
 				var invite = As<AccountUserService>(patient).Any(new GetReceivedPendingInvitations()).Single();
 				Assert.True(As<AccountUserService>(patient).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = true }));
 				Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
 				Assert.Contains(As<AccountUserService>(patient).Any(new GetMySupportTeam()), u => u.ID == hcp.ID);
 				Assert.True(As<AccountUserService>(patient).Any(new RemoveSupportTeamMember { SupportMemberUserID = hcp.ID.Value }));
 				var other = Register("Patient");
-				As<AccountUserService>(other).Any(new SendInvitation { ContactEmail = hcp.Contact.Email1, TypeName = "Healthcare Provider" });
+				As<AccountUserService>(other).Any(Invite(hcp.Contact.Email1, "Healthcare Provider"));
 				invite = As<AccountUserService>(hcp).Any(new GetReceivedPendingInvitations()).Single();
 				Assert.True(As<AccountUserService>(hcp).Any(new AnswerInvitation { AccountUserID = invite.AccountUserID, Accepted = false }));
 				Assert.Empty(As<GroupService>(other).Any(new GetPatientHCPS()));
@@ -242,43 +263,56 @@ namespace MileTro.Tests.Api
 			Assert.Throws<InvalidOperationException>(() => As<UserService>(hcp).Any(new AssignPrimaryHCP { HcpID = patient.ID.Value }));
 		}
 
-		static SyncDevice Meter(string serial, params int[] readings) => new SyncDevice
+		// MyDataViewModel.GetSearchModel's body (UserID 0: the signed-in user's readings)
+		static GetUserDeviceReadings Readings(int userID = 0) => new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1).AddSeconds(-1), UserID = userID, QueryType = "Glucose", IncludeLHFlag = true };
+
+		// BluetoothHelper.SyncAsync: /Device/CanSync, then the meter (GlucoseMeter's readings) for the user it answered; the desktop's
+		// (Reader, MonitorCommands, QueryManager.SyncDevice) marks nothing active and names no user when CanSync answers none
+		static DeviceModel Sync(UserModel user, string serial, bool desktop, params int[] readings)
 		{
-			CustomKey = serial, Name = "Meter " + serial, Active = true, TypeName = "GlucoseMeter", // as the phone and the desktop send it
-			DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Reading = r.ToString(), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal" } }).ToList()
-		};
+			var userID = As<DeviceService>(user).Any(new CanSyncDevice { DeviceSerialNumber = serial }).UserID;
+			return As<DeviceService>(user).Any(new SyncDevice
+			{
+				Active = !desktop, CustomKey = serial, Name = "Meter " + serial, TypeName = "GlucoseMeter", UserID = desktop && userID == 0 ? (int?)null : userID,
+				DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Active = !desktop, CreatedDate = desktop ? default(DateTime) : DateTime.UtcNow, Reading = r.ToString(), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal", Value = "1" } }).ToList()
+			});
+		}
 
 		[Fact]
 		public void J8_J9_DeviceSyncedForPatientAndItsReadingsShown()
 		{
 			var patient = Register("Patient");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
-			var device = As<DeviceService>(patient).Any(Meter(serial, 90, 250));
+			var device = Sync(patient, serial, false, 90, 250);
 			Assert.Equal(patient.ID, device.UserID);
 			Assert.Equal(2, device.DeviceReadings.Count);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
-			var dash = As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today });
+			var dash = As<DeviceReadingService>(patient).Any(Readings());
 			Assert.Equal(2, dash.Results.Count);
 			Assert.Equal(1, dash.All.Above);
 			var history = As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } });
 			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 2);
 			var synced = history.Results.Single().FullDate;
 			Assert.True(As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
-			Assert.Empty(As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results);
+			Assert.Empty(As<DeviceReadingService>(patient).Any(Readings()).Results);
 			Assert.Throws<InvalidOperationException>(() => As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
 			// The meter belongs to that patient: another patient can neither sync it nor use it
 			var other = Register("Patient");
-			Assert.Throws<InvalidOperationException>(() => As<DeviceService>(other).Any(Meter(serial, 100)));
+			Assert.Throws<InvalidOperationException>(() => Sync(other, serial, true, 100));
 			Assert.Equal(DeviceSyncStatus.Error, As<DeviceService>(other).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 			Assert.Throws<HttpError>(() => ApiHost.Service<DeviceService>().Any(new CanSyncDevice { DeviceSerialNumber = serial }));
 			Assert.True(As<DeviceService>(patient).Any(new UpdateUserDeviceID { DeviceSerialNumber = serial + "B" }));
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial + "B" }).DeviceSyncStatus);
 			// A new meter replaces it: the old one is put aside, the new one syncs and shows
 			As<DeviceService>(patient).Any(new UpdateUserDevice { UserID = patient.ID, CustomKey = serial + "C", Active = true });
-			Assert.Single(As<DeviceService>(patient).Any(Meter(serial + "C", 80)).DeviceReadings);
-			Assert.Equal(2, As<DeviceService>(patient).Any(Meter(serial + "C", 80, 85)).DeviceReadings.Count); // synced again: the new reading added
-			Assert.Equal(2, As<DeviceReadingService>(patient).Any(new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today }).Results.Count);
+			Assert.Single(Sync(patient, serial + "C", false, 80).DeviceReadings);
+			Assert.Equal(2, Sync(patient, serial + "C", false, 80, 85).DeviceReadings.Count); // synced again: the new reading added
+			Assert.Equal(2, As<DeviceReadingService>(patient).Any(Readings()).Results.Count);
+			// The desktop syncs a patient's meter, then again with a new reading
+			Sync(other, serial + "D", true, 90);
+			Assert.Equal(2, Sync(other, serial + "D", true, 90, 95).DeviceReadings.Count);
+			Assert.Equal(serial + "D", As<DeviceService>(other).Any(new GetDevices()).Single().CustomKey);
 		}
 
 		[Fact]
@@ -287,13 +321,16 @@ namespace MileTro.Tests.Api
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
-			As<DeviceService>(patient).Any(Meter(serial + "P", 100)); // the patient's own meter, replaced by the linked one
-			var device = As<DeviceService>(hcp).Any(Meter(serial, 120));
+			Sync(patient, serial + "P", false, 100); // the patient's own meter, replaced by the linked one
+			var device = Sync(hcp, serial, false, 120);
 			As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value });
 			Assert.True(As<DeviceService>(hcp).Any(new LinkDeviceToPatient { DeviceID = device.ID.Value, PatientID = patient.ID.Value }));
 			Assert.Equal(serial, As<DeviceService>(patient).Any(new GetDevices()).Single().CustomKey);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(hcp).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 			Assert.Equal("110", As<GroupService>(hcp).Any(new GetHCPPatients { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results.Single().AvgGlucoseLevel);
+			Assert.Equal(2, As<DeviceReadingService>(hcp).Any(Readings(patient.ID.Value)).All.NumberOfReadings); // the HCP's phone shows the patient's data
+			Assert.Equal(3, Sync(hcp, serial, false, 120, 130).DeviceReadings.Count); // and syncs the patient's meter
+			Assert.Equal(4, Sync(hcp, serial, true, 120, 130, 140).DeviceReadings.Count); // so does the clinician's desktop
 		}
 	}
 }

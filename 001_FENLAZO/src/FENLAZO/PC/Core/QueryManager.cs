@@ -209,6 +209,9 @@ namespace FENLAZO.PC.Core
             try
             {
                 model.TypeName = "GlucoseMeter";
+                // For the user CanSync answers (a clinician's patient), as the phone sends it
+                var canSync = await CanSyncDevice(model.CustomKey);
+                model.UserID = canSync?.UserID > 0 ? canSync.UserID : model.UserID;
                 var json = _serializer.SerializeObject(model);
                 var ret = await SendPostRequest(URL_SyncDevice, json);
                 if (ret != null)
