@@ -501,6 +501,7 @@ namespace MileTro.Workflow
                 Phone = user.Contact.Phone1,
                 Email = user.Contact.Email1,
                 DiabetesType = user.Attributes.SingleOrDefault(a => a.Name == "diabetes_type")?.Value,
+                GlucoseUnit = user.Attributes.SingleOrDefault(a => a.Name == "glucose_unit")?.Value,
                 DOB = user.Contact.DateOfBirth.GetValueOrDefault().Date,
                 City = user.Contact.Address?.City,
                 State = user.Contact.Address?.RegionID ?? 0,

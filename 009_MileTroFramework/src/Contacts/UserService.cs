@@ -361,10 +361,12 @@ namespace MileTro.Framework.Contacts
 			var user = Workflows.Users.Get(CurrentUser.ID ?? 0);
 			if(request.FromMobile)
 			{
-				if(request.Attributes?.Any(a => a.Name == "diabetes_type") == true && user.Attributes.All(a => a.Name != "diabetes_type"))
-					((UserModel)user).Attributes.Add(new AttributeModel { Name = "diabetes_type" });
-				if(request.Attributes?.Any(a => a.Name == "diabetes_type") == true)
-					user.Attributes.Single(a => a.Name == "diabetes_type").Value = request.Attributes.Single(a => a.Name == "diabetes_type").Value;
+				foreach(var name in new[] { "diabetes_type", "glucose_unit" })
+				{
+					if(request.Attributes?.Any(a => a.Name == name) != true) continue;
+					if(user.Attributes.All(a => a.Name != name)) ((UserModel)user).Attributes.Add(new AttributeModel { Name = name });
+					user.Attributes.Single(a => a.Name == name).Value = request.Attributes.Single(a => a.Name == name).Value;
+				}
 				ContactModel cont = new ContactModel();
 				cont = (ContactModel)CurrentUser.Contact;
 				cont.Email1 = request.Contact.Email1;

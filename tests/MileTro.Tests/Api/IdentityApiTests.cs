@@ -124,7 +124,7 @@ namespace MileTro.Tests.Api
 			var user = Register("Patient");
 			var me = As<CurrentUserService>(user);
 			Assert.Equal(user.ID, me.Any(new GetCurrentUser()).ID);
-			Assert.Equal("Type 1", me.Any(new GetCurrentUserMobile()).DiabetesType);
+			Assert.Equal("Type 1 mg/dL", me.Any(new GetCurrentUserMobile()).DiabetesType + " " + me.Any(new GetCurrentUserMobile()).GlucoseUnit);
 			Assert.Equal(user.UserName, me.Any(new GetCurrentUserName()).UserName);
 			var update = new UpdateCurrentUser { UserName = user.UserName, TypeID = user.TypeID, StatusID = user.StatusID, Active = true, Contact = user.Contact };
 			update.Contact.FirstName = "Renamed";
@@ -134,7 +134,7 @@ namespace MileTro.Tests.Api
 			// The phone's My Account bodies: a patient's, and a support member's (no diabetes type nor address)
 			As<UserService>(user).Any(MyAccount(user.UserName, "LADA"));
 			var mobile = As<CurrentUserService>(user).Any(new GetCurrentUserMobile());
-			Assert.Equal("F2 L2 LADA Chicago 62702", string.Join(" ", mobile.FirstName, mobile.LastName, mobile.DiabetesType, mobile.City, mobile.Zip));
+			Assert.Equal("F2 L2 LADA mmol/L Chicago 62702", string.Join(" ", mobile.FirstName, mobile.LastName, mobile.DiabetesType, mobile.GlucoseUnit, mobile.City, mobile.Zip));
 			var support = Register("Support Team");
 			Assert.Equal("F2", As<UserService>(support).Any(MyAccount(support.UserName, null)).Contact.FirstName);
 		}
