@@ -36,6 +36,7 @@ namespace MileTro.Workflow
 					.Where(s => s.User.CustomKey == externalID)
 					.OrderByDescending(s => s.CreatedDate)
 					.Take(1)
+					.ToList()
 					.Select(BaseModelMapper.MapRecentlyUsedAddressesFromSalesOrder)
 					.FirstOrDefault();
 			}

@@ -15,7 +15,7 @@ namespace MileTro.Workflow
 	{
 		public ICountryModel GetByCode(string code)
 		{
-			return GetDbSet().FilterCountriesByCode(code, true)
+			return GetDbSet().FilterCountriesByCode(code, true).ToList()
 				.Select(CountryMapper.Map)
 				.FirstOrDefault();
 		}

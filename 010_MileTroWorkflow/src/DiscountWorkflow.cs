@@ -23,7 +23,7 @@ namespace MileTro.Workflow
 		{
 			var baseList = EntityContext.Discounts.FilterByActive().FilterByID(id);
 			return baseList != null
-					? baseList.Select(DiscountMapper.Map).FirstOrDefault()
+					? baseList.ToList().Select(DiscountMapper.Map).FirstOrDefault()
 					: null;
 		}
 

@@ -21,7 +21,7 @@ namespace MileTro.Workflow
 
 		public IDistrictModel GetByCode(String code)
 		{
-			return GetDbSet().FilterDistrictsByCode(code, true)
+			return GetDbSet().FilterDistrictsByCode(code, true).ToList()
 				.Select(BaseModelMapper.MapDistrictModelFromEntityFull).FirstOrDefault();
 		}
 

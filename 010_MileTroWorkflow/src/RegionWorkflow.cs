@@ -21,7 +21,7 @@ namespace MileTro.Workflow
 
 		public IRegionModel GetByCode(String code)
 		{
-			return GetDbSet().FilterRegionsByCode(code, true)
+			return GetDbSet().FilterRegionsByCode(code, true).ToList()
 				.Select(RegionMapper.Map).FirstOrDefault();
 		}
 

@@ -36,6 +36,7 @@ namespace MileTro.Workflow
 					.FilterByActive()
 					.FilterSalesQuotesBySearchModel(search)
 					.OrderByDescending(so => so.CreatedDate)
+					.ToList()
 					.Select(BaseModelMapper.CreateSalesQuoteModelFromEntityLite)
 					.ToList();
 		}

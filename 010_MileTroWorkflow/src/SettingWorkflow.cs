@@ -34,6 +34,7 @@ namespace MileTro.Workflow
 			return GetDbSet()
 				.FilterByActive()
 				.Where(x => x.Type.Name == name)
+				.ToList()
 				.Select(BaseModelMapper.MapSettingModelFromEntityLite);
 		}
 

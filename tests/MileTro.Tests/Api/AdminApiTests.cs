@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using MileTro.Core.Enums;
@@ -103,6 +104,8 @@ namespace MileTro.Tests.Api
 			var districts = ApiHost.Service<DistrictService>();
 			var district = districts.Any(new CreateDistrict { CustomKey = NewKey("D"), Name = "District", Code = "DS", RegionID = region.ID.Value, Active = true });
 			Assert.Equal(region.ID, districts.Any(new GetDistrictByKey { Key = district.CustomKey }).RegionID);
+			var byCodes = new AccountAddressModel { Address = new AddressModel { Street1 = "1 Road", CountryCode = country.Code, StateProvinceCode = "RG", DistrictCode = "DS" } };
+			Assert.Single(ApiHost.Service<AccountService>().Any(new CreateAccount { CustomKey = NewKey("A"), Name = "A", TypeID = 1, StatusID = 1, Active = true, AccountAddresses = new List<AccountAddressModel> { byCodes } }).AccountAddresses);
 			var countries = ApiHost.Service<CountryService>();
 			Assert.True(countries.Any(new DeactivateCountryByKey { Key = country.CustomKey }));
 			Assert.Empty(countries.Any(new GetCountries { CustomKey = country.CustomKey }).Results);
@@ -152,7 +155,7 @@ namespace MileTro.Tests.Api
 			var service = ApiHost.Service<SettingService>();
 			var typeName = NewKey("Type");
 			var setting = service.Any(new CreateSetting { CustomKey = NewKey("S"), Value = "42", Active = true, Type = new TypeModel { CustomKey = typeName, Name = typeName, DisplayName = typeName, Active = true } });
-			Assert.Equal("42", service.Any(new GetSettingByName { Name = typeName }).Value);
+			Assert.Equal("42", ApiHost.Service<SettingService>().Any(new GetSettingByName { Name = typeName }).Value);
 			var update = new UpdateSetting { ID = setting.ID, CustomKey = setting.CustomKey, TypeID = setting.TypeID, Value = "43", Active = true };
 			Assert.Equal("43", service.Any(update).Value);
 			Assert.Equal("43", service.Any(new GetSettingByID { ID = setting.ID.Value }).Value);

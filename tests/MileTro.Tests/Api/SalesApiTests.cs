@@ -147,6 +147,7 @@ namespace MileTro.Tests.Api
 					var approved = S<CheckoutService>(session).Any(CheckoutOf<Checkout>("ann" + Tag + "@localhost"));
 					Assert.Equal(25m, S<SalesOrderService>().Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);
 					Assert.Contains("Your order ann" + Tag + "@localhost", SalesApiTestsMail.Received(server, Tag, 1));
+					Assert.Equal("Lee", S<Framework.CurrentUser.CurrentUserService>(session).Any(new Framework.CurrentUser.GetCurrentUserRecentAddresses()).BillingContact.LastName);
 				}
 				S<CartService>(session).Any(new AddCartItem { ProductID = NewProduct("PAYPAL", 12m), Quantity = 1 });
 				var token = S<CheckoutService>(session).Any(CheckoutOf<PaypalCheckout>("ann@localhost")).Token;
@@ -166,7 +167,7 @@ namespace MileTro.Tests.Api
 		{
 			var discounts = S<DiscountService>();
 			var id = discounts.Any(NewDiscount("G4D " + Tag, "G4D" + Tag)).ID.Value;
-			Assert.Equal("G4D" + Tag, discounts.Any(new GetDiscountDefinition { ID = id }).Codes.Single().Code);
+			Assert.Equal("G4D" + Tag, S<DiscountService>().Any(new GetDiscountDefinition { ID = id }).Codes.Single().Code);
 			discounts.Any(new UpdateDiscount { ID = id, Name = "G4E " + Tag, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 7m, Enable = true, Active = true });
 			Assert.Equal(7m, discounts.Any(new GetDiscount { ID = id }).Value);
 			Assert.Contains(discounts.Any(new GetDiscountDefinitions { SearchTerm = "G4E " + Tag }), d => d.ID == id);

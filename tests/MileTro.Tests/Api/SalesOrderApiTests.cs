@@ -58,9 +58,10 @@ namespace MileTro.Tests.Api
 		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
 			var quotes = S<SalesQuoteService>();
-			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
+			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
 			Assert.Equal("Lee", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).BillingContact.LastName);
 			Assert.Throws<InvalidDataException>(() => quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Active = true }));
+			Assert.Contains(S<SalesQuoteService>().Any(new GetSalesQuotesForConnect()), q => q.ID == quote.ID);
 			Assert.True(quotes.Any(new DeactivateSalesQuote { ID = quote.ID.Value }));
 			Assert.Empty(quotes.Any(new GetSalesQuotes { CustomKey = "SQ" + Tag }).Results);
 			Assert.True(quotes.Any(new ReactivateSalesQuote { ID = quote.ID.Value }));
