@@ -41,6 +41,7 @@ namespace MileTro.Workflow
 					.FilterByActive()
 					.FilterSalesQuotesBySearchModel(search)
 					.OrderByDescending(so => so.CreatedDate)
+					.ToList()
 					.Select(BaseModelMapper.CreateSalesQuoteModelFromEntityLite)
 					.ToList();
 		}

@@ -58,10 +58,11 @@ namespace MileTro.Tests.Api
 		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
 			var quotes = S<SalesQuoteService>();
-			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } } });
+			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } } });
 			Assert.Equal("Lee", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).BillingContact.LastName);
 			Assert.Equal("yes", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).Attributes.Single().Value);
 			Assert.Throws<InvalidDataException>(() => quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Active = true }));
+			Assert.Contains(S<SalesQuoteService>().Any(new GetSalesQuotesForConnect()), q => q.ID == quote.ID);
 			Assert.True(quotes.Any(new DeactivateSalesQuote { ID = quote.ID.Value }));
 			Assert.Empty(quotes.Any(new GetSalesQuotes { CustomKey = "SQ" + Tag }).Results);
 			Assert.True(quotes.Any(new ReactivateSalesQuote { ID = quote.ID.Value }));
