@@ -245,6 +245,19 @@ public class JobTests
     }
 
     [Fact]
+    public async Task MyAccountUpdatesSupportMemberWithoutUnit()
+    {
+        SignedIn(patient: false).Answer("/CurrentUser/Mobile", new { FirstName = "Sam", LastName = "Helper", Email = "sam@example.com" })
+            .Answer("/Devices/", "[]").Answer("/User/Update", "{}");
+        var vm = new MyAccountViewModel();
+        vm.Init();
+        await Until(() => vm.FirstNameText == "Sam");
+        await vm.UpdateCommand.ExecuteAsync(null);
+        Assert.Equal(AppResources.myAccountUpdataSuccessMsg, vm.SuccessMessage);
+        Assert.Equal(Unit.MgDl, UserManager.GetInstance().Unit);
+    }
+
+    [Fact]
     public async Task PrimaryHcpListsAndAssigns()
     {
         var api = SignedIn().Answer("/Group/GetPatientHCPS", new[] { new { ID = 8, Name = "Dr A", IsPrimary = false }, new { ID = 9, Name = "Dr B", IsPrimary = true } })

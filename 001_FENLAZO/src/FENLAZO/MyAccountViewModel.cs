@@ -305,7 +305,7 @@ public partial class MyAccountViewModel : ObservableObject
                 {
 
                     // The unit is stored in UserManager only after the server accepted the update.
-                    var unit = Unit.SupportUnits[GlucoseUnitIndex];
+                    var unit = GlucoseUnitIndex < 0 ? UserManager.GetInstance().Unit : Unit.SupportUnits[GlucoseUnitIndex];
                     UserManager.GetInstance().Unit = unit;
 
                     IsEditPassword = false;
