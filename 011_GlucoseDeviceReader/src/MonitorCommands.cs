@@ -132,7 +132,7 @@ namespace GlucoseDeviceReader
         public static string ParseKetoneReading(string reading)
         {
             var intReading = int.Parse(reading);
-            var translatedReading = (intReading / 10.0).ToString();
+            var translatedReading = (intReading / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
             return translatedReading;
         }
 

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using FENLAZO.I18N;
@@ -72,6 +73,14 @@ namespace FENLAZO.PC.Tests
             Assert.Contains("\"TypeName\":\"GlucoseMeter\"", body);
             Assert.Contains("\"UserID\":7,", body);
             Assert.Contains("\"ReadingDate\":\"2024-03-14T07:30:00\",", body);
+        }
+
+        [Fact]
+        public async Task WithoutAMeterIdTheLoginShowsNoDevice()
+        {
+            Api.Answer("Device/CanSync", 200, "{\"DeviceSyncStatus\":\"Error\",\"UserID\":0}");
+            var readDevice = typeof(LoginViewModel).GetMethod("ReadDevice", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.False(await (Task<bool>)readDevice.Invoke(new LoginViewModel(), null));   // DoLogin then sets Error-NoDevice
         }
     }
 

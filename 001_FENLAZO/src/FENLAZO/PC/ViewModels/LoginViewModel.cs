@@ -201,6 +201,9 @@ namespace FENLAZO.PC.ViewModels
             UserManager.GetInstance().SetConnectedDeviceNumber(device.CustomKey);
 
 
+            if (string.IsNullOrEmpty(device.CustomKey))
+                return false;
+
             return  CanSync(device.CustomKey).Result;
         }
 
