@@ -40,6 +40,13 @@ namespace MileTro.Workflow
 
         #region Overrides
 
+        protected override void AssignAdditionalProperties(IInventoryLocation entity, IInventoryLocationModel model, DateTime timestamp)
+        {
+            base.AssignAdditionalProperties(entity, model, timestamp);
+            if (model.Address == null) { entity.AddressID = model.AddressID; }
+            else if (entity.Address == null) { entity.Address = model.Address.CreateEntity(timestamp); }
+            else { entity.Address.UpdateFromModel(model.Address); }
+        }
 
         protected override IQueryable<DataModel.InventoryLocation> FilterQueryByModelExtension(IQueryable<DataModel.InventoryLocation> query, IInventoryLocationSearchModel search)
         {

@@ -61,6 +61,7 @@ namespace MileTro.Workflow
 			entity.Destination = model.Destination;
 			entity.OriginContactID = model.OriginContactID;
 			entity.DestinationContactID = model.DestinationContactID;
+			entity.TypeID = model.TypeID;
 			if (model.EstimatedDeliveryDate.HasValue)
 				entity.EstimatedDeliveryDate = model.EstimatedDeliveryDate.Value;
 			RelateShipmentStatus(entity, model);

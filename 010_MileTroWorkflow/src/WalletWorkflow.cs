@@ -115,6 +115,8 @@ namespace MileTro.Workflow
 			profile.UpdatedDate = DateExtensions.GenDateTime;
 			profile.Active = true;
 			profile.Name = model.Name;
+			profile.ExpirationMonth = model.ExpirationMonth;
+			profile.ExpirationYear = model.ExpirationYear;
 
 			if (!storeCard)
 			{

@@ -269,6 +269,8 @@ namespace MileTro.Tests.Api
 			Assert.Equal(3m, inventories.Any(new GetInventories { ProductID = product.ID }).Single().Quantity);
 			Assert.True(inventories.Any(new DeactivateInventory { ID = moved.ID.Value }));
 			Assert.Empty(inventories.Any(new GetInventories { ProductID = product.ID }));
+			locations.Any(new CreateInventoryLocation { Name = "G13 Depot" + Tag, Address = new AddressModel { Street1 = "1 Road", PostalCode = "P" + Tag, Active = true }, Active = true });
+			Assert.Single(S<InventoryLocationService>().Any(new GetInventoryLocations { PostalCode = "P" + Tag }).Results);
 			Assert.True(locations.Any(new DeactivateInventoryLocation { ID = locations.Any(new CheckInventoryLocationExistsByKey { Key = "LI" + Tag }).Value }));
 			Assert.Empty(locations.Any(new GetInventoryLocations { Name = "G3 Store I" + Tag }).Results);
 		}

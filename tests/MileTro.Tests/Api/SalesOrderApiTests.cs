@@ -152,6 +152,11 @@ namespace MileTro.Tests.Api
 			try { Assert.NotNull(S<WalletService>(session).Any(card)); }
 			finally { StandIn.Approve = false; }
 			var stored = S<WalletService>(session).Any(new GetCurrentAccountWallet()).Single();
+			var update = card.ConvertTo<UpdateCreditCard>(); update.ID = stored.ID; update.ExpirationYear = 2032;
+			StandIn.Approve = true;
+			try { S<WalletService>(session).Any(update); }
+			finally { StandIn.Approve = false; }
+			Assert.Equal(2032, S<WalletService>(session).Any(new GetCurrentAccountWallet()).Single().ExpirationYear);
 			Assert.False(S<WalletService>(session).Any(new DeactivateCreditCard { ID = stored.ID.Value }));
 			StandIn.Approve = true;
 			try { Assert.True(S<WalletService>(session).Any(new DeactivateCreditCard { ID = stored.ID.Value })); }
