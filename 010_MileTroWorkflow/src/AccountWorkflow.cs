@@ -69,7 +69,9 @@ namespace MileTro.Workflow
 		protected override IQueryable<DataModel.Account> FilterQueryByModelExtension(IQueryable<DataModel.Account> query, IAccountSearchModel search)
 		{
 			// Note: No 'FilterByActive' here, it's being done in other overloads.
+			var contactID = search.ContactID;
 			return base.FilterQueryByModelExtension(query, search)
+				.Where(x => contactID == null || x.ContactID == contactID)
 				.FilterByAttributeID(search.AttributeName, search.AttributeValue)
 				.FilterAccountsByNameOrCustomKey(search.NameOrCustomKey, false)
 				.FilterByHaveATypeSearchModel<DataModel.Account, AccountType>(search)

@@ -25,6 +25,12 @@ namespace MileTro.Workflow
 			entity.IsPublic = model.IsPublic;
 		}
 
+		protected override IQueryable<NoteType> FilterQueryByModelExtension(IQueryable<NoteType> query, INoteTypeSearchModel search)
+		{
+			bool? isCustomer = search.IsCustomer, isPublic = search.IsPublic;
+			return base.FilterQueryByModelExtension(query, search).Where(x => (isCustomer == null || x.IsCustomer == isCustomer) && (isPublic == null || x.IsPublic == isPublic));
+		}
+
 		#region Constructors
 		/// <summary>
 		/// Constructor

@@ -46,9 +46,18 @@ namespace MileTro.Workflow
 
 		protected override IQueryable<Payment> FilterQueryByModelExtension(IQueryable<Payment> query, IPaymentSearchModel search)
 		{
-			return base.FilterQueryByModelExtension(query, search)
+			query = base.FilterQueryByModelExtension(query, search)
 				.FilterByNullableHaveATypeSearchModel<Payment, PaymentType>(search)
 				.FilterByNullableHaveAStatusSearchModel<Payment, PaymentStatus>(search);
+			if (!string.IsNullOrWhiteSpace(search.ReferenceNo)) query = query.Where(x => x.ReferenceNo == search.ReferenceNo);
+			if (!string.IsNullOrWhiteSpace(search.ExternalCustomerID)) query = query.Where(x => x.ExternalCustomerID == search.ExternalCustomerID);
+			if (!string.IsNullOrWhiteSpace(search.ExternalPaymentID)) query = query.Where(x => x.ExternalPaymentID == search.ExternalPaymentID);
+			if (!string.IsNullOrWhiteSpace(search.CardMask)) query = query.Where(x => x.CardMask.EndsWith(search.CardMask));
+			if (!string.IsNullOrWhiteSpace(search.TransactionNumber)) query = query.Where(x => x.TransactionNumber == search.TransactionNumber);
+			if (search.CardTypeID.HasValue) query = query.Where(x => x.CardTypeID == search.CardTypeID);
+			if (search.BillingContactID.HasValue) query = query.Where(x => x.BillingContactID == search.BillingContactID);
+			if (search.PaymentMethodID.HasValue) query = query.Where(x => x.PaymentMethodID == search.PaymentMethodID);
+			return query;
 		}
 
 		public PaymentWorkflow() { }

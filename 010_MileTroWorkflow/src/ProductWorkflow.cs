@@ -110,7 +110,7 @@ namespace MileTro.Workflow
 
 		protected override IQueryable<Product> FilterQueryByModelExtension(IQueryable<Product> query, IProductSearchModel search)
 		{
-			query = base.FilterQueryByModelExtension(query, search);
+			query = base.FilterQueryByModelExtension(query, search).FilterByHaveATypeSearchModel(search);
 			if (search.TypeID.HasValue) query = query.Where(p => p.TypeID == search.TypeID);
 			if (!string.IsNullOrWhiteSpace(search.TypeName)) query = query.Where(p => p.Type.Name == search.TypeName);
 			if (search.TypeNames != null && search.TypeNames.Any()) query = query.Where(p => search.TypeNames.Contains(p.Type.Name));
@@ -119,6 +119,7 @@ namespace MileTro.Workflow
 			if (search.CategoryID.HasValue) query = query.Where(p => p.ProductCategories.Any(pc => pc.Active && pc.CategoryID == search.CategoryID));
 			if (!string.IsNullOrWhiteSpace(search.CategoryName)) query = query.Where(p => p.ProductCategories.Any(pc => pc.Active && pc.Category.Name == search.CategoryName));
 			if (!string.IsNullOrWhiteSpace(search.CategorySEOURL)) query = query.Where(p => p.ProductCategories.Any(pc => pc.Active && pc.Category.SeoUrl == search.CategorySEOURL));
+			if (search.Weight.HasValue) query = query.Where(p => p.Weight == search.Weight);
 			if (search.VendorID.HasValue) query = query.Where(p => p.VendorProducts.Any(vp => vp.Active && vp.VendorID == search.VendorID));
 			if (!string.IsNullOrWhiteSpace(search.SearchTerm)) query = query.Where(p => p.Name.Contains(search.SearchTerm) || p.CustomKey.Contains(search.SearchTerm) || p.ShortDescription.Contains(search.SearchTerm));
 			return query;

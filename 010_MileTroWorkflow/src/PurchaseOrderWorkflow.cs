@@ -70,6 +70,9 @@ namespace MileTro.Workflow
 		protected override IQueryable<PurchaseOrder> FilterQueryByModelExtension(IQueryable<PurchaseOrder> query, IPurchaseOrderSearchModel search)
 		{
 			return base.FilterQueryByModelExtension(query, search)
+				.FilterByNullableHaveATypeSearchModel(search)
+				.FilterByNullableHaveAStatusSearchModel(search)
+				.FilterSalesCollectionsByDates(search.MinDate, search.MaxDate)
 
 				// Purchase Order Search Terms
 				.FilterPurchaseOrdersByVendorID(search.VendorID);

@@ -38,7 +38,8 @@ namespace MileTro.Workflow
 
 		protected override IQueryable<Shipment> FilterQueryByModelExtension(IQueryable<Shipment> query, IShipmentSearchModel search) => base.FilterQueryByModelExtension(query, search)
 			.FilterByNullableHaveATypeSearchModel(search)
-			.FilterByNullableHaveAStatusSearchModel(search);
+			.FilterByNullableHaveAStatusSearchModel(search)
+			.FilterByTrackingNumber(search.TrackingNumber);
 
 		/// <summary>
 		///     Assigns the additional properties.

@@ -1,6 +1,7 @@
 #region using
 
 using System;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Data.Entity;
 using MileTro.Interfaces.DataModel;
@@ -41,6 +42,12 @@ namespace MileTro.Workflow
 			base.AssignAdditionalProperties(entity, model, timestamp);
 			entity.IsAdministrator = model.IsAdministrator;
 			entity.IsCustomer = model.IsCustomer;
+		}
+
+		protected override IQueryable<UserType> FilterQueryByModelExtension(IQueryable<UserType> query, IUserTypeSearchModel search)
+		{
+			bool? isAdministrator = search.IsAdministrator, isCustomer = search.IsCustomer;
+			return base.FilterQueryByModelExtension(query, search).Where(x => (isAdministrator == null || x.IsAdministrator == isAdministrator) && (isCustomer == null || x.IsCustomer == isCustomer));
 		}
 
 		protected override IDbSet<UserType> GetDbSet()

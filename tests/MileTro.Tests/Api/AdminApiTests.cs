@@ -36,6 +36,7 @@ namespace MileTro.Tests.Api
 			var account = NewAccount(service);
 			Assert.Equal(account.ID, service.Any(new CheckAccountExistsByKey { Key = account.CustomKey }));
 			Assert.Contains(service.Any(new GetAccounts { CustomKey = account.CustomKey }).Results, a => a.ID == account.ID);
+			Assert.Empty(service.Any(new GetAccounts { ContactID = -1 }).Results);
 			var update = new UpdateAccount { ID = account.ID, CustomKey = account.CustomKey, Name = "Renamed " + account.CustomKey, Active = true, TypeID = 1, StatusID = 1 };
 			Assert.Equal(update.Name, service.Any(update).Name);
 			Assert.Equal(update.Name, service.Any(new GetAccountByKey { Key = account.CustomKey }).Name);
@@ -200,6 +201,12 @@ namespace MileTro.Tests.Api
 			Assert.Equal("mg/dL", ApiHost.Service<DeviceReadingTypeService>().Any(new CreateDeviceReadingType { CustomKey = NewKey("Rt"), Name = "Glucose", Value = "mg/dL", Active = true }).Value);
 			var itemStatus = ApiHost.Service<Framework.Quoting.SalesQuoteItemStatusService>().Any(new Framework.Quoting.CreateSalesQuoteItemStatus { CustomKey = NewKey("Qi"), Name = "Open", Active = true });
 			Assert.Single(ApiHost.Service<ForConnectService>().Any(new Framework.Quoting.GetSalesQuoteItemStatusesForConnect { CustomKey = itemStatus.CustomKey }));
+			var noteType = ApiHost.Service<NoteTypeService>().Any(new CreateNoteType { CustomKey = NewKey("Nt"), Name = "Private", Active = true });
+			Assert.Empty(ApiHost.Service<NoteTypeService>().Any(new GetNoteTypes { CustomKey = noteType.CustomKey, IsPublic = true }).Results);
+			Assert.Empty(ApiHost.Service<NoteTypeService>().Any(new GetNoteTypes { CustomKey = noteType.CustomKey, IsCustomer = true }).Results);
+			var userType = ApiHost.Service<Framework.Contacts.UserTypeService>().Any(new Framework.Contacts.CreateUserType { CustomKey = NewKey("Ut"), Name = "Clerk", Active = true });
+			Assert.Empty(ApiHost.Service<Framework.Contacts.UserTypeService>().Any(new Framework.Contacts.GetUserTypes { CustomKey = userType.CustomKey, IsAdministrator = true }).Results);
+			Assert.Empty(ApiHost.Service<Framework.Contacts.UserTypeService>().Any(new Framework.Contacts.GetUserTypes { CustomKey = userType.CustomKey, IsCustomer = true }).Results);
 		}
 
 		class UploadedFile : IHttpFile

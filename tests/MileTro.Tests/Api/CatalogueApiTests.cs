@@ -125,6 +125,8 @@ namespace MileTro.Tests.Api
 			Assert.Contains(service.Any(new GetLatestProducts { Count = 1000, Days = 1 }), p => p.ID == product.ID);
 			Assert.Equal("New" + Tag, service.Any(new UpdateProduct { ID = product.ID, CustomKey = product.CustomKey, Name = "New" + Tag, SeoUrl = product.SeoUrl, PriceBase = 120m, IsVisible = true, Active = true }).Name);
 			Assert.Equal(product.ID, service.Any(new GetProducts { Name = "New" + Tag }).Results.Single().ID);
+			Assert.Empty(service.Any(new GetProducts { Name = "New" + Tag, TypeKey = "none" }).Results);
+			Assert.Empty(service.Any(new GetProducts { Name = "New" + Tag, Weight = -1m }).Results);
 			Assert.Equal("PUMP" + Tag, service.Any(new GetImportValidatorResults { ProductKey = "PUMP" + Tag, ProductName = "no match" }).Results.Single().ProductKey);
 			Setting("SystemValues.Files.Product.Documents", Path.GetTempPath());
 			var url = service.Any(new GetProductsAsExcelDoc()).DownloadUrl;

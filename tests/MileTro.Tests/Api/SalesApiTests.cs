@@ -189,6 +189,7 @@ namespace MileTro.Tests.Api
 			shipping.Any(new UpdateShipment { ID = shipment.ID, TypeID = type, CustomKey = "SHP" + Tag, ShipCarrierID = shipment.ShipCarrierID, ShipCarrierMethodID = shipment.ShipCarrierMethodID, TrackingNumber = "2Z" + Tag, OriginContactID = contact, DestinationContactID = contact, Active = true });
 			Assert.Equal("2Z" + Tag, shipping.Any(new GetShipmentByKey { Key = "SHP" + Tag }).TrackingNumber);
 			Assert.Single(S<ShippingService>().Any(new GetShipments { TypeID = type }).Results);
+			Assert.Empty(shipping.Any(new GetShipments { TypeID = type, TrackingNumber = "none" }).Results);
 			Assert.True(shipping.Any(new DeactivateShipment { ID = shipment.ID.Value }));
 			Assert.Empty(shipping.Any(new GetShipments { CustomKey = "SHP" + Tag }).Results);
 		}

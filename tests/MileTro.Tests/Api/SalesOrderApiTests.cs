@@ -116,6 +116,8 @@ namespace MileTro.Tests.Api
 			using (var db = new MileTroEntities()) item = db.CartItems.Include("VendorProduct").Single(i => i.MasterID == cart);
 			var found = purchasing.Any(new GetPurchaseOrders { VendorID = item.VendorProduct.VendorID }).Results.Single();
 			Assert.Equal(found.ID, purchasing.Any(new GetPurchaseOrdersForConnect { VendorID = item.VendorProduct.VendorID }).Single().ID);
+			foreach (var s in new[] { new GetPurchaseOrders { StatusID = -1 }, new GetPurchaseOrders { TypeKey = "none" }, new GetPurchaseOrders { MinDate = DateTime.Now.AddYears(1) }, new GetPurchaseOrders { MaxDate = DateTime.Now.AddYears(-50) } })
+				Assert.Empty(purchasing.Any(s).Results);
 			var po = purchasing.Any(new GetPurchaseOrder { ID = found.ID.Value });
 			Assert.Equal(item.VendorProductID, po.SalesItems.Single().VendorProductID);
 			Assert.Equal(15m, po.Totals.Total);
@@ -136,6 +138,9 @@ namespace MileTro.Tests.Api
 			var payment = payments.Any(new CreatePayment { CustomKey = "PAY" + Tag, Amount = 25m, Active = true });
 			payments.Any(new UpdatePayment { ID = payment.ID, CustomKey = "PAY" + Tag, Amount = 30m, Active = true });
 			Assert.Equal(30m, payments.Any(new GetPaymentByKey { Key = "PAY" + Tag }).Amount);
+			foreach (var s in new[] { new GetPayments { ReferenceNo = "none" }, new GetPayments { ExternalCustomerID = "none" }, new GetPayments { ExternalPaymentID = "none" }, new GetPayments { CardMask = "none" },
+				new GetPayments { TransactionNumber = "none" }, new GetPayments { CardTypeID = -1 }, new GetPayments { BillingContactID = -1 }, new GetPayments { PaymentMethodID = -1 } })
+				Assert.Empty(payments.Any(s).Results);
 			Assert.True(payments.Any(new DeactivatePayment { ID = payment.ID.Value }));
 			Assert.Empty(payments.Any(new GetPayments { CustomKey = "PAY" + Tag }).Results);
 		}
