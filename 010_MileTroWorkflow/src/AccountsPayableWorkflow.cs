@@ -61,7 +61,7 @@ namespace MileTro.Workflow
                                 .Select(po => new AccountsPayableSearchResultModel
                                 {
                                     PurchaseOrderNumber = po.ID,
-                                    OrderNumber = po.AssociatedSalesOrders.Select(sopo => sopo.ID).FirstOrDefault(),
+                                    OrderNumber = po.AssociatedSalesOrders.Select(sopo => sopo.SalesOrderID).FirstOrDefault(),
                                     TotalAmount = po.Total,
                                     EstimatedArrival = po.EstimatedReceiptDate,
                                     PurchaseOrderStatus = po.Status?.Description,

@@ -95,11 +95,12 @@ namespace MileTro.Tests.Api
 			purchasing.Any(update);
 			Assert.Equal(new DateTime(2027, 2, 3), purchasing.Any(new GetPurchaseOrderByKey { Key = "PO" + Tag }).DueDate);
 			Assert.Equal("B", purchasing.Any(new GetPurchaseOrderByKey { Key = "PO" + Tag }).Attributes.Single().Value);
-			Assert.Contains(purchasing.Any(new GetAccountsPayable()), p => p.PurchaseOrderNumber == created.ID && p.TotalAmount == 40m);
+			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SOAR" + Tag, StatusID = 1, BillingContactID = contact, ShippingContactID = contact, Active = true });
+			Db(db => db.SalesOrderPurchaseOrders.Add(new SalesOrderPurchaseOrder { SalesOrderID = order.ID.Value, PurchaseOrderID = created.ID.Value, CreatedDate = DateTime.Now, Active = true }));
+			Assert.Contains(purchasing.Any(new GetAccountsPayable()), p => p.PurchaseOrderNumber == created.ID && p.TotalAmount == 40m && p.OrderNumber == order.ID);
 			Assert.True(purchasing.Any(new DeactivatePurchaseOrder { ID = created.ID.Value }));
 			Assert.Empty(purchasing.Any(new GetPurchaseOrders { CustomKey = "PO" + Tag }).Results);
 
-			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SOAR" + Tag, StatusID = 1, BillingContactID = contact, ShippingContactID = contact, Active = true });
 			Assert.Contains(purchasing.Any(new GetAccountsReceivable()), r => r.SalesOrderNumber == order.ID && r.BillingLastName == "Lee" + Tag);
 		}
 
