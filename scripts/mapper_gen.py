@@ -317,7 +317,8 @@ def gen_map(ent, lvl):
         if lvl == 'List' and 'DontMapListing' in a: continue
         if lvl == 'Lite' and 'DontMapLite' in a: continue
         rhs = None
-        if src and src['gettable']:
+        if n == 'ID' and cc == 'DiscountModel' and ent.startswith('Applied'): rhs = 'e.DiscountID'  # an applied discount carries its discount's ID
+        elif src and src['gettable']:
             st = src['type']
             if is_scalar(st):
                 rhs = conv('e.' + n, st, t)

@@ -144,8 +144,14 @@ namespace MileTro.Tests.Api
 			{
 				using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
 				{
+					S<DiscountService>().Any(NewDiscount("G4Q " + Tag, "G4Q" + Tag)); // a discount's ID is not its applied row's
+					S<DiscountService>().Any(NewDiscount("G4P " + Tag, "G4P" + Tag));
+					S<CartService>(session).Any(new AddDiscount { Code = "G4P" + Tag });
+					var shown = S<CartService>(session).Any(new GetCurrentCart()).Totals;
 					var approved = S<CheckoutService>(session).Any(CheckoutOf<Checkout>("ann" + Tag + "@localhost"));
-					Assert.Equal(25m, S<SalesOrderService>().Any(new GetSalesOrder { ID = approved.OrderID.Value }).Totals.SubTotal);
+					var order = S<SalesOrderService>().Any(new GetSalesOrder { ID = approved.OrderID.Value });
+					Assert.Equal(new[] { 25m, shown.Discounts, 15m }, new[] { order.Totals.SubTotal, order.Totals.Discounts, order.Totals.Total });
+					Assert.Equal("G4P " + Tag, order.Discounts.Single().Name);
 					Assert.Contains("Your order ann" + Tag + "@localhost", SalesApiTestsMail.Received(server, Tag, 1));
 					Assert.Equal("Lee", S<Framework.CurrentUser.CurrentUserService>(session).Any(new Framework.CurrentUser.GetCurrentUserRecentAddresses()).BillingContact.LastName);
 				}
