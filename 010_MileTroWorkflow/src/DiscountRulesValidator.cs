@@ -36,7 +36,8 @@ namespace MileTro.Workflow
 					{
 						{ DiscountType.Product, new List<int>() },
 						{ DiscountType.Order, new List<int>() },
-						{ DiscountType.Group, new List<int>() }
+						{ DiscountType.Group, new List<int>() },
+						{ DiscountType.ShippingAmount, new List<int>() }
 					};
 			}
 		}

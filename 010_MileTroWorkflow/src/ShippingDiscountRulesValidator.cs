@@ -11,7 +11,7 @@ namespace MileTro.Workflow
 		public override IResponseStatus ValidateAddDiscount(IDiscountModel discount)
 		{
 			base.ValidateAddDiscount(discount);
-			decimal discountAlreadyApplied = Cart.Discounts.Where(x => x.DiscountTypeID == (int)DiscountType.ShippingFixed).Sum(x => GetDiscountImpact(x)) ;
+			decimal discountAlreadyApplied = Cart.Discounts.Where(x => x.DiscountTypeID == (int)DiscountType.ShippingAmount).Sum(x => GetDiscountImpact(x)) ;
 			decimal discountCandidate = GetDiscountImpact(discount);
 			if (Cart.Totals.Shipping == 0 || (Cart.Totals.Shipping - discountAlreadyApplied - discountCandidate) < 0.00m)
 			{
@@ -33,14 +33,14 @@ namespace MileTro.Workflow
 			decimal total = 0.00m;
 			Dictionary<DiscountType, List<IAppliedDiscountInfo>> badDiscounts = new Dictionary<DiscountType, List<IAppliedDiscountInfo>>()
 			{
-				{DiscountType.ShippingFixed, new List<IAppliedDiscountInfo>()}
+				{DiscountType.ShippingAmount, new List<IAppliedDiscountInfo>()}
 			};
 			foreach (var discount in CartDiscountItems.OrderBy(x => x.Priority))
 			{
 				total += GetDiscountImpact(discount);
 				if ((Cart.Totals.Shipping - total < 0.00M))
 				{
-					badDiscounts[DiscountType.ShippingFixed].Add(new AppliedDiscountInfo { DiscountID = discount.ID.GetValueOrDefault()});
+					badDiscounts[DiscountType.ShippingAmount].Add(new AppliedDiscountInfo { DiscountID = discount.ID.GetValueOrDefault()});
 					AddMessage("INVALID", discount.ID.ToString(), discount.DiscountTypeID.ToString());
 				}
 			}
@@ -49,9 +49,9 @@ namespace MileTro.Workflow
 
 		public override IEnumerable<ISalesItemBaseModel> GetCartLineItems()
 		{
-			var disc = BadDiscounts[DiscountType.ShippingFixed];
+			var disc = BadDiscounts[DiscountType.ShippingAmount];
 
-			return Cart.Discounts.Where(item => item.DiscountTypeID == (int) DiscountType.ShippingFixed && !disc.Contains(item.ID.Value))
+			return Cart.Discounts.Where(item => item.DiscountTypeID == (int) DiscountType.ShippingAmount && !disc.Contains(item.ID.Value))
 				.Select(item => new {item, amt = GetDiscountImpact(item)})
 				.Select(t => new SalesItemBaseModel
 				{
@@ -67,8 +67,8 @@ namespace MileTro.Workflow
 		}
 		public override decimal GetDiscountTotals()
 		{
-			var disc = BadDiscounts[DiscountType.ShippingFixed];
-			return Cart.Discounts.Where(item => item.DiscountTypeID == (int) DiscountType.ShippingFixed && !disc.Contains(item.ID.Value)).Select(item => new {amt = GetDiscountImpact(item)}).Sum(x => x.amt);
+			var disc = BadDiscounts[DiscountType.ShippingAmount];
+			return Cart.Discounts.Where(item => item.DiscountTypeID == (int) DiscountType.ShippingAmount && !disc.Contains(item.ID.Value)).Select(item => new {amt = GetDiscountImpact(item)}).Sum(x => x.amt);
 		}
 	}
 }

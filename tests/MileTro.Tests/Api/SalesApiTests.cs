@@ -104,6 +104,11 @@ namespace MileTro.Tests.Api
 			Assert.True(rates.Single(r => r.OptionCode == "EXP" + Tag).Rate > ground.Rate);
 			Assert.True(S<ShippingService>(session).Any(new ApplyCurrentCartShippingRate { RateCustomKey = ground.OptionCode }));
 			Assert.Equal(ground.Rate, S<CartService>(session).Any(new GetCurrentCart()).Totals.Shipping);
+			var ship = NewDiscount("G4S " + Tag, "G4S" + Tag);
+			ship.DiscountTypeID = (int)DiscountType.ShippingAmount; ship.Value = 1m;
+			S<DiscountService>().Any(ship);
+			Assert.True(S<CartService>(session).Any(new AddDiscount { Code = "G4S" + Tag }).Valid);
+			Assert.Equal(-1m, S<CartService>(session).Any(new GetCurrentCart()).Totals.Discounts);
 		}
 
 		[Fact]
