@@ -38,6 +38,7 @@ namespace FENLAZO.PC.Tests
             Assert.Equal("LoginUser/", request.Path);
             Assert.Equal("{\"UserName\":\"patient@example.org\",\"Password\":\"wrong\"}", request.Body);
             Assert.Equal("PC", request.Platform);
+            Assert.Equal("1.0.0", request.Version);   // FENLAZO.PC's own, as MainWindow shows it
         }
 
         [Fact]
@@ -91,7 +92,7 @@ namespace FENLAZO.PC.Tests
     internal sealed class LoopbackApi
     {
         public static readonly LoopbackApi Instance = new LoopbackApi();
-        public readonly List<(string Path, string Body, string Platform)> Requests = new List<(string, string, string)>();
+        public readonly List<(string Path, string Body, string Platform, string Version)> Requests = new List<(string, string, string, string)>();
         private readonly Dictionary<string, (int Status, string Body)> answers = new Dictionary<string, (int, string)>();
         private readonly HttpListener listener = new HttpListener();
 
@@ -114,7 +115,7 @@ namespace FENLAZO.PC.Tests
                 var context = await listener.GetContextAsync();
                 var path = context.Request.Url.AbsolutePath.Replace("/DesktopModules/MileTro/API/", "");
                 var body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                Requests.Add((path, body, context.Request.Headers["X-Client-Platform"]));
+                Requests.Add((path, body, context.Request.Headers["X-Client-Platform"], context.Request.Headers["X-Client-Version"]));
                 var answer = answers.TryGetValue(path, out var a) ? a : (Status: 404, Body: "{}");
                 var bytes = Encoding.UTF8.GetBytes(answer.Body);
                 context.Response.StatusCode = answer.Status;
