@@ -82,9 +82,8 @@ namespace FENLAZO.PC.Views
                         // Set everything inactive up until we find if the user wants to associate the device
                         // Change Sync button state and loading icon position
                         vm.EnableSync = false;
-                        // Both EnableSync and SyncBtn.IsEnabled start false here. The checkbox
-                        // handlers only toggle SyncBtn.IsEnabled, so EnableSync stays false after
-                        // confirmation.
+                        // The checkbox handlers set SyncBtn.IsEnabled, which its two-way binding
+                        // hands on to EnableSync, so SyncDatas can still turn it off.
                         vm.LoginSpinnerRow = 5;
 
                         // Change Status Circle Colors
