@@ -134,6 +134,10 @@ public class JobTests
         Assert.Equal("25%", vm.PreMealAboveAverage);
         Assert.Equal("50%", vm.AllInTargetAverage);
         Assert.Contains("70 - 180", vm.TargetRange);
+
+        data.QueryType = "Ketone";
+        await data.GetDatasAsync();
+        Assert.Empty(vm.TargetRange);
     }
 
     [Fact]

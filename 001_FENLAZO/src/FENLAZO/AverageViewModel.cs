@@ -44,7 +44,7 @@ public partial class AverageViewModel : ABaseDataViewModel
         }
         bool isKetone = vm.QueryType == "Ketone";
         string unit = Unit.CurrentUnitDisplay(isKetone);
-        TargetRange = $"{AppResources.averageRangeMessage}: {Unit.ToCurrentUnit(Dashboard.UnderValue, isKetone)} - {Unit.ToCurrentUnit(Dashboard.OverValue, isKetone)} {unit}";
+        TargetRange = isKetone ? string.Empty : $"{AppResources.averageRangeMessage}: {Unit.ToCurrentUnit(Dashboard.UnderValue, isKetone)} - {Unit.ToCurrentUnit(Dashboard.OverValue, isKetone)} {unit}";
 
         HasPreMealData = Dashboard.PreMeal?.NumberOfReadings > 0;
         HasPostMealData = Dashboard.PostMeal?.NumberOfReadings > 0;
