@@ -252,13 +252,18 @@ public class JobTests
     public async Task MyAccountUpdatesSupportMemberWithoutUnit()
     {
         SignedIn(patient: false).Answer("/CurrentUser/Mobile", new { FirstName = "Sam", LastName = "Helper", Email = "sam@example.com" })
-            .Answer("/Devices/", "[]").Answer("/User/Update", "{}");
+            .Answer("/Devices/", "[]").Answer("/User/Update", "{}").Answer("/User/UpgradeToPatient", new { ID = 5 });
         var vm = new MyAccountViewModel();
         vm.Init();
         await Until(() => vm.FirstNameText == "Sam");
         await vm.UpdateCommand.ExecuteAsync(null);
         Assert.Equal(AppResources.myAccountUpdataSuccessMsg, vm.SuccessMessage);
         Assert.Equal(Unit.MgDl, UserManager.GetInstance().Unit);
+
+        App.ShowAppShell();
+        (vm.PhoneText, vm.CityText, vm.StateString, vm.ZipText, vm.CountryIndex, vm.DiabetesTypeIndex, vm.GlucoseUnitIndex) = ("555", "C", "S", "1", 0, 0, 0);
+        await vm.UpgradeToPatientCommand.ExecuteAsync(null);
+        Assert.Equal("mydata", ((AppShell)UIService.MainWindow.Page).MenuItems[0].Route);
     }
 
     [Fact]

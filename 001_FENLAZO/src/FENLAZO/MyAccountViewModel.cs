@@ -364,7 +364,7 @@ public partial class MyAccountViewModel : ObservableObject
 
     /// <summary>
     /// The order is: validate with the patient rules, ask the server to upgrade, set IsPatient,
-    /// send the patient profile, then navigate to the data screen.
+    /// send the patient profile, then show the patient's shell (as after a login).
     /// </summary>
     [RelayCommand]
     async Task UpgradeToPatient()
@@ -403,7 +403,7 @@ public partial class MyAccountViewModel : ObservableObject
                 var unit = Unit.SupportUnits[GlucoseUnitIndex];
                 UserManager.GetInstance().Unit = unit;
 
-                AppShell.GoMyData();
+                App.ShowAppShell();
             });
         }
         catch (Exception e)
