@@ -318,6 +318,10 @@ public class JobTests
         Assert.True((bool)readings[1]["IsKetone"]);
         Assert.Equal(new[] { "&DB ", "&Dx ", "&F) ", "&GZ " }, meter.Requests);
         Assert.Equal(1, transmissions);
+
+        api.Answer("/Device/CanSync", "{}", 401);
+        vm.Init(meter.Id);
+        Assert.Equal(AppResources.syncingError, await vm.Running);
         ((StandInBluetoothLE)CrossBluetoothLE.Current).StandInAdapter.DevicesInRange.Remove(meter);
     }
 }

@@ -146,7 +146,7 @@ namespace FENLAZO.Ble
                 var status = await query.CanSyncDevice(meterId);
                 if (status == null || status.DeviceSyncStatus == DeviceSyncStatus.Error)
                 {
-                    return AppResources.syncDeviceIdNotMatchError;
+                    return status == null ? AppResources.syncingError : AppResources.syncDeviceIdNotMatchError;
                 }
                 var synced = await query.SyncDevice(new DeviceModel
                 {
