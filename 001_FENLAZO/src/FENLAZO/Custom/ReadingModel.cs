@@ -11,13 +11,11 @@ namespace FENLAZO.Custom
             Active = value.Active;
             CreatedDate = value.CreatedDate;
             UpdatedDate = value.UpdatedDate;
-            Date = value.Date;
             DeviceCustomKey = value.DeviceCustomKey;
             Device = value.Device;
             DeviceID = value.DeviceID;
             UserId = value.UserId;
             ManualEntry = value.ManualEntry;
-            Time = value.Time;
             SubType = value.SubType;
             Reading = value.Reading;
             ReadingDate = value.ReadingDate;
@@ -28,7 +26,7 @@ namespace FENLAZO.Custom
             Note = value.Note;
 
 
-            var unit = Core.Unit.CurrentUnitDisplay;
+            var unit = Core.Unit.CurrentUnitDisplay(value.IsKetone);
             if (ManualEntry)
             {
                 unit = I18N.AppResources.ResourceManager.GetString($"activityUnit{TypeName}");
