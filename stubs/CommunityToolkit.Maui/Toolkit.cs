@@ -1,13 +1,11 @@
-// Stand-in for CommunityToolkit.Maui (package not served): Popup, ShowPopupAsync, Expander,
-// InvertedBoolConverter and UseMauiCommunityToolkit, with only the members the phone app uses.
+// Stand-in for CommunityToolkit.Maui (package not served): Popup, ShowPopupAsync, Expander
+// and UseMauiCommunityToolkit, with only the members the phone app uses.
 using System;
-using System.Globalization;
 using System.Threading.Tasks;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Hosting;
 
 [assembly: XmlnsDefinition("http://schemas.microsoft.com/dotnet/2022/maui/toolkit", "CommunityToolkit.Maui.Views")]
-[assembly: XmlnsDefinition("http://schemas.microsoft.com/dotnet/2022/maui/toolkit", "CommunityToolkit.Maui.Converters")]
 
 namespace CommunityToolkit.Maui
 {
@@ -19,9 +17,9 @@ namespace CommunityToolkit.Maui
 
 namespace CommunityToolkit.Maui.Core.Extensions
 {
+    /// <summary>No members are used; it keeps the namespace the app's usings name.</summary>
     public static class ObservableCollectionExtensions
     {
-        public static System.Collections.ObjectModel.ObservableCollection<T> ToObservableCollection<T>(this System.Collections.Generic.IEnumerable<T> items) => new(items);
     }
 }
 
@@ -70,14 +68,5 @@ namespace CommunityToolkit.Maui.Extensions
             Popup.Current = popup;
             return popup.Closed;
         }
-    }
-}
-
-namespace CommunityToolkit.Maui.Converters
-{
-    public class InvertedBoolConverter : IValueConverter
-    {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => !(value is bool b && b);
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => !(value is bool b && b);
     }
 }
