@@ -134,6 +134,10 @@ public class JobTests
         Assert.Equal("25%", vm.PreMealAboveAverage);
         Assert.Equal("50%", vm.AllInTargetAverage);
         Assert.Contains("70 - 180", vm.TargetRange);
+
+        data.QueryType = "Ketone";
+        await data.GetDatasAsync();
+        Assert.Empty(vm.TargetRange);
     }
 
     [Fact]
@@ -248,13 +252,18 @@ public class JobTests
     public async Task MyAccountUpdatesSupportMemberWithoutUnit()
     {
         SignedIn(patient: false).Answer("/CurrentUser/Mobile", new { FirstName = "Sam", LastName = "Helper", Email = "sam@example.com" })
-            .Answer("/Devices/", "[]").Answer("/User/Update", "{}");
+            .Answer("/Devices/", "[]").Answer("/User/Update", "{}").Answer("/User/UpgradeToPatient", new { ID = 5 });
         var vm = new MyAccountViewModel();
         vm.Init();
         await Until(() => vm.FirstNameText == "Sam");
         await vm.UpdateCommand.ExecuteAsync(null);
         Assert.Equal(AppResources.myAccountUpdataSuccessMsg, vm.SuccessMessage);
         Assert.Equal(Unit.MgDl, UserManager.GetInstance().Unit);
+
+        App.ShowAppShell();
+        (vm.PhoneText, vm.CityText, vm.StateString, vm.ZipText, vm.CountryIndex, vm.DiabetesTypeIndex, vm.GlucoseUnitIndex) = ("555", "C", "S", "1", 0, 0, 0);
+        await vm.UpgradeToPatientCommand.ExecuteAsync(null);
+        Assert.Equal("mydata", ((AppShell)UIService.MainWindow.Page).MenuItems[0].Route);
     }
 
     [Fact]
@@ -309,6 +318,10 @@ public class JobTests
         Assert.True((bool)readings[1]["IsKetone"]);
         Assert.Equal(new[] { "&DB ", "&Dx ", "&F) ", "&GZ " }, meter.Requests);
         Assert.Equal(1, transmissions);
+
+        api.Answer("/Device/CanSync", "{}", 401);
+        vm.Init(meter.Id);
+        Assert.Equal(AppResources.syncingError, await vm.Running);
         ((StandInBluetoothLE)CrossBluetoothLE.Current).StandInAdapter.DevicesInRange.Remove(meter);
     }
 }
