@@ -95,11 +95,7 @@ namespace MileTro.Workflow
         }
 
         /// <summary>By custom key, else by user name: the services look the signed-in user up by the name signed in with.</summary>
-        public override IUserModel Get(string key)
-        {
-            var entity = string.IsNullOrWhiteSpace(key) ? null : GetDbSet().FilterByUserNameOrCustomKey(key).OrderBy(u => u.CustomKey != key).FirstOrDefault();
-            return entity == null ? null : MapFromConcreteFull(entity);
-        }
+        protected override User GetEntity(string key) => string.IsNullOrWhiteSpace(key) ? null : GetDbSet().FilterByUserNameOrCustomKey(key).OrderBy(u => u.CustomKey != key).FirstOrDefault();
 
         public bool ApproveUserRegistration(string token, int userID)
         {

@@ -47,7 +47,7 @@ namespace MileTro.Workflow
 
 		protected TEntity GetEntity(int id) => GetDbSet().FilterByID(id).FirstOrDefault();
 
-		protected TEntity GetEntity(string key) => string.IsNullOrWhiteSpace(key) ? null : GetDbSet().FilterByCustomKey(key, true).FirstOrDefault();
+		protected virtual TEntity GetEntity(string key) => string.IsNullOrWhiteSpace(key) ? null : GetDbSet().FilterByCustomKey(key, true).FirstOrDefault();
 
 		private TIModel Map(TEntity entity) => entity == null ? null : MapFromConcreteFull(entity);
 

@@ -410,14 +410,14 @@ namespace MileTro.Framework.Contacts
 			Workflows.Users.Reactivate(request.Key);
 		}
 
-		public void Any(DeleteUser request)
+		public bool Any(DeleteUser request)
 		{
-			Workflows.Users.Delete(request.ID);
+			return Workflows.Users.Delete(request.ID);
 		}
 
-		public void Any(DeleteUserByKey request)
+		public bool Any(DeleteUserByKey request)
 		{
-			Workflows.Users.Delete(request.Key);
+			return Workflows.Users.Delete(request.Key);
 		}
 
 

@@ -162,14 +162,14 @@ namespace MileTro.Service.Framework.Contacts
             return retHCPS;
         }
 
-        public void Any(DeleteGroup request)
+        public bool Any(DeleteGroup request)
         {
-            Workflows.Groups.Delete(request.ID);
+            return Workflows.Groups.Delete(request.ID);
         }
 
-        public void Any(DeleteGroupByKey request)
+        public bool Any(DeleteGroupByKey request)
         {
-            Workflows.Groups.Delete(request.Key);
+            return Workflows.Groups.Delete(request.Key);
         }
 
         public GroupModel Any(Delete request)
