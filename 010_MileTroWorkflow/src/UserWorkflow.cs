@@ -501,6 +501,8 @@ namespace MileTro.Workflow
                 DOB = user.Contact.DateOfBirth.GetValueOrDefault().Date,
                 City = user.Contact.Address?.City,
                 State = user.Contact.Address?.RegionID ?? 0,
+                StateString = user.Contact.Address?.RegionName,
+                Country = user.Contact.Address?.CountryName,
                 Zip = user.Contact.Address?.PostalCode,
             };
 
