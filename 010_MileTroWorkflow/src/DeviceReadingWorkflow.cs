@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
+using System.Globalization;
 using System.Linq;
 using MileTro.DataModel;
 using MileTro.Interfaces.DataModel;
@@ -287,7 +288,7 @@ namespace MileTro.Workflow
                 results.Add(model);
             }
             totalCount = results.Count;
-            totalPages = search.Paging.Size != null ? totalCount/search.Paging.Size.GetValueOrDefault() : 0;
+            totalPages = search.Paging.Size != null ? (totalCount + search.Paging.Size.Value - 1) / search.Paging.Size.Value : 0;
             if (search.Paging.StartIndex != null && search.Paging.StartIndex >= 1 && search.Paging.Size != null)
             {
                 if (search.Paging.StartIndex.GetValueOrDefault() == 1)
@@ -309,7 +310,7 @@ namespace MileTro.Workflow
             var below = 0;
             var intarget = 0;
             var above = 0;
-            var sum = 0;
+            var sum = 0m;
             decimal average;
             var preMealReadings = readings.Where(r => r.TypeName == "BeforeMeal").ToList();
             var numberOfReadings = preMealReadings.Count;
@@ -326,20 +327,20 @@ namespace MileTro.Workflow
             }
             foreach (var reading in preMealReadings)
             {
-                if (int.Parse(reading.Reading) > overValue)
+                if (decimal.Parse(reading.Reading, CultureInfo.InvariantCulture) > overValue)
                 {
                     above++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
-                else if (int.Parse(reading.Reading) < underValue)
+                else if (decimal.Parse(reading.Reading, CultureInfo.InvariantCulture) < underValue)
                 {
                     below++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     intarget++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
             }
             average = sum / numberOfReadings;
@@ -357,7 +358,7 @@ namespace MileTro.Workflow
 
         private static decimal StandardDeviation(IReadOnlyCollection<IDeviceReadingModel> readings, decimal average)
         {
-            var avg = Math.Sqrt(readings.Sum(r => Math.Pow(int.Parse(r.Reading) - Convert.ToDouble(average), 2)) / readings.Count);
+            var avg = Math.Sqrt(readings.Sum(r => Math.Pow(double.Parse(r.Reading, CultureInfo.InvariantCulture) - Convert.ToDouble(average), 2)) / readings.Count);
             return Convert.ToDecimal(avg);
         }
 
@@ -366,7 +367,7 @@ namespace MileTro.Workflow
             var below = 0;
             var intarget = 0;
             var above = 0;
-            var sum = 0;
+            var sum = 0m;
             decimal average;
             var postMealReadings = readings.Where(r => r.TypeName == "AfterMeal").ToList();
             var numberOfReadings = postMealReadings.Count;
@@ -383,20 +384,20 @@ namespace MileTro.Workflow
             }
             foreach (var reading in postMealReadings)
             {
-                if (int.Parse(reading.Reading) > overValue)
+                if (decimal.Parse(reading.Reading, CultureInfo.InvariantCulture) > overValue)
                 {
                     above++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
-                else if (int.Parse(reading.Reading) < underValue)
+                else if (decimal.Parse(reading.Reading, CultureInfo.InvariantCulture) < underValue)
                 {
                     below++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     intarget++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
             }
             average = sum / numberOfReadings;
@@ -417,7 +418,7 @@ namespace MileTro.Workflow
             var below = 0;
             var intarget = 0;
             var above = 0;
-            var sum = 0;
+            var sum = 0m;
             decimal average;
             var numberOfReadings = readings.Count;
             if (numberOfReadings == 0)
@@ -433,20 +434,20 @@ namespace MileTro.Workflow
             }
             foreach (var reading in readings)
             {
-                if (int.Parse(reading.Reading) > overValue)
+                if (decimal.Parse(reading.Reading, CultureInfo.InvariantCulture) > overValue)
                 {
                     above++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
-                else if (int.Parse(reading.Reading) < underValue)
+                else if (decimal.Parse(reading.Reading, CultureInfo.InvariantCulture) < underValue)
                 {
                     below++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
                 else
                 {
                     intarget++;
-                    sum += int.Parse(reading.Reading);
+                    sum += decimal.Parse(reading.Reading, CultureInfo.InvariantCulture);
                 }
             }
             average = sum / numberOfReadings;
