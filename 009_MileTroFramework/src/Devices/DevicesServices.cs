@@ -78,6 +78,7 @@ namespace MileTro.Framework.Devices
 		{
 			var userID = CurrentUser.ID;
 			request.UserID = request.UserID ?? userID;
+			if (Workflows.Devices.GetByUserAndType(request.UserID ?? 0, "GlucoseMeter") != null) return (DeviceModel)Workflows.DeviceReadings.UpdateUserDevice(request); // a new meter puts the user's old one aside
 			return (DeviceModel)Workflows.Devices.Create(request);
 		}
 
