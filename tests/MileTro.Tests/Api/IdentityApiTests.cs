@@ -11,6 +11,7 @@ using MileTro.Framework.Accounts;
 using MileTro.Framework.Contacts;
 using MileTro.Framework.CurrentUser;
 using MileTro.Framework.Devices;
+using MileTro.Framework.Geography;
 using MileTro.Framework.Patients;
 using MileTro.Models;
 using MileTro.Utilities;
@@ -107,12 +108,13 @@ namespace MileTro.Tests.Api
 			Assert.Throws<InvalidOperationException>(() => users.Any(new CreateUser { UserName = "x", TypeName = "Customer", Contact = new ContactModel { Email1 = user.Contact.Email1 }, Attributes = new List<AttributeModel>() }));
 			Assert.False(users.Any(new ApproveUserRegistration { ID = user.ID.Value, Token = "bad" }));
 			Assert.True(users.Any(new ApproveUserRegistration { ID = user.ID.Value, Token = "miletro-test-approval-token" }));
-			users.Any(new DeactivateUser { ID = user.ID.Value });
+			users.Any(new DeactivateUserByKey { Key = user.UserName });
 			Assert.Empty(users.Any(new GetUsers { Username = user.UserName }).Results);
 			users.Any(new ReactivateUser { ID = user.ID.Value });
 			Assert.Single(users.Any(new GetUsers { Username = user.UserName }).Results);
-			users.Any(new DeleteUser { ID = user.ID.Value });
+			Assert.True(users.Any(new DeleteUserByKey { Key = user.UserName }));
 			Assert.Null(users.Any(new GetUser { ID = user.ID.Value }));
+			Assert.False(users.Any(new DeleteUser { ID = user.ID.Value }));
 			var support = Register("Support Team", "secret2");
 			Assert.Equal("Patient", As<UserService>(support).Any(new UpgradeToPatient()).Type.Name);
 			Assert.Equal("180", As<UserService>(Register("Healthcare Provider")).Any(new GetPatientFlags { PatientID = support.ID.Value }).OverValue);
@@ -128,12 +130,17 @@ namespace MileTro.Tests.Api
 			Assert.Equal(user.UserName, me.Any(new GetCurrentUserName()).UserName);
 			var update = new UpdateCurrentUser { UserName = user.UserName, TypeID = user.TypeID, StatusID = user.StatusID, Active = true, Contact = user.Contact };
 			update.Contact.FirstName = "Renamed";
+			var key = Guid.NewGuid().ToString("N").Substring(0, 8);
+			update.Contact.Address.CountryID = ApiHost.Service<CountryService>().Any(new CreateCountry { CustomKey = "C" + key, Name = "Country " + key, Code = key.Substring(0, 3), Active = true }).ID;
+			update.Contact.Address.RegionID = ApiHost.Service<RegionService>().Any(new CreateRegion { CustomKey = "R" + key, Name = "Region " + key, Code = "RG", CountryID = update.Contact.Address.CountryID.Value, Active = true }).ID;
 			me.Any(update);
+			var mobile = As<CurrentUserService>(user).Any(new GetCurrentUserMobile());
+			Assert.Equal("Country " + key + " Region " + key, mobile.Country + " " + mobile.StateString);
 			Assert.Equal("Renamed", As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact.FirstName);
 			Assert.Null(ApiHost.Service<CurrentUserService>().Any(new GetCurrentUser()));
 			// The phone's My Account bodies: a patient's, and a support member's (no diabetes type nor address)
 			As<UserService>(user).Any(MyAccount(user.UserName, "LADA"));
-			var mobile = As<CurrentUserService>(user).Any(new GetCurrentUserMobile());
+			mobile = As<CurrentUserService>(user).Any(new GetCurrentUserMobile());
 			Assert.Equal("F2 L2 LADA mmol/L Chicago 62702", string.Join(" ", mobile.FirstName, mobile.LastName, mobile.DiabetesType, mobile.GlucoseUnit, mobile.City, mobile.Zip));
 			var support = Register("Support Team");
 			Assert.Equal("F2", As<UserService>(support).Any(MyAccount(support.UserName, null)).Contact.FirstName);
@@ -245,7 +252,7 @@ namespace MileTro.Tests.Api
 			Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
 			Assert.True(As<GroupService>(hcp).Any(new RemovePatientFromGroup { GroupName = name, UserID = patient.ID.Value }));
 			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
-			As<GroupService>(hcp).Any(new DeleteGroup { ID = group.ID.Value });
+			Assert.True(As<GroupService>(hcp).Any(new DeleteGroup { ID = group.ID.Value }));
 			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetListOfGroups()), g => g.Name == name);
 		}
 
@@ -268,13 +275,13 @@ namespace MileTro.Tests.Api
 
 		// BluetoothHelper.SyncAsync: /Device/CanSync, then the meter (GlucoseMeter's readings) for the user it answered; the desktop's
 		// (Reader, MonitorCommands, QueryManager.SyncDevice) marks nothing active and names no user when CanSync answers none
-		static DeviceModel Sync(UserModel user, string serial, bool desktop, params int[] readings)
+		static DeviceModel Sync(UserModel user, string serial, bool desktop, params decimal[] readings)
 		{
 			var userID = As<DeviceService>(user).Any(new CanSyncDevice { DeviceSerialNumber = serial }).UserID;
 			return As<DeviceService>(user).Any(new SyncDevice
 			{
 				Active = !desktop, CustomKey = serial, Name = "Meter " + serial, TypeName = "GlucoseMeter", UserID = desktop && userID == 0 ? (int?)null : userID,
-				DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Active = !desktop, CreatedDate = desktop ? default(DateTime) : DateTime.UtcNow, Reading = r.ToString(), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal", Value = "1" } }).ToList()
+				DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Active = !desktop, CreatedDate = desktop ? default(DateTime) : DateTime.UtcNow, Reading = r.ToString(System.Globalization.CultureInfo.InvariantCulture), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal", Value = "1" } }).ToList()
 			});
 		}
 
@@ -283,16 +290,17 @@ namespace MileTro.Tests.Api
 		{
 			var patient = Register("Patient");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
-			var device = Sync(patient, serial, false, 90, 250);
+			var device = Sync(patient, serial, false, 90, 250, 0.8m); // and a ketone reading
 			Assert.Equal(patient.ID, device.UserID);
-			Assert.Equal(2, device.DeviceReadings.Count);
+			Assert.Equal(3, device.DeviceReadings.Count);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
 			var dash = As<DeviceReadingService>(patient).Any(Readings());
-			Assert.Equal(2, dash.Results.Count);
+			Assert.Equal(3, dash.Results.Count);
 			Assert.Equal(1, dash.All.Above);
 			var history = As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } });
-			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 2);
+			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 3);
+			Assert.Equal(1, history.TotalPages);
 			var synced = history.Results.Single().FullDate;
 			Assert.True(As<DeviceReadingService>(patient).Any(new RemoveHistory { SyncTime = synced }));
 			Assert.Empty(As<DeviceReadingService>(patient).Any(Readings()).Results);
@@ -309,6 +317,8 @@ namespace MileTro.Tests.Api
 			Assert.Single(Sync(patient, serial + "C", false, 80).DeviceReadings);
 			Assert.Equal(2, Sync(patient, serial + "C", false, 80, 85).DeviceReadings.Count); // synced again: the new reading added
 			Assert.Equal(2, As<DeviceReadingService>(patient).Any(Readings()).Results.Count);
+			As<DeviceService>(patient).Any(new CreateDevice { CustomKey = serial + "E", TypeName = "GlucoseMeter", Active = true }); // /Device/Create of another meter: the old one is put aside, as on /Device/Update
+			Assert.Contains(As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, h => h.MeterNumber == serial + "E");
 			// The desktop syncs a patient's meter, then again with a new reading
 			Sync(other, serial + "D", true, 90);
 			Assert.Equal(2, Sync(other, serial + "D", true, 90, 95).DeviceReadings.Count);
