@@ -272,9 +272,9 @@ namespace MileTro.Workflow
             }
             else
             {
-                averageOfReadings = readingsInDateRange.Average(r => int.Parse(r.Reading));
+                averageOfReadings = readingsInDateRange.Average(r => double.Parse(r.Reading));
             }
-            double sd = Math.Sqrt(readingsInDateRange.Sum(r => Math.Pow(int.Parse(r.Reading) - averageOfReadings, 2)) / (readingsInDateRange.Count));
+            double sd = Math.Sqrt(readingsInDateRange.Sum(r => Math.Pow(double.Parse(r.Reading) - averageOfReadings, 2)) / (readingsInDateRange.Count));
             return sd > highLimit;
         }
 

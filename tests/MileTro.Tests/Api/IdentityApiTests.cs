@@ -331,14 +331,14 @@ namespace MileTro.Tests.Api
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
-			Sync(patient, serial + "P", false, 100); // the patient's own meter, replaced by the linked one
+			Sync(patient, serial + "P", false, 100, 0.8m); // the patient's own meter with a ketone reading, replaced by the linked one
 			var device = Sync(hcp, serial, false, 120);
 			As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value });
 			Assert.True(As<DeviceService>(hcp).Any(new LinkDeviceToPatient { DeviceID = device.ID.Value, PatientID = patient.ID.Value }));
 			Assert.Equal(serial, As<DeviceService>(patient).Any(new GetDevices()).Single().CustomKey);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(hcp).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
-			Assert.Equal("110", As<GroupService>(hcp).Any(new GetHCPPatients { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results.Single().AvgGlucoseLevel);
-			Assert.Equal(2, As<DeviceReadingService>(hcp).Any(Readings(patient.ID.Value)).All.NumberOfReadings); // the HCP's phone shows the patient's data
+			Assert.Equal("73.6", As<GroupService>(hcp).Any(new GetHCPPatients { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results.Single().AvgGlucoseLevel);
+			Assert.Equal(3, As<DeviceReadingService>(hcp).Any(Readings(patient.ID.Value)).All.NumberOfReadings); // the HCP's phone shows the patient's data
 			Assert.Equal(3, Sync(hcp, serial, false, 120, 130).DeviceReadings.Count); // and syncs the patient's meter
 			Assert.Equal(4, Sync(hcp, serial, true, 120, 130, 140).DeviceReadings.Count); // so does the clinician's desktop
 		}
