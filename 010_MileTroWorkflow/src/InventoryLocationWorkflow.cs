@@ -46,6 +46,12 @@ namespace MileTro.Workflow
             if (model.Address == null) { entity.AddressID = model.AddressID; }
             else if (entity.Address == null) { entity.Address = model.Address.CreateEntity(timestamp); }
             else { entity.Address.UpdateFromModel(model.Address); }
+            foreach (var section in model.Sections ?? new List<IInventoryLocationSectionModel>())
+            {
+                var row = entity.Sections.FirstOrDefault(s => s.ID == section.ID);
+                if (row == null) { entity.Sections.Add(row = new InventoryLocationSection { CreatedDate = timestamp }); }
+                row.CustomKey = section.CustomKey; row.Name = section.Name; row.Description = section.Description; row.Active = section.Active; row.UpdatedDate = timestamp;
+            }
         }
 
         protected override IQueryable<DataModel.InventoryLocation> FilterQueryByModelExtension(IQueryable<DataModel.InventoryLocation> query, IInventoryLocationSearchModel search)

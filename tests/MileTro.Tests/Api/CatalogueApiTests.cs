@@ -27,15 +27,11 @@ namespace MileTro.Tests.Api
 			{ CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true,
 				ProductAssociations = parts.GroupBy(p => p.ID.Value).Select(g => new ProductAssociationModel { AssociatedProductID = g.Key, Quantity = g.Count(), Active = true }).ToList() });
 
-		int NewSection(string name)
+		int[] NewSections(string name) // a location with two sections
 		{
-			var location = S<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
-			using (var db = new MileTroEntities()) // no route creates a section
-			{
-				var section = db.InventoryLocationSections.Add(new InventoryLocationSection { Name = "Shelf " + name, InventoryLocationID = location.ID.Value, Active = true, CreatedDate = Now });
-				db.SaveChanges();
-				return section.ID;
-			}
+			var location = S<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true,
+				Sections = new[] { "Shelf ", "Bin " }.Select(s => new InventoryLocationSectionModel { Name = s + name, Active = true }).ToList() });
+			return location.Sections.OrderBy(s => s.ID).Select(s => s.ID.Value).ToArray();
 		}
 
 		void Stock(ProductModel product, int section, decimal quantity) => S<ProductInventoryLocationSectionService>().Any(
@@ -172,7 +168,7 @@ namespace MileTro.Tests.Api
 			var a = NewProduct("NEEDLE", 5m);
 			var b = NewProduct("SWAB", 7m);
 			var kit = NewProduct("KIT", 50m, 1, a, a, b); // two needles, one swab
-			var section = NewSection("K");
+			var section = NewSections("K")[0];
 			Stock(kit, section, 0);
 			Stock(a, section, 10);
 			Stock(b, section, 5);
@@ -260,12 +256,14 @@ namespace MileTro.Tests.Api
 		public void J26_LocationSectionsStockAndInventoryMovements()
 		{
 			var product = NewProduct("PEN", 9m);
-			var section = NewSection("I");
+			var sections = NewSections("I");
+			var section = sections[0];
 			var locations = S<InventoryLocationService>();
-			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == section);
+			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == sections[1]);
 			Stock(product, section, 12);
-			Assert.Equal(12m, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).Single().Quantity);
-			Assert.Equal(section, S<ProductService>().Any(new GetProductInventoryHistory { ID = product.ID.Value }).Single().InventoryLocationSectionID);
+			Stock(product, sections[1], 5);
+			Assert.Equal(new decimal?[] { 12m, 5m }, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).OrderBy(s => s.InventoryLocationSectionID).Select(s => s.Quantity));
+			Assert.Equal(sections, S<ProductService>().Any(new GetProductInventoryHistory { ID = product.ID.Value }).Select(h => h.InventoryLocationSectionID).OrderBy(i => i));
 			var inventories = S<InventoryService>();
 			var moved = inventories.Any(new CreateInventory { CustomKey = "IN" + Tag, ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = 3m, Active = true });
 			Assert.Equal(3m, inventories.Any(new GetInventories { ProductID = product.ID }).Single().Quantity);
