@@ -91,7 +91,7 @@ namespace MileTro.Workflow
 		protected override IVendorProduct ModelToNewObject(IVendorProductModel model, DateTime timestamp)
 		{
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
-			Contract.Requires<InvalidOperationException>(model.VendorID > 0 || !string.IsNullOrWhiteSpace(model.VendorName), "Must pass either the vendor ID or Name to match against");
+			Contract.Requires<InvalidOperationException>(model.ProductID > 0 || !string.IsNullOrWhiteSpace(model.ProductName) || !string.IsNullOrWhiteSpace(model.ProductKey), "Must pass either the product ID, Name or Key to match against");
 			Contract.Ensures(Contract.Result<IVendorProduct>() != null, "Return Value will not be null");
 
 			var productID = model.ProductID > 0

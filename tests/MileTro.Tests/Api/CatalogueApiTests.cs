@@ -234,11 +234,12 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J25_VendorWithProductTermsAndShipVia()
 		{
-			var product = NewProduct("LANCET", 4m);
+			var products = new[] { NewProduct("LANCET", 4m), NewProduct("SWAB", 1m) };
 			var vendors = S<VendorService>();
 			var vendor = vendors.Any(new CreateVendor { CustomKey = "V" + Tag, Name = "Vendor " + Tag, AccountNumber = "AC" + Tag, Active = true,
-				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m } } });
-			Assert.Equal(vendor.ID, S<VendorService>().Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
+				VendorProducts = products.Select(p => new VendorProductModel { ProductID = p.ID.Value, ActualCost = 2m }).ToList() });
+			Assert.Equal(products.Select(p => p.ID), vendor.VendorProducts.Select(p => (int?)p.ProductID).OrderBy(i => i));
+			Assert.All(products, p => Assert.Equal(vendor.ID, S<VendorService>().Any(new GetVendorsByProduct { ProductID = p.ID.Value }).Single().VendorID));
 			Assert.Single(vendors.Any(new GetVendors { AccountNumber = "AC" + Tag }).Results);
 			var terms = S<VendorTermService>();
 			var term = terms.Any(new CreateVendorTerm { CustomKey = "T" + Tag, Name = "Net 30 " + Tag, Active = true });
