@@ -12,56 +12,66 @@ namespace MileTro.Framework.Payments
 	/// Subscription Service
 	/// </summary>
 	[Route("/Subscriptions", "GET", Summary = "Use to get all subscriptions within the system")]
+	[Route("/Payments/Subscription/Subscriptions", "GET", Summary = "Use to get subscriptions.")]
 	public class GetSubscriptions : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 		public int? AccountID { get; set; }
 	}
 
 	[Route("/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions as listing (for dropdowns)")]
+	[Route("/Payments/Subscription/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions as a dropdown-appropriate listing.")]
 	public class GetSubscriptionsAsListing : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 		public int? AccountID { get; set; }
 	}
 
 	[Route("/Account/Subscriptions", "GET", Summary = "Use to get subscriptions added to the current account")]
+	[Route("/Payments/Subscription/Subscriptions/CurrentAccount", "GET", Summary = "Use to get subscriptions.")]
 	public class GetCurrentAccountSubscriptions : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 	}
 
 	[Route("/Account/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions added to the current account (as lisitng for dropdowns)")]
+	[Route("/Payments/Subscription/Subscriptions/CurrentAccount/Listing", "GET", Summary = "Use to get subscriptions as a dropdown-appropriate listing.")]
 	public class GetCurrentAccountSubscriptionsAsListing : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 	}
 
 	[Route("/Subscriptions/{ID}", "GET", Summary = "Use to get subscription by id")]
+	[Route("/Payments/Subscription/{ID}", "GET", Summary = "Use to get a specific subscription.")]
 	public class GetSubscription : ImplementsID, IReturn<SubscriptionModel>
 	{
 	}
 
 	[Route("/Subscriptions/{Key}/Key", "GET", Summary = "Use to get subscription by key")]
+	[Route("/Payments/Subscription/{Key}/Key", "GET", Summary = "Use to get a specific subscription.")]
 	public class GetSubscriptionByKey : ImplementsKey, IReturn<SubscriptionModel>
 	{
 	}
 
 	[Route("/Subscriptions/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Payments/Subscription/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSubscriptionExistsByKey : ImplementsKey, IReturn<int?>
 	{
 	}
 
 	[Authenticate]
 	[Route("/Subscriptions/Create", "POST", Summary = "Use to create a new subscription, required if not in a package")]
+	[Route("/Payments/Subscription/Create", "POST", Summary = "Use to create a new subscription.")]
 	public class CreateSubscription : SubscriptionModel, IReturn<SubscriptionModel>
 	{
 	}
 
 	[Authenticate]
 	[Route("/Subscriptions/{ID}", "POST", Summary = "Use to create a new subscription, required if not in a package")]
+	[Route("/Payments/Subscription/{ID}", "POST", Summary = "Use to update an existing subscription.")]
 	public class UpdateSubscription : SubscriptionModel, IReturn<SubscriptionModel>
 	{
 	}
 
 	[Authenticate]
 	[Route("/Subscriptions/{ID}/Deactivate", "POST", Summary = "Use to deactivate a subscription in the system")]
+	[Route("/Payments/Subscription/{ID}/Deactivate", "POST", Summary = "Remove a specific subscription from the system")]
 	public class DeactivateSubscription : ImplementsID
 	{
 	}
