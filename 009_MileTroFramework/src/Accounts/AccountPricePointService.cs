@@ -47,7 +47,7 @@ namespace MileTro.Framework.Accounts
             Contract.Requires<ArgumentNullException>(request != null);
             if (String.IsNullOrEmpty(request.AccountKey))
             {
-                request.AccountKey = CurrentAccountPricePointKey;
+                request.AccountKey = CurrentAccount?.CustomKey;
             }
             return (AccountPricePointModel)Workflows.AccountPricePoints.Get(request.AccountKey, request.PricePointKey);
         }

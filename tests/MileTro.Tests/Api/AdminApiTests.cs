@@ -142,6 +142,9 @@ namespace MileTro.Tests.Api
 			var service = ApiHost.Service<AccountPricePointService>();
 			var link = service.Any(new CreateAccountPricePoint { AccountID = account.ID.Value, PricePointID = point.ID.Value, Active = true });
 			Assert.Equal(link.ID, ApiHost.Service<AccountPricePointService>().Any(new GetAccountPricePointByKey { AccountKey = account.CustomKey, PricePointKey = key }).ID);
+			var session = SalesApiTests.NewSession(); // without an account key: the signed-in user's account
+			var own = service.Any(new CreateAccountPricePoint { AccountID = SalesApiTests.SignIn(session), PricePointID = point.ID.Value, Active = true });
+			Assert.Equal(own.ID, SalesApiTests.S<AccountPricePointService>(session).Any(new GetAccountPricePointByKey { PricePointKey = key }).ID);
 			var product = ApiHost.Service<ProductService>().Any(new CreateProduct { CustomKey = NewKey("Pr"), Name = "Strips " + key, SeoUrl = "strips-" + key.ToLower(), PriceBase = 12m, IsVisible = true, Active = true });
 			var products = ApiHost.Service<ProductPricePointService>();
 			products.Any(new CreateProductPricePoint { ProductID = product.ID.Value, PricePointKey = key, Price = 9.5m, MinQuantity = 1, Active = true });
