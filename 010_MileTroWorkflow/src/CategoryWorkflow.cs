@@ -47,6 +47,12 @@ namespace MileTro.Workflow
             return EntityContext.Categories;
         }
 
+        protected override bool Delete(Category entity)
+        {
+            foreach (var child in entity?.Children.ToList() ?? new List<Category>()) { Delete(child); }
+            return base.Delete(entity);
+        }
+
         public int GetOrAddCategoryID(
             string name,
             string key,

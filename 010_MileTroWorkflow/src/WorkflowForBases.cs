@@ -157,7 +157,7 @@ namespace MileTro.Workflow
 
 		public bool Delete(string key) => Delete(GetEntity(key));
 
-		protected bool Delete(TEntity entity)
+		protected virtual bool Delete(TEntity entity)
 		{
 			if (entity == null) { return false; }
 			GetDbSet().Remove(entity);

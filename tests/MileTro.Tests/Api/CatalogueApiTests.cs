@@ -74,8 +74,8 @@ namespace MileTro.Tests.Api
 			Assert.Equal("Red", service.Any(new GetCategoryAttribute { CategoryID = hue.ID }).Single().Value);
 			var csv = (ServiceStack.HttpResult)service.Any(new ExportCategory { ID = mid.ID.Value });
 			Assert.Contains("\"Insulin" + Tag + "\"", new StreamReader(csv.ResponseStream).ReadToEnd());
-			Assert.True(service.Any(new DeleteCategoryByKey { Key = "Tubing" + Tag }));
-			Assert.Null(service.Any(new CheckCategoryExistsByKey { Key = "Tubing" + Tag }));
+			Assert.True(service.Any(new DeleteCategoryByKey { Key = "Pumps" + Tag }));
+			Assert.Equal(new int?[] { null, null }, new[] { "Insulin", "Tubing" }.Select(k => service.Any(new CheckCategoryExistsByKey { Key = k + Tag })));
 		}
 
 		[Fact]
