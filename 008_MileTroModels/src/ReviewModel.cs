@@ -1,5 +1,5 @@
 /*
- * A review a user submits, with its type and the user who approved it.
+ * A review a user submits, with its type, its rating and the user who approved it.
  */
 using MileTro.Interfaces.Models;
 
@@ -10,5 +10,6 @@ namespace MileTro.Models
 		public int? TypeID { get; set; }
 		public int? SubmittedByUserID { get; set; }
 		public int? ApprovedByUserID { get; set; }
+		public int? Rating { get; set; }
 	}
 }

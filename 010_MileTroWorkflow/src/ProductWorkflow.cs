@@ -508,6 +508,7 @@ namespace MileTro.Workflow
 					Description = review.Description,
 					TypeID = review.TypeID ?? EntityContext.ReviewTypes.Select(t => t.ID).FirstOrDefault(),
 					SubmittedByUserID = review.SubmittedByUserID ?? 0,
+					Rating = review.Rating,
 					Active = true,
 					CreatedDate = timestamp,
 				},

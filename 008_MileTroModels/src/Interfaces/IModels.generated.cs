@@ -1251,6 +1251,7 @@ namespace MileTro.Interfaces.Models
 		int? TypeID { get; set; }
 		int? SubmittedByUserID { get; set; }
 		int? ApprovedByUserID { get; set; }
+		int? Rating { get; set; }
 	}
 	public partial interface ISalesCollectionBaseModel : IBaseModel, IHaveANullableTypeBaseModel<ITypeModel>, IHaveAttributesBaseModel
 	{

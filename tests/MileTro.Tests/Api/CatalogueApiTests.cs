@@ -199,8 +199,9 @@ namespace MileTro.Tests.Api
 			}
 			var service = S<ProductReviewService>();
 			service.SessionBag["UserName"] = "u" + Tag; // the signed-in user
-			Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID } }));
-			Assert.Equal(userID, service.Any(new GetProductReview { ProductID = product.ID.Value }).Reviews.Single().Review.SubmittedByUserID);
+			foreach (var rating in new[] { 4, 2 }) Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID, Rating = rating } }));
+			var summary = service.Any(new GetProductReview { ProductID = product.ID.Value });
+			Assert.Equal(new object[] { 3m, userID, 6 }, new object[] { summary.Value, summary.Reviews[0].Review.SubmittedByUserID, summary.Reviews.Sum(r => r.Review.Rating) });
 			Assert.Equal(0, service.Any(new GetProductReview { ProductID = product.ID.Value, ReviewTypeID = type.ID + 1000 }).Count);
 		}
 
