@@ -26,6 +26,7 @@ namespace MileTro.Interfaces.Workflow
 	public interface IAssociateProductVendorsWorkflow : IAssociateObjectsWorkflowBase<IProductModel, IProduct, IVendorProductModel, IVendorProduct, VendorProduct> { }
 	public interface IAssociateProductsWorkflow : IAssociateObjectsWorkflowWithTypeBase<IProductModel, IProduct, IProductAssociationModel, IProductAssociation, ProductAssociation> { }
 	public interface IAssociatePurchaseOrderAttributes : IAssociateAttributesWorkflowBase<IPurchaseOrderModel, IPurchaseOrder, PurchaseOrder, IPurchaseOrderAttribute, PurchaseOrderAttribute> { }
+	public interface IAssociateRecallNoticeProductsWorkflow : IAssociateObjectsWorkflowBase<IRecallNoticeModel, IRecallNotice, IRecallNoticeProductModel, IRecallNoticeProduct, RecallNoticeProduct> { }
 	public interface IAssociateSalesInvoiceAttributes : IAssociateAttributesWorkflowBase<ISalesInvoiceModel, ISalesInvoice, SalesInvoice, ISalesInvoiceAttribute, SalesInvoiceAttribute> { }
 	public interface IAssociateSalesOrderAttributes : IAssociateAttributesWorkflowBase<ISalesOrderModel, ISalesOrder, SalesOrder, ISalesOrderAttribute, SalesOrderAttribute> { }
 	public interface IAssociateSalesOrderChildrenWorkflow : IAssociateChildrenWorkflow<ISalesOrderModel, ISalesOrder, SalesOrder> { }

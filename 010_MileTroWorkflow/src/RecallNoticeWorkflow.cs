@@ -31,6 +31,7 @@ namespace MileTro.Workflow
         {
             base.AssignAdditionalProperties(entity, model, timestamp);
             BaseModelMapper.UpdateRecallNoticeFromModel(entity, model, timestamp, timestamp);
+            AssociateRecallNoticeProductsWorkflow.AssociateObjects(entity, model, timestamp);
         }
 
         /// <summary>
@@ -57,14 +58,17 @@ namespace MileTro.Workflow
         /// </summary>
         public RecallNoticeWorkflow()
         {
+            AssociateRecallNoticeProductsWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateRecallNoticeProductsWorkflow>();
         }
 
         /// <summary>
         /// Initializes a new instance of the <see cref="RecallNoticeWorkflow"/> class.
         /// </summary>
         /// <param name="context">The context.</param>
-        public RecallNoticeWorkflow(IMileTroEntities context) : base(context)
+        /// <param name="associateRecallNoticeProductsWorkflow">The associate recall notice products workflow.</param>
+        public RecallNoticeWorkflow(IMileTroEntities context, IAssociateRecallNoticeProductsWorkflow associateRecallNoticeProductsWorkflow) : base(context)
         {
+            AssociateRecallNoticeProductsWorkflow = associateRecallNoticeProductsWorkflow;
         }
 
         /// <summary>
@@ -72,9 +76,13 @@ namespace MileTro.Workflow
         /// </summary>
         /// <param name="context">The context.</param>
         /// <param name="altContext">The alt context.</param>
-        public RecallNoticeWorkflow(IMileTroEntities context, IMileTroEntities altContext) : base(context, altContext)
+        /// <param name="associateRecallNoticeProductsWorkflow">The associate recall notice products workflow.</param>
+        public RecallNoticeWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateRecallNoticeProductsWorkflow associateRecallNoticeProductsWorkflow) : base(context, altContext)
         {
+            AssociateRecallNoticeProductsWorkflow = associateRecallNoticeProductsWorkflow;
         }
+
+        private IAssociateRecallNoticeProductsWorkflow AssociateRecallNoticeProductsWorkflow { get; }
 
         /// <summary>
         /// Gets the database set.

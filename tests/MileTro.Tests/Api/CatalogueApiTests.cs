@@ -209,10 +209,14 @@ namespace MileTro.Tests.Api
 		public void J23_RecallNoticeCreatedUpdatedListedAndDeactivated()
 		{
 			var service = S<RecallService>();
-			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true });
+			var products = new[] { NewProduct("LOT1", 5m), NewProduct("LOT2", 5m) };
+			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true,
+				RecallNoticeProducts = products.Select(p => new RecallNoticeProductModel { ProductID = p.ID.Value, Quantity = 10m }).ToList() });
 			Assert.Equal(notice.ID, service.Any(new CheckRecallNoticeExistsByKey { Key = "R" + Tag }));
 			service.Any(new UpdateRecallNotice { ID = notice.ID, CustomKey = "R" + Tag, Name = notice.Name, Status = "Closed", Active = true });
-			Assert.Equal("Closed", service.Any(new GetRecallNoticeByKey { Key = "R" + Tag }).Status);
+			var closed = service.Any(new GetRecallNoticeByKey { Key = "R" + Tag });
+			Assert.Equal("Closed", closed.Status);
+			Assert.Equal(products.Select(p => p.ID.Value), closed.RecallNoticeProducts.Select(r => r.ProductID).OrderBy(i => i));
 			Assert.Single(service.Any(new GetRecallNotices { Name = "Lot " + Tag }).Results);
 			Assert.True(service.Any(new DeactivateRecallNotice { ID = notice.ID.Value }));
 			Assert.Empty(service.Any(new GetRecallNoticesForConnect { Name = "Lot " + Tag }));
