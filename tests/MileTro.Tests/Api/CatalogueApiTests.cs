@@ -27,15 +27,11 @@ namespace MileTro.Tests.Api
 			{ CustomKey = key + Tag, Name = "G3 " + key + Tag, SeoUrl = "g3-" + key.ToLower() + Tag, PriceBase = price, TypeID = typeID, IsVisible = true, Active = true,
 				ProductAssociations = parts.GroupBy(p => p.ID.Value).Select(g => new ProductAssociationModel { AssociatedProductID = g.Key, Quantity = g.Count(), Active = true }).ToList() });
 
-		int NewSection(string name)
+		int[] NewSections(string name) // a location with two sections
 		{
-			var location = S<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true });
-			using (var db = new MileTroEntities()) // no route creates a section
-			{
-				var section = db.InventoryLocationSections.Add(new InventoryLocationSection { Name = "Shelf " + name, InventoryLocationID = location.ID.Value, Active = true, CreatedDate = Now });
-				db.SaveChanges();
-				return section.ID;
-			}
+			var location = S<InventoryLocationService>().Any(new CreateInventoryLocation { CustomKey = "L" + name + Tag, Name = "G3 Store " + name + Tag, Active = true,
+				Sections = new[] { "Shelf ", "Bin " }.Select(s => new InventoryLocationSectionModel { Name = s + name, Active = true }).ToList() });
+			return location.Sections.OrderBy(s => s.ID).Select(s => s.ID.Value).ToArray();
 		}
 
 		void Stock(ProductModel product, int section, decimal quantity) => S<ProductInventoryLocationSectionService>().Any(
@@ -78,8 +74,8 @@ namespace MileTro.Tests.Api
 			Assert.Equal("Red", service.Any(new GetCategoryAttribute { CategoryID = hue.ID }).Single().Value);
 			var csv = (ServiceStack.HttpResult)service.Any(new ExportCategory { ID = mid.ID.Value });
 			Assert.Contains("\"Insulin" + Tag + "\"", new StreamReader(csv.ResponseStream).ReadToEnd());
-			Assert.True(service.Any(new DeleteCategoryByKey { Key = "Tubing" + Tag }));
-			Assert.Null(service.Any(new CheckCategoryExistsByKey { Key = "Tubing" + Tag }));
+			Assert.True(service.Any(new DeleteCategoryByKey { Key = "Pumps" + Tag }));
+			Assert.Equal(new int?[] { null, null }, new[] { "Insulin", "Tubing" }.Select(k => service.Any(new CheckCategoryExistsByKey { Key = k + Tag })));
 		}
 
 		[Fact]
@@ -172,7 +168,7 @@ namespace MileTro.Tests.Api
 			var a = NewProduct("NEEDLE", 5m);
 			var b = NewProduct("SWAB", 7m);
 			var kit = NewProduct("KIT", 50m, 1, a, a, b); // two needles, one swab
-			var section = NewSection("K");
+			var section = NewSections("K")[0];
 			Stock(kit, section, 0);
 			Stock(a, section, 10);
 			Stock(b, section, 5);
@@ -203,8 +199,9 @@ namespace MileTro.Tests.Api
 			}
 			var service = S<ProductReviewService>();
 			service.SessionBag["UserName"] = "u" + Tag; // the signed-in user
-			Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID } }));
-			Assert.Equal(userID, service.Any(new GetProductReview { ProductID = product.ID.Value }).Reviews.Single().Review.SubmittedByUserID);
+			foreach (var rating in new[] { 4, 2 }) Assert.True(service.Any(new CreateProductReview { ReviewedProductID = product.ID.Value, Review = new ReviewModel { Name = "Works", Description = "Accurate", TypeID = type.ID, Rating = rating } }));
+			var summary = service.Any(new GetProductReview { ProductID = product.ID.Value });
+			Assert.Equal(new object[] { 3m, userID, 6 }, new object[] { summary.Value, summary.Reviews[0].Review.SubmittedByUserID, summary.Reviews.Sum(r => r.Review.Rating) });
 			Assert.Equal(0, service.Any(new GetProductReview { ProductID = product.ID.Value, ReviewTypeID = type.ID + 1000 }).Count);
 		}
 
@@ -212,10 +209,14 @@ namespace MileTro.Tests.Api
 		public void J23_RecallNoticeCreatedUpdatedListedAndDeactivated()
 		{
 			var service = S<RecallService>();
-			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true });
+			var products = new[] { NewProduct("LOT1", 5m), NewProduct("LOT2", 5m) };
+			var notice = service.Any(new CreateRecallNotice { CustomKey = "R" + Tag, Name = "Lot " + Tag, Reason = "Reads high", Status = "Open", InitiationDate = DateTime.Today, Active = true,
+				RecallNoticeProducts = products.Select(p => new RecallNoticeProductModel { ProductID = p.ID.Value, Quantity = 10m }).ToList() });
 			Assert.Equal(notice.ID, service.Any(new CheckRecallNoticeExistsByKey { Key = "R" + Tag }));
 			service.Any(new UpdateRecallNotice { ID = notice.ID, CustomKey = "R" + Tag, Name = notice.Name, Status = "Closed", Active = true });
-			Assert.Equal("Closed", service.Any(new GetRecallNoticeByKey { Key = "R" + Tag }).Status);
+			var closed = service.Any(new GetRecallNoticeByKey { Key = "R" + Tag });
+			Assert.Equal("Closed", closed.Status);
+			Assert.Equal(products.Select(p => p.ID.Value), closed.RecallNoticeProducts.Select(r => r.ProductID).OrderBy(i => i));
 			Assert.Single(service.Any(new GetRecallNotices { Name = "Lot " + Tag }).Results);
 			Assert.True(service.Any(new DeactivateRecallNotice { ID = notice.ID.Value }));
 			Assert.Empty(service.Any(new GetRecallNoticesForConnect { Name = "Lot " + Tag }));
@@ -238,11 +239,12 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J25_VendorWithProductTermsAndShipVia()
 		{
-			var product = NewProduct("LANCET", 4m);
+			var products = new[] { NewProduct("LANCET", 4m), NewProduct("SWAB", 1m) };
 			var vendors = S<VendorService>();
 			var vendor = vendors.Any(new CreateVendor { CustomKey = "V" + Tag, Name = "Vendor " + Tag, AccountNumber = "AC" + Tag, Active = true,
-				VendorProducts = new List<VendorProductModel> { new VendorProductModel { ProductID = product.ID.Value, VendorName = "Vendor " + Tag, ActualCost = 2m } } });
-			Assert.Equal(vendor.ID, S<VendorService>().Any(new GetVendorsByProduct { ProductID = product.ID.Value }).Single().VendorID);
+				VendorProducts = products.Select(p => new VendorProductModel { ProductID = p.ID.Value, ActualCost = 2m }).ToList() });
+			Assert.Equal(products.Select(p => p.ID), vendor.VendorProducts.Select(p => (int?)p.ProductID).OrderBy(i => i));
+			Assert.All(products, p => Assert.Equal(vendor.ID, S<VendorService>().Any(new GetVendorsByProduct { ProductID = p.ID.Value }).Single().VendorID));
 			Assert.Single(vendors.Any(new GetVendors { AccountNumber = "AC" + Tag }).Results);
 			var terms = S<VendorTermService>();
 			var term = terms.Any(new CreateVendorTerm { CustomKey = "T" + Tag, Name = "Net 30 " + Tag, Active = true });
@@ -260,12 +262,14 @@ namespace MileTro.Tests.Api
 		public void J26_LocationSectionsStockAndInventoryMovements()
 		{
 			var product = NewProduct("PEN", 9m);
-			var section = NewSection("I");
+			var sections = NewSections("I");
+			var section = sections[0];
 			var locations = S<InventoryLocationService>();
-			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == section);
+			Assert.Contains(locations.Any(new GetInventoryLocationSections()), s => s.ID == sections[1]);
 			Stock(product, section, 12);
-			Assert.Equal(12m, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).Single().Quantity);
-			Assert.Equal(section, S<ProductService>().Any(new GetProductInventoryHistory { ID = product.ID.Value }).Single().InventoryLocationSectionID);
+			Stock(product, sections[1], 5);
+			Assert.Equal(new decimal?[] { 12m, 5m }, locations.Any(new GetInventoryLocationByProduct { ProductID = product.ID.Value }).OrderBy(s => s.InventoryLocationSectionID).Select(s => s.Quantity));
+			Assert.Equal(sections, S<ProductService>().Any(new GetProductInventoryHistory { ID = product.ID.Value }).Select(h => h.InventoryLocationSectionID).OrderBy(i => i));
 			var inventories = S<InventoryService>();
 			var moved = inventories.Any(new CreateInventory { CustomKey = "IN" + Tag, ProductID = product.ID.Value, InventoryLocationSectionID = section, Quantity = 3m, Active = true });
 			Assert.Equal(3m, inventories.Any(new GetInventories { ProductID = product.ID }).Single().Quantity);
