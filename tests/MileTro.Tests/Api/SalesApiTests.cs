@@ -37,10 +37,7 @@ namespace MileTro.Tests.Api
 		}
 
 		internal int NewProduct(string key, decimal price, Package package = null) => Db(db =>
-		{
-			if (!db.CartTypes.Any(t => t.Name == "Cart")) db.CartTypes.Add(new CartType { Name = "Cart", Active = true, CreatedDate = DateTime.Now });
-			return db.Products.Add(new Product { CustomKey = key + Tag, Name = "G4 " + key + Tag, SeoUrl = "g4-" + key.ToLower() + Tag, PriceBase = price, Package = package, IsVisible = true, Active = true, CreatedDate = DateTime.Now });
-		});
+			db.Products.Add(new Product { CustomKey = key + Tag, Name = "G4 " + key + Tag, SeoUrl = "g4-" + key.ToLower() + Tag, PriceBase = price, Package = package, IsVisible = true, Active = true, CreatedDate = DateTime.Now }));
 
 		/// <summary>Signs a user of a new account in on the session; answers the account's ID.</summary>
 		internal static int SignIn(IRequest session, bool onHold = false)

@@ -28,11 +28,6 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J31_SalesOrderCreatedFoundSplitUpdatedDeactivated()
 		{
-			using (var db = new MileTroEntities())
-			{
-				if (!db.SalesOrderItemStatuses.Any(s => s.Name == "Back Ordered")) db.SalesOrderItemStatuses.Add(new SalesOrderItemStatus { Name = "Back Ordered", Active = true, CreatedDate = DateTime.Now });
-				db.SaveChanges();
-			}
 			Func<string, int> status = name => { using (var db = new MileTroEntities()) return db.SalesOrderItemStatuses.First(s => s.Name == name).ID; };
 			var order = S<SalesOrderService>().Any(new CreateSalesOrder
 			{

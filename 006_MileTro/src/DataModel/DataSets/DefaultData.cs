@@ -49,6 +49,7 @@ namespace MileTro.DataModel.DataSets
 				"SalesQuote", "SalesInvoice", "PurchaseOrder", "Reserved 13", "User", "ProductAssociation", "ProductCategory", "CompanyProduct", "CompanyCategory");
 			// IDs that 010 names in Enumerations.cs: CartStatuses, CategoryTypeEnum, LibraryTypeEnum.
 			Add(context.CartStatuses, "Pending");
+			Add(context.CartTypes, "Cart"); // the type CartWorkflow.Get looks up
 			Add(context.CartItemStatuses, "Cart", "Reserved 2", "Ordered"); // IDs 1 and 3 as PurchaseOrderWorkflow reads and writes them
 			Add(context.CategoryTypes, "Normal");
 			Add(context.LibraryTypes, "Image", "CategoryImage");
@@ -63,7 +64,7 @@ namespace MileTro.DataModel.DataSets
 				context.EmailTemplates.Add(new EmailTemplate { Active = true, CustomKey = "General", Name = "General", Subject = "{{Subject}}", Body = "{{Body}}", CreatedDate = createdDate });
 			Add(context.SalesOrderTypes, "Web", "Sales Order Child");
 			Add(context.SalesOrderStatuses, "new", "Submitted");
-			Add(context.SalesOrderItemStatuses, "Processing", "Completed", "Split Off");
+			Add(context.SalesOrderItemStatuses, "Processing", "Completed", "Split Off", "Back Ordered"); // the statuses the sales-order split reads
 			Add(context.SalesInvoiceStatuses, "Unpaid");
 			Add(context.PatientCaseItemStatuses, "Processing");
 			context.SaveChanges();
