@@ -367,6 +367,11 @@ namespace MileTro.Workflow
 				return result;
 			}
 
+			foreach (var child in new[] { subOrderForAvailable, subOrderForBackOrdered })
+			{
+				child.SubtotalItems = child.Total = child.SalesItems.Select(MapSalesItemFromConcrete).Sum(x => x.ExtendedPrice);
+			}
+
 			entity.Children.Add(subOrderForAvailable);
 			entity.Children.Add(subOrderForBackOrdered);
 
