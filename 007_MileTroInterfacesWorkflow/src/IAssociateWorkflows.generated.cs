@@ -30,6 +30,7 @@ namespace MileTro.Interfaces.Workflow
 	public interface IAssociateSalesOrderAttributes : IAssociateAttributesWorkflowBase<ISalesOrderModel, ISalesOrder, SalesOrder, ISalesOrderAttribute, SalesOrderAttribute> { }
 	public interface IAssociateSalesOrderChildrenWorkflow : IAssociateChildrenWorkflow<ISalesOrderModel, ISalesOrder, SalesOrder> { }
 	public interface IAssociateSalesQuoteAttributes : IAssociateAttributesWorkflowBase<ISalesQuoteModel, ISalesQuote, SalesQuote, ISalesQuoteAttribute, SalesQuoteAttribute> { }
+	public interface IAssociateSalesQuoteSalesItems : IAssociateObjectsWorkflowBase<ISalesQuoteModel, ISalesQuote, ISalesItemBaseModel, ISalesQuoteItem, SalesQuoteItem> { }
 	public interface IAssociateUserAttributeValues : IAssociateAttributeValuesWorkflowBase<IUserModel, IUser, User, IUserAttribute, UserAttribute> { }
 	public interface IAssociateVendorManufacturersWorkflow : IAssociateObjectsWorkflowBase<IVendorModel, IVendor, IVendorManufacturerModel, IVendorManufacturer, VendorManufacturer> { }
 	public interface IAssociateVendorProductsWorkflow : IAssociateObjectsWorkflowBase<IVendorModel, IVendor, IVendorProductModel, IVendorProduct, VendorProduct> { }

@@ -21,10 +21,15 @@ namespace MileTro.Workflow
 		{
 			get;
 		}
+		private IAssociateSalesQuoteSalesItems AssociateSalesQuoteSalesItems
+		{
+			get;
+		}
 		protected override void AssignAdditionalProperties(ISalesQuote entity, ISalesQuoteModel model, DateTime timestamp)
 		{
 			base.AssignAdditionalProperties(entity, model, timestamp);
 			AssociateSalesQuoteAttributes.AssociateObjects(entity, model, timestamp);
+			AssociateSalesQuoteSalesItems.AssociateObjects(entity, model, timestamp);
 			AssociateNotesWorkflow.AssociateObjects(entity, model, timestamp);
 		}
 		protected override IQueryable<SalesQuote> FilterQueryByModelExtension(IQueryable<SalesQuote> query, ISalesQuoteSearchModel search)
@@ -49,16 +54,19 @@ namespace MileTro.Workflow
 		{
 			AssociateNotesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote>>();
 			AssociateSalesQuoteAttributes = RegistryLoader.ContainerInstance.GetInstance<IAssociateSalesQuoteAttributes>();
+			AssociateSalesQuoteSalesItems = RegistryLoader.ContainerInstance.GetInstance<IAssociateSalesQuoteSalesItems>();
 		}
-		public SalesQuoteWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow, IAssociateSalesQuoteAttributes associateSalesQuoteAttributes) : base(context)
+		public SalesQuoteWorkflow(IMileTroEntities context, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow, IAssociateSalesQuoteAttributes associateSalesQuoteAttributes, IAssociateSalesQuoteSalesItems associateSalesQuoteSalesItems) : base(context)
 		{
 			AssociateNotesWorkflow = associateNotesWorkflow;
 			AssociateSalesQuoteAttributes = associateSalesQuoteAttributes;
+			AssociateSalesQuoteSalesItems = associateSalesQuoteSalesItems;
 		}
-		public SalesQuoteWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow, IAssociateSalesQuoteAttributes associateSalesQuoteAttributes) : base(context, altContext)
+		public SalesQuoteWorkflow(IMileTroEntities context, IMileTroEntities altContext, IAssociateNotesWorkflow<ISalesQuoteModel, ISalesQuote> associateNotesWorkflow, IAssociateSalesQuoteAttributes associateSalesQuoteAttributes, IAssociateSalesQuoteSalesItems associateSalesQuoteSalesItems) : base(context, altContext)
 		{
 			AssociateNotesWorkflow = associateNotesWorkflow;
 			AssociateSalesQuoteAttributes = associateSalesQuoteAttributes;
+			AssociateSalesQuoteSalesItems = associateSalesQuoteSalesItems;
 		}
 		#region Abstract Properties
 		protected override IDbSet<SalesQuote> GetDbSet()

@@ -24,6 +24,8 @@ namespace MileTro.Tests.Api
 		string Tag => sales.Tag;
 
 		static ContactModel Billing() => new ContactModel { FirstName = "Ann", LastName = "Lee", Email1 = "ann@localhost", Active = true };
+		SalesItemBaseModel Line(string key, int quantity, decimal price) => new SalesItemBaseModel { ProductID = sales.NewProduct(key, price), ProductKey = key + Tag, Quantity = quantity, UnitCorePrice = price };
+		List<SalesItemBaseModel> Lines() => new List<SalesItemBaseModel> { Line("L1", 2, 10m), Line("L2", 1, 30m) };
 
 		[Fact]
 		public void J31_SalesOrderCreatedFoundSplitUpdatedDeactivated()
@@ -55,7 +57,8 @@ namespace MileTro.Tests.Api
 		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
 			var quotes = S<SalesQuoteService>();
-			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } } });
+			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } }, SalesItems = Lines() });
+			Assert.Equal(new[] { 20m, 30m }, quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).SalesItems.Select(i => i.ExtendedPrice).OrderBy(p => p));
 			Assert.Equal("Lee", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).BillingContact.LastName);
 			Assert.Equal("yes", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).Attributes.Single().Value);
 			Assert.Throws<InvalidDataException>(() => quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Active = true }));
