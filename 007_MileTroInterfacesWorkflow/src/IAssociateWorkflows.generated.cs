@@ -27,6 +27,7 @@ namespace MileTro.Interfaces.Workflow
 	public interface IAssociateProductsWorkflow : IAssociateObjectsWorkflowWithTypeBase<IProductModel, IProduct, IProductAssociationModel, IProductAssociation, ProductAssociation> { }
 	public interface IAssociatePurchaseOrderAttributes : IAssociateAttributesWorkflowBase<IPurchaseOrderModel, IPurchaseOrder, PurchaseOrder, IPurchaseOrderAttribute, PurchaseOrderAttribute> { }
 	public interface IAssociateSalesInvoiceAttributes : IAssociateAttributesWorkflowBase<ISalesInvoiceModel, ISalesInvoice, SalesInvoice, ISalesInvoiceAttribute, SalesInvoiceAttribute> { }
+	public interface IAssociateSalesInvoiceSalesItems : IAssociateObjectsWorkflowBase<ISalesInvoiceModel, ISalesInvoice, ISalesItemBaseModel, ISalesInvoiceItem, SalesInvoiceItem> { }
 	public interface IAssociateSalesOrderAttributes : IAssociateAttributesWorkflowBase<ISalesOrderModel, ISalesOrder, SalesOrder, ISalesOrderAttribute, SalesOrderAttribute> { }
 	public interface IAssociateSalesOrderChildrenWorkflow : IAssociateChildrenWorkflow<ISalesOrderModel, ISalesOrder, SalesOrder> { }
 	public interface IAssociateSalesQuoteAttributes : IAssociateAttributesWorkflowBase<ISalesQuoteModel, ISalesQuote, SalesQuote, ISalesQuoteAttribute, SalesQuoteAttribute> { }

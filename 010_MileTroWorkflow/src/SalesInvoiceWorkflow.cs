@@ -37,6 +37,8 @@ namespace MileTro.Workflow
 
 		IAssociateNotesWorkflow<ISalesOrderModel, ISalesInvoice> AssociateSalesOrderNotesWorkflow { get; }
 
+		IAssociateSalesInvoiceSalesItems AssociateSalesInvoiceSalesItems { get; }
+
 		#endregion Associating Workflows
 
 		#region Constructors
@@ -45,6 +47,7 @@ namespace MileTro.Workflow
 		{
 			AssociateNotesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateNotesWorkflow<ISalesInvoiceModel, ISalesInvoice>>();
 			AssociateSalesOrderNotesWorkflow = RegistryLoader.ContainerInstance.GetInstance<IAssociateNotesWorkflow<ISalesOrderModel, ISalesInvoice>>();
+			AssociateSalesInvoiceSalesItems = RegistryLoader.ContainerInstance.GetInstance<IAssociateSalesInvoiceSalesItems>();
 
 			ContactWorkflow = RegistryLoader.ContainerInstance.GetInstance<IContactWorkflow>();
 			SalesOrderWorkflow = RegistryLoader.ContainerInstance.GetInstance<ISalesOrderWorkflow>();
@@ -54,12 +57,14 @@ namespace MileTro.Workflow
 			IMileTroEntities context,
 			IAssociateNotesWorkflow<ISalesInvoiceModel, ISalesInvoice> associateNotesWorkflow,
 			IAssociateNotesWorkflow<ISalesOrderModel, ISalesInvoice> associateSalesOrderNotesWorkflow,
+			IAssociateSalesInvoiceSalesItems associateSalesInvoiceSalesItems,
 			IContactWorkflow contactWorkflow,
 			ISalesOrderWorkflow salesOrderWorkflow)
 			: base(context)
 		{
 			AssociateNotesWorkflow = associateNotesWorkflow;
 			AssociateSalesOrderNotesWorkflow = associateSalesOrderNotesWorkflow;
+			AssociateSalesInvoiceSalesItems = associateSalesInvoiceSalesItems;
 
 			ContactWorkflow = contactWorkflow;
 			SalesOrderWorkflow = salesOrderWorkflow;
@@ -70,12 +75,14 @@ namespace MileTro.Workflow
 			IMileTroEntities altContext,
 			IAssociateNotesWorkflow<ISalesInvoiceModel, ISalesInvoice> associateNotesWorkflow,
 			IAssociateNotesWorkflow<ISalesOrderModel, ISalesInvoice> associateSalesOrderNotesWorkflow,
+			IAssociateSalesInvoiceSalesItems associateSalesInvoiceSalesItems,
 			IContactWorkflow contactWorkflow,
 			ISalesOrderWorkflow salesOrderWorkflow)
 			: base(context, altContext)
 		{
 			AssociateNotesWorkflow = associateNotesWorkflow;
 			AssociateSalesOrderNotesWorkflow = associateSalesOrderNotesWorkflow;
+			AssociateSalesInvoiceSalesItems = associateSalesInvoiceSalesItems;
 
 			ContactWorkflow = contactWorkflow;
 			SalesOrderWorkflow = salesOrderWorkflow;
@@ -159,6 +166,12 @@ namespace MileTro.Workflow
             return foundItem;
         }
         #endregion POST Processing
+
+		protected override void AssignAdditionalProperties(ISalesInvoice entity, ISalesInvoiceModel model, DateTime timestamp)
+		{
+			base.AssignAdditionalProperties(entity, model, timestamp);
+			AssociateSalesInvoiceSalesItems.AssociateObjects(entity, model, timestamp);
+		}
 
         protected override IQueryable<SalesInvoice> FilterQueryByModelExtension(IQueryable<SalesInvoice> query, ISalesInvoiceSearchModel search)
 		{
@@ -260,7 +273,9 @@ namespace MileTro.Workflow
 				var newInvoice = new SalesInvoice
 				{
 					DueDate = now.AddDays(30),
-					UserID = (int)(so.UserID ?? 0),
+					UserID = so.UserID,
+					BillingContactID = so.BillingContactID,
+					ShippingContactID = so.ShippingContactID,
 					CustomKey = so.CustomKey,
 					SubtotalTaxes = so.Totals.Tax,
 					Total = so.Totals.Total,
@@ -323,7 +338,7 @@ namespace MileTro.Workflow
 				var now = DateExtensions.GenDateTime;
 
                 invoice.DueDate = now.AddDays(30);
-                invoice.UserID = (int)(so.UserID ?? 0);
+                invoice.UserID = so.UserID;
                 invoice.CustomKey = so.CustomKey;
                 invoice.SubtotalTaxes = so.Totals.Tax;
                 invoice.Total = so.Totals.Total;

@@ -129,7 +129,8 @@ namespace MileTro.Framework.Invoicing
         /// </summary>
         public SalesInvoiceModel Any( CreateSalesInvoice request )
         {
-            return Workflows.SalesInvoices.Create( request ) as SalesInvoiceModel;
+            if ( request.SalesOrderID > 0 ) request.ID = Workflows.SalesInvoices.Create( request.SalesOrderID.Value )?.ID;
+            return ( request.ID > 0 ? Workflows.SalesInvoices.Update( request ) : Workflows.SalesInvoices.Create( request ) ) as SalesInvoiceModel;
         }
 
         /// <summary>
@@ -137,6 +138,7 @@ namespace MileTro.Framework.Invoicing
         /// </summary>
         public SalesInvoiceModel Any( UpdateSalesInvoice request )
         {
+            if ( request.SalesOrderID > 0 ) Workflows.SalesInvoices.Update( request.SalesOrderID.Value );
             return Workflows.SalesInvoices.Update( request ) as SalesInvoiceModel;
         }
 

@@ -11,6 +11,7 @@ using MileTro.Framework.Purchasing;
 using MileTro.Framework.Quoting;
 using MileTro.Integration.Payment;
 using MileTro.Models;
+using netDumbster.smtp;
 using ServiceStack;
 using Xunit;
 using static MileTro.Tests.Api.SalesApiTests;
@@ -73,14 +74,25 @@ namespace MileTro.Tests.Api
 		public void J34_SalesInvoiceCreatedUpdatedDeactivatedReactivated()
 		{
 			var invoices = S<SalesInvoiceService>();
-			var invoice = invoices.Any(new CreateSalesInvoice { CustomKey = "SI" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
+			var lines = Lines();
+			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SOI" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true, SalesItems = lines });
+			var invoice = invoices.Any(new CreateSalesInvoice { CustomKey = "SI" + Tag, SalesOrderID = order.ID, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true, SalesItems = lines });
+			Assert.Equal(order.ID, invoice.AssociatedSalesOrders.Single().SalesOrderID);
+			Assert.Equal(new[] { 20m, 30m }, invoice.SalesItems.Where(i => i.Active).Select(i => i.ExtendedPrice).OrderBy(p => p));
+			using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
+			{
+				invoices.Any(new SendInvoiceNotification { ID = order.ID.Value });
+				Assert.Contains("Your invoice ann@localhost", SalesApiTestsMail.Received(server, "invoice", 1));
+			}
 			Assert.Equal("Unpaid", invoices.Any(new GetSalesInvoice { ID = invoice.ID.Value }).Status.Name);
 			Assert.Contains(S<SalesInvoiceService>().Any(new GetSalesInvoicesForConnect()), i => i.ID == invoice.ID);
-			invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true });
+			invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, SalesOrderID = order.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true, SalesItems = lines.Take(1).ToList() });
 			Assert.True(invoices.Any(new DeactivateSalesInvoice { ID = invoice.ID.Value }));
 			Assert.Empty(invoices.Any(new GetSalesInvoices { CustomKey = "SI" + Tag }).Results);
 			Assert.True(invoices.Any(new ReactivateSalesInvoice { ID = invoice.ID.Value }));
-			Assert.Equal(new DateTime(2027, 1, 2), invoices.Any(new GetSalesInvoiceByKey { Key = "SI" + Tag }).DueDate);
+			var updated = invoices.Any(new GetSalesInvoiceByKey { Key = "SI" + Tag });
+			Assert.Equal(new DateTime(2027, 1, 2), updated.DueDate);
+			Assert.Equal(new[] { 20m }, updated.SalesItems.Where(i => i.Active).Select(i => i.ExtendedPrice));
 		}
 
 		[Fact]
