@@ -11,6 +11,7 @@ using MileTro.Framework.Purchasing;
 using MileTro.Framework.Quoting;
 using MileTro.Integration.Payment;
 using MileTro.Models;
+using netDumbster.smtp;
 using ServiceStack;
 using Xunit;
 using static MileTro.Tests.Api.SalesApiTests;
@@ -24,15 +25,12 @@ namespace MileTro.Tests.Api
 		string Tag => sales.Tag;
 
 		static ContactModel Billing() => new ContactModel { FirstName = "Ann", LastName = "Lee", Email1 = "ann@localhost", Active = true };
+		SalesItemBaseModel Line(string key, int quantity, decimal price) => new SalesItemBaseModel { ProductID = sales.NewProduct(key, price), ProductKey = key + Tag, Quantity = quantity, UnitCorePrice = price };
+		List<SalesItemBaseModel> Lines() => new List<SalesItemBaseModel> { Line("L1", 2, 10m), Line("L2", 1, 30m) };
 
 		[Fact]
 		public void J31_SalesOrderCreatedFoundSplitUpdatedDeactivated()
 		{
-			using (var db = new MileTroEntities())
-			{
-				if (!db.SalesOrderItemStatuses.Any(s => s.Name == "Back Ordered")) db.SalesOrderItemStatuses.Add(new SalesOrderItemStatus { Name = "Back Ordered", Active = true, CreatedDate = DateTime.Now });
-				db.SaveChanges();
-			}
 			Func<string, int> status = name => { using (var db = new MileTroEntities()) return db.SalesOrderItemStatuses.First(s => s.Name == name).ID; };
 			var order = S<SalesOrderService>().Any(new CreateSalesOrder
 			{
@@ -48,7 +46,9 @@ namespace MileTro.Tests.Api
 			Assert.Contains(S<SalesOrderService>().Any(new GetSalesOrdersForConnect()), o => o.ID == order.ID);
 			var split = S<SalesOrderService>().Any(new SplitSalesOrder { ID = order.ID.Value });
 			Assert.True(split.Succeeded, string.Join("; ", split.Messages ?? new List<string>()));
-			Assert.Equal(new[] { "SO" + Tag + ".1", "SO" + Tag + ".2" }, S<SalesOrderService>().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.Select(o => o.CustomKey).OrderBy(k => k));
+			var children = S<SalesOrderService>().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.OrderBy(o => o.CustomKey).ToList();
+			Assert.Equal(new[] { "SO" + Tag + ".1", "SO" + Tag + ".2" }, children.Select(o => o.CustomKey));
+			Assert.Equal(new[] { 20m, 30m }, children.Select(o => o.Totals.Total));
 			Assert.Equal("PO-" + Tag, S<SalesOrderService>().Any(new UpdateSalesOrder { ID = order.ID, CustomKey = "SO" + Tag, StatusID = 1, PurchaseOrderNumber = "PO-" + Tag, Active = true }).PurchaseOrderNumber);
 			Assert.True(S<SalesOrderService>().Any(new DeactivateSalesOrder { ID = order.ID.Value }));
 			Assert.DoesNotContain(S<SalesOrderService>().Any(new GetSalesOrders { CustomKey = "SO" + Tag }).Results, o => o.ID == order.ID);
@@ -58,7 +58,8 @@ namespace MileTro.Tests.Api
 		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
 			var quotes = S<SalesQuoteService>();
-			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } } });
+			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } }, SalesItems = Lines() });
+			Assert.Equal(new[] { 20m, 30m }, quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).SalesItems.Select(i => i.ExtendedPrice).OrderBy(p => p));
 			Assert.Equal("Lee", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).BillingContact.LastName);
 			Assert.Equal("yes", quotes.Any(new GetSalesQuoteByKey { Key = "SQ" + Tag }).Attributes.Single().Value);
 			Assert.Throws<InvalidDataException>(() => quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Active = true }));
@@ -73,14 +74,25 @@ namespace MileTro.Tests.Api
 		public void J34_SalesInvoiceCreatedUpdatedDeactivatedReactivated()
 		{
 			var invoices = S<SalesInvoiceService>();
-			var invoice = invoices.Any(new CreateSalesInvoice { CustomKey = "SI" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true });
+			var lines = Lines();
+			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SOI" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true, SalesItems = lines });
+			var invoice = invoices.Any(new CreateSalesInvoice { CustomKey = "SI" + Tag, SalesOrderID = order.ID, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true, SalesItems = lines });
+			Assert.Equal(order.ID, invoice.AssociatedSalesOrders.Single().SalesOrderID);
+			Assert.Equal(new[] { 20m, 30m }, invoice.SalesItems.Where(i => i.Active).Select(i => i.ExtendedPrice).OrderBy(p => p));
+			using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
+			{
+				invoices.Any(new SendInvoiceNotification { ID = order.ID.Value });
+				Assert.Contains("Your invoice ann@localhost", SalesApiTestsMail.Received(server, "invoice", 1));
+			}
 			Assert.Equal("Unpaid", invoices.Any(new GetSalesInvoice { ID = invoice.ID.Value }).Status.Name);
 			Assert.Contains(S<SalesInvoiceService>().Any(new GetSalesInvoicesForConnect()), i => i.ID == invoice.ID);
-			invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true });
+			invoices.Any(new UpdateSalesInvoice { ID = invoice.ID, SalesOrderID = order.ID, CustomKey = "SI" + Tag, StatusID = 1, DueDate = new DateTime(2027, 1, 2), Active = true, SalesItems = lines.Take(1).ToList() });
 			Assert.True(invoices.Any(new DeactivateSalesInvoice { ID = invoice.ID.Value }));
 			Assert.Empty(invoices.Any(new GetSalesInvoices { CustomKey = "SI" + Tag }).Results);
 			Assert.True(invoices.Any(new ReactivateSalesInvoice { ID = invoice.ID.Value }));
-			Assert.Equal(new DateTime(2027, 1, 2), invoices.Any(new GetSalesInvoiceByKey { Key = "SI" + Tag }).DueDate);
+			var updated = invoices.Any(new GetSalesInvoiceByKey { Key = "SI" + Tag });
+			Assert.Equal(new DateTime(2027, 1, 2), updated.DueDate);
+			Assert.Equal(new[] { 20m }, updated.SalesItems.Where(i => i.Active).Select(i => i.ExtendedPrice));
 		}
 
 		[Fact]
