@@ -86,11 +86,14 @@ namespace MileTro.Tests.Api
 				Assert.Equal(patient.UserName, byToken.SessionBag["UserName"]);
 				Assert.Throws<UnauthorizedAccessException>(() => byToken.Any(new AuthUserByThirdParty { AccountKey = key, Token = CMSApiEncoder.Encrypt(Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(patient.UserName + "||other")), false) }));
 				// The next request carries the forms cookie: the DNN provider looks the user up at the CMS (ApiHost's site) and signs the session in.
-				HttpContext.Current.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(patient.UserName), new string[0]);
-				var refresh = ApiHost.Service<UserService>();
-				((ServiceStack.Host.BasicRequest)refresh.Request).AbsoluteUri = ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + "/DesktopModules/MileTro/API/User/RefreshAuthentication";
-				Assert.True(refresh.Post(new RefreshAuthentication()).IsLoggedIn);
-				Assert.Equal(patient.UserName, refresh.GetSession().UserAuthName);
+				foreach (var name in new[] { patient.UserName, Register("Patient").UserName }) // each CMS user as themself
+				{
+					HttpContext.Current.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(name), new string[0]);
+					var refresh = ApiHost.Service<UserService>();
+					((ServiceStack.Host.BasicRequest)refresh.Request).AbsoluteUri = ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + "/DesktopModules/MileTro/API/User/RefreshAuthentication";
+					Assert.True(refresh.Post(new RefreshAuthentication()).IsLoggedIn);
+					Assert.Equal(name + " " + name, refresh.GetSession().UserAuthName + " " + refresh.GetSession().UserName);
+				}
 				Assert.StartsWith("ERROR", users.Any(new AuthUserByThirdPartyNoAccount { UserKey = "none" + Guid.NewGuid(), Token = "t" }).Message);
 			}
 			finally { HttpContext.Current = null; AppDomain.CurrentDomain.SetData(".appVPath", null); AppDomain.CurrentDomain.SetData(".appPath", null); }

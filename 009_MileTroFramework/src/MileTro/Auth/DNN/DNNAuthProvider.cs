@@ -110,6 +110,7 @@ namespace MileTro.Auth.DNN
 				if (userAuth != null)
 				{
 					sessionDnn.UserAuthName = user.UserName;
+					sessionDnn.UserName = user.UserName;
 					sessionDnn.IsSuperUser = userAuth.IsSuperUser;
 					sessionDnn.CMSRoles = userAuth.Roles;
 				}
@@ -131,9 +132,7 @@ namespace MileTro.Auth.DNN
 			session.UserAuthId = userAuth.UserId.ToString();
 			session.IsAuthenticated = true;
 			session.UserAuthId = userAuth.UserIdString;
-			authService.SaveSession(session, base.SessionExpiry);
-
-			this.OnAuthenticated(authService, session, null, new Dictionary<String, String>());
+			authService.SaveSession(session, base.SessionExpiry); // no OnAuthenticated: it loads the API's own auth record of that id, not the CMS's user
 
 			return new HttpResult(HttpStatusCode.NoContent);
 		} // End Authenticate
