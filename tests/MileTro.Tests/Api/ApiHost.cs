@@ -4,8 +4,7 @@ using ServiceStack.Host;
 using ServiceStack.Testing;
 using ServiceStack.Text;
 using System.Configuration;
-using MileTro.Models.Providers.Site;
-using MileTro.Utilities;
+using MileTro.Integration.Site;
 
 // The tests share one database: they run one at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -33,7 +32,7 @@ namespace MileTro.Tests.Api
                 {
                     host = new BasicAppHost { ConfigureAppHost = h => ServiceAppCommon.Configure(h, h.Container) };
                     host.Init();
-                    ServeTemplates();
+                    CMSSite.Start(AnswerAuth);
                 }
             }
             var request = new BasicRequest();
@@ -44,59 +43,15 @@ namespace MileTro.Tests.Api
             return new T { Request = request };
         }
 
-        /// <summary>
-        /// The site at SiteRootUrl (localhost), standing in for the CMS site: the e-mail templates (009's, copied next to the tests),
-        /// the CMS's Token/Get and User/Get under AuthenticationPathToSuppress that the DNN provider calls back, and the API's own
-        /// /auth/{provider} under MileTro.DNN.APIBaseUrl that the tokenized sign-in posts to, answered by the auth service in-process.
-        /// </summary>
-        static void ServeTemplates()
+        /// <summary>The API's own /auth/{provider} on the CMS site, which the tokenized sign-in posts to: answered by the auth service in-process.</summary>
+        static object AnswerAuth(System.Net.HttpListenerContext context)
         {
-            var web = new System.Net.HttpListener();
-            web.Prefixes.Add(ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"] + "/");
-            web.Start();
-            new System.Threading.Thread(() =>
-            {
-                for (;;)
-                {
-                    var context = web.GetContext();
-                    var url = context.Request.Url.AbsolutePath;
-                    var cms = ConfigurationManager.AppSettings["SystemValues.AuthenticationPathToSuppress"];
-                    object response = null;
-                    if (url.StartsWith(ConfigurationManager.AppSettings["MileTro.DNN.APIBaseUrl"] + "/auth/"))
-                    {
-                        var dto = JsonSerializer.DeserializeFromStream<Authenticate>(context.Request.InputStream);
-                        response = HostContext.ServiceController.Execute(dto, new BasicRequest(dto));
-                        var result = response as ServiceStack.Web.IHttpResult; // a refusal comes back as an HttpError
-                        if (result != null)
-                        {
-                            context.Response.StatusCode = result.Status;
-                            response = result.Response;
-                        }
-                    }
-                    else if (url == cms + "/Token/Get")
-                    {
-                        response = System.Guid.NewGuid().ToString("N");
-                    }
-                    else if (url == cms + "/User/Get")
-                    {
-                        var user = System.Web.Security.Membership.GetUser(CMSApiEncoder.Decrypt(context.Request.QueryString["id"], false));
-                        response = new ApiResponseGetUser { Success = user != null, Message = user != null ? "User Found" : "User Not Found",
-                            Data = user == null ? null : new CMSUser { UserId = (int)user.ProviderUserKey, UserIdString = user.ProviderUserKey.ToString(), Roles = new string[0] } };
-                    }
-                    if (response != null)
-                    {
-                        context.Response.ContentType = MimeTypes.Json;
-                        JsonSerializer.SerializeToStream(response, context.Response.OutputStream);
-                        context.Response.Close();
-                        continue;
-                    }
-                    var path = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, url.TrimStart('/'));
-                    var body = System.IO.File.Exists(path) ? System.IO.File.ReadAllBytes(path) : new byte[0];
-                    context.Response.StatusCode = body.Length > 0 ? 200 : 404;
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
+            var dto = JsonSerializer.DeserializeFromStream<Authenticate>(context.Request.InputStream);
+            var response = HostContext.ServiceController.Execute(dto, new BasicRequest(dto));
+            var result = response as ServiceStack.Web.IHttpResult; // a refusal comes back as an HttpError
+            if (result == null) return response;
+            context.Response.StatusCode = result.Status;
+            return result.Response;
         }
     }
 }

@@ -85,7 +85,7 @@ namespace MileTro.Tests.Api
 				Assert.True(byToken.Any(new AuthUserByThirdParty { AccountKey = key, Token = token }).IsLoggedIn);
 				Assert.Equal(patient.UserName, byToken.SessionBag["UserName"]);
 				Assert.Throws<UnauthorizedAccessException>(() => byToken.Any(new AuthUserByThirdParty { AccountKey = key, Token = CMSApiEncoder.Encrypt(Convert.ToBase64String(System.Text.Encoding.Unicode.GetBytes(patient.UserName + "||other")), false) }));
-				// The next request carries the forms cookie: the DNN provider looks the user up at the CMS (ApiHost's site) and signs the session in.
+				// The next request carries the forms cookie: the DNN provider looks the user up at the CMS (stubs/CMS's CMSSite) and signs the session in.
 				foreach (var name in new[] { patient.UserName, Register("Patient").UserName }) // each CMS user as themself
 				{
 					HttpContext.Current.User = new System.Security.Principal.GenericPrincipal(new System.Security.Principal.GenericIdentity(name), new string[0]);
