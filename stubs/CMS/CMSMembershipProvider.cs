@@ -1,9 +1,8 @@
 // Stand-in for the CMS's membership provider (DNN keeps sign-ins in its own database, not available here):
-// sign-ins live in this process only, passwords salted and hashed; what the API calls works, the rest is not supported.
+// sign-ins live in this process only, with their passwords as given; what the API calls works, the rest is not supported.
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Web.Security;
 
 namespace MileTro.Integration.Site
@@ -14,18 +13,12 @@ namespace MileTro.Integration.Site
 		{
 			public int ID;
 			public string Email;
-			public byte[] Salt;
-			public byte[] Hash;
+			public string Password;
 			public DateTime Created;
 		}
 
 		private static int lastID;
 		private static readonly ConcurrentDictionary<string, SignIn> SignIns = new ConcurrentDictionary<string, SignIn>(StringComparer.OrdinalIgnoreCase);
-
-		private static byte[] HashOf(string password, byte[] salt)
-		{
-			using (var kdf = new Rfc2898DeriveBytes(password, salt, 10000)) return kdf.GetBytes(32);
-		}
 
 		private MembershipUser ToUser(string name, SignIn s) =>
 			new MembershipUser(Name, name, s.ID, s.Email, null, null, true, false, s.Created, DateTime.Now, DateTime.Now, s.Created, DateTime.MinValue);
@@ -34,9 +27,7 @@ namespace MileTro.Integration.Site
 		{
 			if (string.IsNullOrWhiteSpace(username)) { status = MembershipCreateStatus.InvalidUserName; return null; }
 			if (string.IsNullOrEmpty(password) || password.Length < MinRequiredPasswordLength) { status = MembershipCreateStatus.InvalidPassword; return null; }
-			var salt = new byte[16];
-			using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(salt);
-			var signIn = new SignIn { ID = System.Threading.Interlocked.Increment(ref lastID), Email = email, Salt = salt, Hash = HashOf(password, salt), Created = DateTime.Now };
+			var signIn = new SignIn { ID = System.Threading.Interlocked.Increment(ref lastID), Email = email, Password = password, Created = DateTime.Now };
 			status = SignIns.TryAdd(username, signIn) ? MembershipCreateStatus.Success : MembershipCreateStatus.DuplicateUserName;
 			return status == MembershipCreateStatus.Success ? ToUser(username, signIn) : null;
 		}
@@ -44,11 +35,7 @@ namespace MileTro.Integration.Site
 		public override bool ValidateUser(string username, string password)
 		{
 			SignIn s;
-			if (username == null || password == null || !SignIns.TryGetValue(username, out s)) return false;
-			var hash = HashOf(password, s.Salt);
-			var diff = 0;
-			for (var i = 0; i < hash.Length; i++) diff |= hash[i] ^ s.Hash[i];
-			return diff == 0;
+			return username != null && SignIns.TryGetValue(username, out s) && s.Password == password;
 		}
 
 		public override MembershipUser GetUser(string username, bool userIsOnline)
@@ -76,7 +63,7 @@ namespace MileTro.Integration.Site
 		public override int MinRequiredNonAlphanumericCharacters => 0;
 		public override int MinRequiredPasswordLength => 6;
 		public override int PasswordAttemptWindow => 10;
-		public override MembershipPasswordFormat PasswordFormat => MembershipPasswordFormat.Hashed;
+		public override MembershipPasswordFormat PasswordFormat => MembershipPasswordFormat.Clear;
 		public override string PasswordStrengthRegularExpression => string.Empty;
 		public override bool RequiresQuestionAndAnswer => false;
 		public override bool RequiresUniqueEmail => false;
