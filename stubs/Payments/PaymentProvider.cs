@@ -3,7 +3,6 @@
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers;
 
-// The build sets GenerateAssemblyInfo false, so the csproj's InternalsVisibleTo item is not emitted.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("MileTro.Tests")]
 
 namespace MileTro.Integration.Payment

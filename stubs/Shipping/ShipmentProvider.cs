@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using MileTro.DataModel;
-using MileTro.Interfaces.DataModel;
 using MileTro.Interfaces.Models;
 using MileTro.Interfaces.Providers.Shipments;
 
@@ -26,22 +25,13 @@ namespace MileTro.Integration.Shipping
 	{
 		private const decimal BaseCharge = 4.00m, PerPound = 0.85m, DimDivisor = 139m;
 		private static readonly decimal[] ZoneFactors = { 1.00m, 1.35m, 2.20m };
-		private readonly Func<IMileTroEntities> contextFactory;
-
-		public ShipmentProvider() : this(() => new MileTroEntities()) { }
-
-		public ShipmentProvider(Func<IMileTroEntities> contextFactory)
-		{
-			this.contextFactory = contextFactory;
-		}
-
 		public IEnumerable<IShipmentRate> GetRates(List<IPackageModel> packages, IAddressModel to, IAddressModel from)
 		{
 			if (packages == null || !packages.Any() || to == null) return new List<IShipmentRate>();
 			// Billable weight: the greater of the actual and the dimensional weight, per package and count, at least 1 lb
 			var weight = Math.Max(1m, packages.Sum(p => Math.Max(p.Weight, p.Width * p.Depth * p.Height / DimDivisor) * (p.PackageQuantity ?? 1m)));
 			var zoneFactor = ZoneFactors[Zone(to, from)];
-			var context = contextFactory();
+			var context = new MileTroEntities();
 			var methods = context.ShipCarrierMethods.Include(m => m.ShipCarrier)
 				.Where(m => m.Active && m.ShipCarrier.Active && m.ShipCarrier.IsOutbound)
 				.OrderBy(m => m.ShipCarrierID).ThenBy(m => m.ID)

@@ -79,14 +79,11 @@ namespace MileTro.Integration.Files
         public FilesProvider(string folder)
         {
             this.folder = (string.IsNullOrWhiteSpace(folder) ? "~/Files" : folder).TrimStart('~').Trim('/');
-            fullFolder = !string.IsNullOrWhiteSpace(folder) && Path.IsPathRooted(folder) ? folder : null; // a setting may name a folder outside the site by its full path
         }
-
-        private readonly string fullFolder;
 
         public string ProviderType => "FileSystem";
 
-        private string PhysicalFolder => fullFolder ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder.Replace('/', Path.DirectorySeparatorChar));
+        private string PhysicalFolder => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder.Replace('/', Path.DirectorySeparatorChar));
 
         public IUploadResponse UploadFile(Upload request, IHttpFile[] files)
         {

@@ -221,16 +221,16 @@ namespace MileTro.Tests.Api
 		[Fact]
 		public void J46_FileUploadedIntoTheFolderOfItsTypeAndItsUrl()
 		{
-			var folder = Path.Combine(Path.GetTempPath(), NewKey("miletro-files-"));
-			AppSetting("SystemValues.Files.Product.Images", folder);
+			var folder = NewKey("files-");
+			AppSetting("SystemValues.Files.Product.Images", "~/" + folder);
 			var service = ApiHost.Service<UploadFileService>();
 			var bytes = new byte[] { 1, 2, 3 };
 			((BasicRequest)service.Request).Files = new IHttpFile[] { new UploadedFile { Name = "file", FileName = "meter.png", ContentType = "image/png", ContentLength = 3, InputStream = new MemoryStream(bytes) } };
 			var upload = service.Post(new UploadFile { EntityFileType = FileEntityType.ProductImage });
-			Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(folder, "meter.png")));
+			Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder, "meter.png")));
 			Assert.Equal(new[] { "meter.png" }, service.Get(new GetUploadFileResults { ID = upload.ID }).FileNames);
 			Assert.EndsWith("/meter.png", service.Post(new GetFileUrl { EntityType = FileEntityType.ProductImage, FileKey = "meter.png" }));
-			Directory.Delete(folder, true);
+			Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder), true);
 		}
 
 		/// <summary>Sets an appSettings value for this process (the settings collection is read-only once loaded).</summary>
