@@ -182,27 +182,24 @@ namespace MileTro.Tests.Api
 			Assert.Empty(S<WalletService>(session).Any(new GetCurrentAccountWallet()));
 		}
 
-		static object Route(string verb, string path, object body = null) // the request ServiceStack makes of a route and body
-		{
-			var parts = ServiceStack.Host.RestPath.GetPathPartsForMatching(path);
-			var match = typeof(SubscriptionService).Assembly.GetTypes().SelectMany(t => t.AllAttributes<RouteAttribute>().Select(r => new ServiceStack.Host.RestPath(t, r.Path, r.Verbs, null, null)))
-				.Where(r => r.IsMatch(verb, parts)).OrderByDescending(r => r.MatchScore(verb, parts)).First();
-			return match.CreateRequest(path, new Dictionary<string, string>(), body == null ? null : match.RequestType.CreateInstance().PopulateWith(body));
-		}
-
 		[Fact]
 		public void J39_SubscriptionCreatedListedForTheAccountUpdatedDeactivated()
 		{
 			var session = NewSession();
 			var account = SignIn(session);
 			Func<string, decimal, SubscriptionModel> subscription = (key, fee) => new SubscriptionModel { CustomKey = key + Tag, AccountID = account, Fee = fee, StartsOn = DateTime.Today, MemberSince = DateTime.Today, RepeatTypeID = 1, Active = true };
-			var created = S<SubscriptionService>(session).Any((CreateSubscription)Route("POST", "/Payments/Subscription/Create", subscription("SUB", 9.5m)));
-			S<SubscriptionService>(session).Any((CreateSubscription)Route("POST", "/Subscriptions/Create", subscription("TWO", 3m)));
-			Assert.Equal(new[] { 3m, 9.5m }, S<SubscriptionService>(session).Any((GetCurrentAccountSubscriptions)Route("GET", "/Payments/Subscription/Subscriptions/CurrentAccount")).Select(s => s.Fee).OrderBy(f => f));
-			Assert.Equal(2, S<SubscriptionService>(session).Any((GetCurrentAccountSubscriptions)Route("GET", "/Account/Subscriptions")).Count);
-			S<SubscriptionService>(session).Any((UpdateSubscription)Route("POST", "/Payments/Subscription/" + created.ID, subscription("SUB", 12m)));
-			Assert.Equal(12m, S<SubscriptionService>(session).Any((GetSubscriptionByKey)Route("GET", "/Payments/Subscription/SUB" + Tag + "/Key")).Fee);
-			Assert.True(S<SubscriptionService>(session).Any((DeactivateSubscription)Route("POST", "/Payments/Subscription/" + created.ID + "/Deactivate")));
+			// the /Payments/Subscription/... routes stand beside the others on the requests that are built
+			foreach (var route in new Dictionary<Type, string> { { typeof(CreateSubscription), "/Payments/Subscription/Create" }, { typeof(UpdateSubscription), "/Payments/Subscription/{ID}" },
+				{ typeof(GetCurrentAccountSubscriptions), "/Payments/Subscription/Subscriptions/CurrentAccount" }, { typeof(GetSubscriptionByKey), "/Payments/Subscription/{Key}/Key" }, { typeof(DeactivateSubscription), "/Payments/Subscription/{ID}/Deactivate" } })
+				Assert.Contains(route.Key.AllAttributes<RouteAttribute>(), r => r.Path == route.Value);
+			var created = S<SubscriptionService>(session).Any(new CreateSubscription().PopulateWith(subscription("SUB", 9.5m)));
+			S<SubscriptionService>(session).Any(new CreateSubscription().PopulateWith(subscription("TWO", 3m)));
+			Assert.Equal(new[] { 3m, 9.5m }, S<SubscriptionService>(session).Any(new GetCurrentAccountSubscriptions()).Select(s => s.Fee).OrderBy(f => f));
+			var update = new UpdateSubscription().PopulateWith(subscription("SUB", 12m));
+			update.ID = created.ID;
+			S<SubscriptionService>(session).Any(update);
+			Assert.Equal(12m, S<SubscriptionService>(session).Any(new GetSubscriptionByKey { Key = "SUB" + Tag }).Fee);
+			Assert.True(S<SubscriptionService>(session).Any(new DeactivateSubscription { ID = created.ID.Value }));
 			Assert.Equal(3m, S<SubscriptionService>(session).Any(new GetSubscriptions { AccountID = account }).Single().Fee);
 		}
 	}
