@@ -25,36 +25,5 @@ namespace MileTro.Workflow
 		{
 			return EntityContext.SalesInvoiceItemStatuses;
 		}
-
-		/// <summary>
-		/// Create a new object for database insertion
-		/// </summary>
-		/// <param name="model">The model.</param>
-		/// <param name="timestamp">The timestamp.</param>
-		/// <returns>ISalesInvoiceItem.</returns>
-		protected override ISalesInvoiceItem ModelToNewObject(ISalesItemBaseModel model, DateTime timestamp)
-		{
-			var statusID = model.StatusID.HasValue && model.StatusID > 0 ? model.StatusID.Value : GetOrAddObjectStatusID(model.Name, model.CustomKey, timestamp);
-
-			var newentity = RegistryLoader.ContainerInstance.GetInstance<ISalesInvoiceItem>();
-			newentity.CustomKey = model.CustomKey;
-			newentity.Active = true;
-			newentity.CreatedDate = timestamp;
-			newentity.UpdatedDate = model.UpdatedDate;
-			newentity.Name = model.Name;
-			newentity.Description = model.Description;
-			newentity.Quantity = model.Quantity;
-			newentity.QuantityBackOrdered = model.QuantityBackOrdered;
-			newentity.UnitCorePrice = model.UnitCorePrice;
-			newentity.UnitOfMeasure = model.UnitOfMeasure;
-			newentity.UnitSoldPrice = model.UnitSoldPrice;
-			newentity.Sku = model.Sku;
-			newentity.ProductID = model.ProductID;
-			newentity.StatusID = statusID;
-			newentity.UserID = model.UserID;
-			newentity.VendorProductID = model.VendorProductID;
-
-			return newentity;
-		}
 	}
 }

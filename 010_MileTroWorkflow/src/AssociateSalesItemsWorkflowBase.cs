@@ -1,6 +1,6 @@
 /*
  * Brings the line items of a sales collection in line with the SalesItems of its model. Items match
- * on ID or custom key; a derived class builds new items and names the set of item statuses, from
+ * on ID or custom key; new items take the fields every line item has, a derived class adds its own and names the set of item statuses, from
  * which GetOrAddObjectStatusID finds a status by key or name, adding it when there is none.
  */
 using System;
@@ -29,7 +29,33 @@ namespace MileTro.Workflow
 
 		protected abstract IDbSet<TSalesItemStatus> GetEntityDbSetForStatuses();
 
-		protected abstract override TISalesItem ModelToNewObject(ISalesItemBaseModel model, DateTime timestamp);
+		/// <summary>
+		/// Create a new object for database insertion: the fields every line item has; a derived class adds its own.
+		/// </summary>
+		protected override TISalesItem ModelToNewObject(ISalesItemBaseModel model, DateTime timestamp)
+		{
+			var statusID = model.StatusID.HasValue && model.StatusID > 0 ? model.StatusID.Value : GetOrAddObjectStatusID(model.Name, model.CustomKey, timestamp);
+
+			var newentity = RegistryLoader.ContainerInstance.GetInstance<TISalesItem>();
+			newentity.CustomKey = model.CustomKey;
+			newentity.Active = true;
+			newentity.CreatedDate = timestamp;
+			newentity.UpdatedDate = model.UpdatedDate;
+			newentity.Name = model.Name;
+			newentity.Description = model.Description;
+			newentity.Quantity = model.Quantity;
+			newentity.QuantityBackOrdered = model.QuantityBackOrdered;
+			newentity.UnitCorePrice = model.UnitCorePrice;
+			newentity.UnitOfMeasure = model.UnitOfMeasure;
+			newentity.UnitSoldPrice = model.UnitSoldPrice;
+			newentity.Sku = model.Sku;
+			newentity.ProductID = model.ProductID;
+			newentity.StatusID = statusID;
+			newentity.UserID = model.UserID;
+			newentity.VendorProductID = model.VendorProductID;
+
+			return newentity;
+		}
 
 		protected override List<ISalesItemBaseModel> GetModelObjectsList(TIMasterModel model) => model.SalesItems;
 

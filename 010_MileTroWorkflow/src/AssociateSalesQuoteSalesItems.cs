@@ -27,33 +27,12 @@ namespace MileTro.Workflow
 		}
 
 		/// <summary>
-		/// Create a new object for database insertion
+		/// Create a new object for database insertion, with the fields of its own.
 		/// </summary>
-		/// <param name="model">The model.</param>
-		/// <param name="timestamp">The timestamp.</param>
-		/// <returns>ISalesQuoteItem.</returns>
 		protected override ISalesQuoteItem ModelToNewObject(ISalesItemBaseModel model, DateTime timestamp)
 		{
-			var statusID = model.StatusID.HasValue && model.StatusID > 0 ? model.StatusID.Value : GetOrAddObjectStatusID(model.Name, model.CustomKey, timestamp);
-
-			var newentity = RegistryLoader.ContainerInstance.GetInstance<ISalesQuoteItem>();
-			newentity.CustomKey = model.CustomKey;
-			newentity.Active = true;
-			newentity.CreatedDate = timestamp;
-			newentity.UpdatedDate = model.UpdatedDate;
-			newentity.Name = model.Name;
-			newentity.Description = model.Description;
-			newentity.Quantity = model.Quantity;
-			newentity.QuantityBackOrdered = model.QuantityBackOrdered;
+			var newentity = base.ModelToNewObject(model, timestamp);
 			newentity.TrackingNumber = model.TrackingNumber;
-			newentity.UnitCorePrice = model.UnitCorePrice;
-			newentity.UnitOfMeasure = model.UnitOfMeasure;
-			newentity.UnitSoldPrice = model.UnitSoldPrice;
-			newentity.Sku = model.Sku;
-			newentity.ProductID = model.ProductID;
-			newentity.StatusID = statusID;
-			newentity.UserID = model.UserID;
-			newentity.VendorProductID = model.VendorProductID;
 
 			return newentity;
 		}
