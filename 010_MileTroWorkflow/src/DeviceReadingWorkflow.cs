@@ -69,7 +69,9 @@ namespace MileTro.Workflow
             {
                 int totalPages;
                 int totalCount;
-                var readings = EntityContext.DeviceReadings.Where(r => r.Active && r.DeviceID == device && r.ReadingDate >= search.StartDate && r.ReadingDate <= search.EndDate).OrderBy(d => d.ReadingDate).FilterByPaging(search.Paging, out totalPages, out totalCount).ToList().Select(MapFromConcreteFull).ToList();
+                var allTypes = string.IsNullOrEmpty(search.QueryType) || search.QueryType == "All";
+                var ketone = search.QueryType == "Ketone";
+                var readings = EntityContext.DeviceReadings.Where(r => r.Active && r.DeviceID == device && r.ReadingDate >= search.StartDate && r.ReadingDate <= search.EndDate && (allTypes || r.IsKetone == ketone)).OrderBy(d => d.ReadingDate).FilterByPaging(search.Paging, out totalPages, out totalCount).ToList().Select(MapFromConcreteFull).ToList();
 
                 var preMeal = GetPreMealResults(readings, overValue, underValue);
                 var postMeal = GetPostMealResults(readings, overValue, underValue);

@@ -173,7 +173,7 @@ namespace MileTro.Workflow
                 string underValue = user.Attributes.SingleOrDefault(a => a.Name == "under_value")?.Value;
                 string underPercentage = user.Attributes.SingleOrDefault(a => a.Name == "under_percentage")?.Value;
                 string underDateRange = user.Attributes.SingleOrDefault(a => a.Name == "under_daterange")?.Value;
-                List<IDeviceReadingModel> readings = device?.DeviceReadings;
+                List<IDeviceReadingModel> readings = device?.DeviceReadings?.Where(r => !r.IsKetone).ToList();
                 string lastSync = user.Attributes.SingleOrDefault(a => a.Name == "last_sync")?.Value;
                 string glycemicLimit = user.Attributes.SingleOrDefault(a => a.Name == "over_glycemic_value")?.Value;
                 string glycemicRange = user.Attributes.SingleOrDefault(a => a.Name == "over_glycemic_daterange")?.Value;

@@ -22,8 +22,8 @@ public class JobTests
         All = new { NumberOfReadings = 4, Above = 1, Below = 1, InTarget = 2, Average = 110m, StandardDeviation = 12m },
         Results = new[]
         {
-            new { Reading = "126", ReadingDate = new DateTime(2026, 12, 14, 8, 30, 0), TypeName = "BeforeMeal", IsKetone = false, DeviceNumber = "M1" },
-            new { Reading = "1.5", ReadingDate = new DateTime(2026, 12, 15, 9, 0, 0), TypeName = "None", IsKetone = true, DeviceNumber = "M1" },
+            new { Reading = "126", ReadingDate = new DateTime(2026, 12, 14, 8, 30, 0), TypeName = "BeforeMeal", IsKetone = false, DeviceCustomKey = "M1" },
+            new { Reading = "1.5", ReadingDate = new DateTime(2026, 12, 15, 9, 0, 0), TypeName = "None", IsKetone = true, DeviceCustomKey = "M1" },
         }
     };
 
@@ -173,6 +173,7 @@ public class JobTests
         Assert.Equal("export", (string)Body(api.Last("/Devices/GetUserReadings"))["Action"]);
         string csv = File.ReadAllText(PlatformStandIns.SharedFiles.Last());
         Assert.Contains("126 mg/dL", csv);
+        Assert.Contains("M1", csv); // the meter number the API answers
         Assert.Contains(AppResources.ReadingType_Ketone, csv);
     }
 
@@ -180,10 +181,11 @@ public class JobTests
     public void LogbookDetailShowsReading()
     {
         SignedIn();
-        var vm = new LogBookDetailsViewModel(new DeviceReadingModel { Reading = "126", TypeName = "BeforeMeal", ReadingDate = new DateTime(2026, 12, 14, 8, 30, 0), DeviceNumber = "M1" });
+        var vm = new LogBookDetailsViewModel(new DeviceReadingModel { Reading = "126", TypeName = "BeforeMeal", ReadingDate = new DateTime(2026, 12, 14, 8, 30, 0), DeviceCustomKey = "M1" });
         Assert.Equal(AppResources.BeforeMeal, vm.MealMarker);
         Assert.Equal(AppResources.Monday, vm.DayOfTheWeek);
         Assert.Equal("12/14/2026", vm.Date);
+        Assert.Equal("M1", vm.DeviceNumber);
     }
 
     [Fact]

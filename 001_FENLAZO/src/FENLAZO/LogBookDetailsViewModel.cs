@@ -23,7 +23,7 @@ public class LogBookDetailsViewModel
 
     public bool IsKetone => _readingModel.IsKetone;
 
-    public string DeviceNumber => _readingModel.DeviceNumber;
+    public string DeviceNumber => _readingModel.DeviceCustomKey;
 
     public string Date => _readingModel.Date ?? string.Empty;
 

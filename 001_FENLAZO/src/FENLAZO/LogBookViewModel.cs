@@ -96,7 +96,7 @@ namespace FENLAZO
                     value,
                     mealMarker,
                     item.IsKetone ? AppResources.ReadingType_Ketone : AppResources.ReadingType_Glucose,
-                    item.DeviceNumber
+                    item.DeviceCustomKey
                 }.Select(x => x ?? string.Empty).ToArray();
             }));
 

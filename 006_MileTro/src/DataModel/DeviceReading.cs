@@ -36,6 +36,9 @@ namespace MileTro.DataModel
 		public virtual Device Device { get; set; } // FK_Devices.DeviceReading_Devices.Device
 		public string Reading { get; set; } // Devices.DeviceReading.Reading
 		public DateTime ReadingDate { get; set; } // Devices.DeviceReading.ReadingDate
+		public bool IsKetone { get; set; } // Devices.DeviceReading.IsKetone
+		[StringLength(2), StringIsUnicode(false)]
+		public string LHFlag { get; set; } // Devices.DeviceReading.LHFlag (LO, HI, O or N)
 
 	}
 }

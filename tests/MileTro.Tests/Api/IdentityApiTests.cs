@@ -274,17 +274,18 @@ namespace MileTro.Tests.Api
 		}
 
 		// MyDataViewModel.GetSearchModel's body (UserID 0: the signed-in user's readings)
-		static GetUserDeviceReadings Readings(int userID = 0) => new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1).AddSeconds(-1), UserID = userID, QueryType = "Glucose", IncludeLHFlag = true };
+		static GetUserDeviceReadings Readings(int userID = 0, string queryType = "Glucose") => new GetUserDeviceReadings { StartDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1).AddSeconds(-1), UserID = userID, QueryType = queryType, IncludeLHFlag = true };
 
 		// BluetoothHelper.SyncAsync: /Device/CanSync, then the meter (GlucoseMeter's readings) for the user it answered; the desktop's
-		// (Reader, MonitorCommands, QueryManager.SyncDevice) marks nothing active and names no user when CanSync answers none
+		// (Reader, MonitorCommands, QueryManager.SyncDevice) marks nothing active and names no user when CanSync answers none.
+		// Both mark a ketone reading (here: below 10) and flag a reading at the meter's top (600 mg/dL) HI.
 		static DeviceModel Sync(UserModel user, string serial, bool desktop, params decimal[] readings)
 		{
 			var userID = As<DeviceService>(user).Any(new CanSyncDevice { DeviceSerialNumber = serial }).UserID;
 			return As<DeviceService>(user).Any(new SyncDevice
 			{
 				Active = !desktop, CustomKey = serial, Name = "Meter " + serial, TypeName = "GlucoseMeter", UserID = desktop && userID == 0 ? (int?)null : userID,
-				DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Active = !desktop, CreatedDate = desktop ? default(DateTime) : DateTime.UtcNow, Reading = r.ToString(System.Globalization.CultureInfo.InvariantCulture), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal", Value = "1" } }).ToList()
+				DeviceReadings = readings.Select((r, i) => new DeviceReadingModel { Active = !desktop, CreatedDate = desktop ? default(DateTime) : DateTime.UtcNow, Reading = r.ToString(System.Globalization.CultureInfo.InvariantCulture), ReadingDate = DateTime.Today.AddHours(-i - 1), Type = new DeviceReadingTypeModel { Name = "BeforeMeal", Value = "1" }, IsKetone = r < 10, LHFlag = r >= 600 ? "HI" : null }).ToList()
 			});
 		}
 
@@ -293,14 +294,18 @@ namespace MileTro.Tests.Api
 		{
 			var patient = Register("Patient");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
-			var device = Sync(patient, serial, false, 90, 250, 0.8m); // and a ketone reading
+			var device = Sync(patient, serial, false, 90, 600, 0.8m); // and a ketone reading
 			Assert.Equal(patient.ID, device.UserID);
 			Assert.Equal(3, device.DeviceReadings.Count);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(patient).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
 			Assert.Contains(As<DeviceService>(patient).Any(new GetDevices()), d => d.CustomKey == serial);
 			var dash = As<DeviceReadingService>(patient).Any(Readings());
-			Assert.Equal(3, dash.Results.Count);
+			Assert.Equal(2, dash.Results.Count); // a Glucose query: the glucose readings only
 			Assert.Equal(1, dash.All.Above);
+			Assert.Equal(345m, dash.All.Average);
+			Assert.Equal("HI", dash.Results.Single(r => r.Reading == "600").LHFlag);
+			Assert.True(As<DeviceReadingService>(patient).Any(Readings(0, "Ketone")).Results.Single().IsKetone);
+			Assert.Equal(3, As<DeviceReadingService>(patient).Any(Readings(0, "All")).Results.Count);
 			var history = As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } });
 			Assert.Contains(history.Results, h => h.MeterNumber == serial && h.RecordsImported == 3);
 			Assert.Equal(1, history.TotalPages);
@@ -340,8 +345,8 @@ namespace MileTro.Tests.Api
 			Assert.True(As<DeviceService>(hcp).Any(new LinkDeviceToPatient { DeviceID = device.ID.Value, PatientID = patient.ID.Value }));
 			Assert.Equal(serial, As<DeviceService>(patient).Any(new GetDevices()).Single().CustomKey);
 			Assert.Equal(DeviceSyncStatus.OK, As<DeviceService>(hcp).Any(new CanSyncDevice { DeviceSerialNumber = serial }).DeviceSyncStatus);
-			Assert.Equal("73.6", As<GroupService>(hcp).Any(new GetHCPPatients { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results.Single().AvgGlucoseLevel);
-			Assert.Equal(3, As<DeviceReadingService>(hcp).Any(Readings(patient.ID.Value)).All.NumberOfReadings); // the HCP's phone shows the patient's data
+			Assert.Equal("110", As<GroupService>(hcp).Any(new GetHCPPatients { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results.Single().AvgGlucoseLevel);
+			Assert.Equal(2, As<DeviceReadingService>(hcp).Any(Readings(patient.ID.Value)).All.NumberOfReadings); // the HCP's phone shows the patient's glucose readings
 			Assert.Equal(3, Sync(hcp, serial, false, 120, 130).DeviceReadings.Count); // and syncs the patient's meter
 			Assert.Equal(4, Sync(hcp, serial, true, 120, 130, 140).DeviceReadings.Count); // so does the clinician's desktop
 		}
