@@ -35,7 +35,14 @@ public class DefaultLogger(string tag) : ILogger
         var t = Environment.CurrentManagedThreadId;
         var ts = t.ToString().PadLeft(2, '0');
         var log = $"{date} [{p}:{ts}] [{level}] -- {padTag} {message}";
-        logQueue?.Add(log);
+        try
+        {
+            logQueue?.Add(log);
+        }
+        catch (InvalidOperationException)
+        {
+            // The queue is being replaced while the log is cleared; drop this entry.
+        }
     }
 
     private readonly string padTag = tag.PadRight(30);
