@@ -167,7 +167,9 @@ public class MainActivity : MauiAppCompatActivity
         else
         {
             if (!PermissionsGranted("android.permission.BLUETOOTH", permissions, grantResults) ||
-                !PermissionsGranted("android.permission.BLUETOOTH_ADMIN", permissions, grantResults))
+                !PermissionsGranted("android.permission.BLUETOOTH_ADMIN", permissions, grantResults) ||
+                !PermissionsGranted("android.permission.ACCESS_COARSE_LOCATION", permissions, grantResults) ||
+                !PermissionsGranted("android.permission.ACCESS_FINE_LOCATION", permissions, grantResults))
             {
                 logger.Info("未取得蓝牙权限，无法执行相关操作。");
                 return;
