@@ -89,8 +89,10 @@ namespace FENLAZO.PC.Core
         private string[] ParseComponents(string search)
         {
             var cmdEndIndex = search.IndexOf(" ");
+            if (cmdEndIndex < 0) cmdEndIndex = search.Length;
             var cmd = search.Substring(0, cmdEndIndex).Trim();
-            var statusStart = search.IndexOf("\x06");
+            var statusStart = search.IndexOf('\x06', cmdEndIndex);
+            if (statusStart < 0) statusStart = search.Length;
             var status = search.Substring(cmdEndIndex, statusStart - cmdEndIndex).Trim();
             var body = search.Substring(statusStart).Trim();
             return new string[] { cmd, status, body };
@@ -119,9 +121,10 @@ namespace FENLAZO.PC.Core
                 connectionScope.Connect();
                 var objectQuery = new ObjectQuery("SELECT * FROM Win32_PnPEntity WHERE ConfigManagerErrorCode = 0");
                 using (var comPortSearcher = new ManagementObjectSearcher(connectionScope, objectQuery))
+                using (var results = comPortSearcher.Get())
                 {
-                    comPortInfo.AddRange(comPortSearcher.Get().Cast<ManagementBaseObject>()
-                        .Select(obj => obj?["Caption"])
+                    comPortInfo.AddRange(results.Cast<ManagementBaseObject>()
+                        .Select(ReadCaption)
                         .Where(captionObj => captionObj != null)
                         .Select(captionObj => captionObj.ToString())
                         .Select(caption => new { caption, index = caption.LastIndexOf("(COM") })
@@ -134,6 +137,14 @@ namespace FENLAZO.PC.Core
                 comPortInfo = new List<KeyValuePair<string, string>>();
             }
             return comPortInfo;
+        }
+
+        private static object ReadCaption(ManagementBaseObject obj)
+        {
+            using (obj)
+            {
+                return obj?["Caption"];
+            }
         }
     }
 }
