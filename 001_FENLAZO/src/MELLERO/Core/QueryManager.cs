@@ -122,6 +122,7 @@ namespace MELLERO.Core
                 }
                 catch (Exception ex)
                 {
+                    System.Diagnostics.Trace.TraceError("POST " + url + " failed: " + ex);
                 }
             }
             return null;
@@ -142,6 +143,7 @@ namespace MELLERO.Core
             }
             catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("LoginUser failed: " + ex);
             }
             return null;
         }
@@ -181,6 +183,7 @@ namespace MELLERO.Core
             }
             catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("CanSyncDevice failed: " + ex);
             }
             return null;
         }

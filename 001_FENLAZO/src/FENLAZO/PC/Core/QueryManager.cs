@@ -172,7 +172,7 @@ namespace FENLAZO.PC.Core
                 }
                 catch(Exception ex)
                 {
-                    // Do nothing.
+                    System.Diagnostics.Trace.TraceError("POST " + url + " failed: " + ex);
                 }
             }
 
@@ -197,6 +197,7 @@ namespace FENLAZO.PC.Core
             }
             catch(Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("LoginUser failed: " + ex);
             }
             return null;
         }
@@ -248,7 +249,7 @@ namespace FENLAZO.PC.Core
             }
             catch(Exception ex)
             {
-
+                System.Diagnostics.Trace.TraceError("CanSyncDevice failed: " + ex);
             }
             return null;
         }
