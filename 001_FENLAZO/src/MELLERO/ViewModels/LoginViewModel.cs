@@ -189,7 +189,7 @@ namespace MELLERO.ViewModels
             UserManager.GetInstance().SetConnectedDeviceNumber(currentDevice.CustomKey);
 
             // Returns the CanSync outcome, which is true only when a non-empty status was stored.
-            return CanSync(currentDevice.CustomKey).Result;
+            return await CanSync(currentDevice.CustomKey);
         }
 
         private static async Task<bool> CanSync(string serial)
