@@ -170,6 +170,12 @@ namespace SYSAZO.Core
                 return default(T);
             }
 
+            // A reply without a space before the delimiter cannot be split and counts as no reply.
+            if (result.IndexOf(' ') < 0 || result.IndexOf('\u0006') < result.IndexOf(' '))
+            {
+                return default(T);
+            }
+
             // The parser receives exactly three strings: prefix, content and checksum.
             return process(ParseComponents(result));
         }
@@ -291,14 +297,14 @@ namespace SYSAZO.Core
                 var query = new ObjectQuery("SELECT * FROM Win32_PnPEntity WHERE ConfigManagerErrorCode = 0");
 
                 using (var searcher = new ManagementObjectSearcher(scope, query))
+                using (var results = searcher.Get())
                 {
                     // A caption such as "USB Serial Device (COM3)" yields the key "COM3" and the
                     // full caption as its value. LastIndexOf uses the last "(COM", so earlier
                     // parentheses in a caption do not matter. Captions without "(COM" are skipped.
-                    result.AddRange(searcher
-                        .Get()
+                    result.AddRange(results
                         .Cast<ManagementBaseObject>()
-                        .Select(obj => obj?["Caption"])
+                        .Select(ReadCaption)
                         .Where(captionObj => captionObj != null)
                         .Select(captionObj => captionObj.ToString())
                         .Select(caption => new { caption, index = caption.LastIndexOf("(COM") })
@@ -318,7 +324,15 @@ namespace SYSAZO.Core
                 result = new List<KeyValuePair<string, string>>();
             }
             return result;
-        }    
+        }
+
+        private static object ReadCaption(ManagementBaseObject obj)
+        {
+            using (obj)
+            {
+                return obj?["Caption"];
+            }
+        }
 
     }
 }
