@@ -92,8 +92,9 @@ public class QueryManager
 				return JSonSerializer.DeserializeObject<DeviceModel>(s);
 			}
 		}
-		catch (Exception)
+		catch (Exception ex)
 		{
+			logger.Error("Request failed: SyncDevice " + ex);
 		}
 		return null;
 	}
@@ -403,6 +404,10 @@ public class QueryManager
 		if (response.IsSuccessStatusCode && response.StatusCode == HttpStatusCode.OK)
 		{
 			return await response.Content.ReadAsStringAsync();
+		}
+		if (!response.IsSuccessStatusCode)
+		{
+			logger.Error("Response failed: GET " + url + " " + await response.Content.ReadAsStringAsync());
 		}
 		return string.Empty;
 	}
