@@ -176,6 +176,7 @@ namespace FENLAZO.Droid
             {
                 App.Log.WriteLine(TAG, "全部权限已取得");
                 DeviceInfoLog();
+                InitBleOnRequestPermissions(new string[0], new Permission[0]);
             }
             else
             {
@@ -239,7 +240,9 @@ namespace FENLAZO.Droid
             else
             {
                 if (!PermissionsGranted(Android.Manifest.Permission.Bluetooth, permissions, grantResults)
-                    || !PermissionsGranted(Android.Manifest.Permission.BluetoothAdmin, permissions, grantResults))
+                    || !PermissionsGranted(Android.Manifest.Permission.BluetoothAdmin, permissions, grantResults)
+                    || !PermissionsGranted(Android.Manifest.Permission.AccessCoarseLocation, permissions, grantResults)
+                    || !PermissionsGranted(Android.Manifest.Permission.AccessFineLocation, permissions, grantResults))
                 {
                     App.Log.WriteLine(TAG, "未取得蓝牙权限，无法执行相关操作。");
                     return;
