@@ -1,7 +1,7 @@
 /*
  * Adds product types and subscription lookup rows (types, statuses, payment types) to the context
  * it is given, all stamped with one fixed created date. Populate calls the four steps in order.
- * Product types are added on every call and saved at once. Each subscription step adds rows only
+ * Product types not yet present by name are added and saved at once. Each subscription step adds rows only
  * if its table is empty and leaves them pending on the context until SaveChanges is called on it.
  */
 using System;
@@ -34,8 +34,8 @@ namespace MileTro.DataModel.DataSets
 		/// </summary>
 		/// <param name="createdDate">The createdDate<see cref="DateTime"/></param>
 		private void AddProductTypes(DateTime createdDate) {
-			// These ten rows are added without looking for existing ones, so a second Populate on
-			// the same database adds ten more.
+			// Each of these ten rows is added only if no product type of its name exists yet, so a
+			// second Populate on the same database adds none (DefaultData's "Kit" keeps none out).
 			context.ProductTypes.AddRange(new [] {
 				new ProductType { Active = true, Name = "Capital Equipment", CreatedDate = createdDate },
 				new ProductType { Active = true, Name = "Consumable", CreatedDate = createdDate },
@@ -47,7 +47,7 @@ namespace MileTro.DataModel.DataSets
 				new ProductType { Active = true, Name = "Not a kit item", CreatedDate = createdDate },
 				new ProductType { Active = true, Name = "Virtual kit", CreatedDate = createdDate },
 				new ProductType { Active = true, Name = "Manufactured kit", CreatedDate = createdDate }
-			});
+			}.Where(t => !context.ProductTypes.Any(e => e.Name == t.Name)));
 			// Saves immediately, so the product types are written, along with any other changes
 			// pending on the context, before the subscription steps query their tables.
 			context.SaveChanges();
