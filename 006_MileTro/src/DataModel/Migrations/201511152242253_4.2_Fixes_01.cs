@@ -29,6 +29,8 @@ namespace MileTro.DataModel.Migrations {
             /* Vendor */
             this.AddColumn("Vendors.Vendor", "Phone", c => c.String(maxLength: 64, nullable: false));
             this.AddColumn("Vendors.Vendor", "Email", c => c.String(maxLength: 256, nullable: false));
+            this.Sql("UPDATE [Shipping].[Shipment] SET [Reference1] = ISNULL([Reference1], ''), [Reference2] = ISNULL([Reference2], ''), [Reference3] = ISNULL([Reference3], ''), [TrackingNumber] = ISNULL([TrackingNumber], '')");
+            this.Sql("UPDATE [Vendors].[Vendor] SET [Fax] = ISNULL([Fax], '')");
             this.AlterColumn("Shipping.Shipment", "Reference1", c => c.String(maxLength: 100, nullable: false));
             this.AlterColumn("Shipping.Shipment", "Reference2", c => c.String(maxLength: 100, nullable: false));
             this.AlterColumn("Shipping.Shipment", "Reference3", c => c.String(maxLength: 100, nullable: false));
@@ -37,6 +39,7 @@ namespace MileTro.DataModel.Migrations {
             this.CreateIndex("Vendors.Vendor", "Phone");
             this.CreateIndex("Vendors.Vendor", "Fax");
             this.CreateIndex("Vendors.Vendor", "Email");
+            this.Sql("UPDATE [Vendors].[Vendor] SET [Phone] = ISNULL([Telephone], ''), [Email] = LEFT(ISNULL([EmailAddress], ''), 256)");
             this.DropColumn("Vendors.Vendor", "Telephone");
             this.DropColumn("Vendors.Vendor", "EmailAddress");
         }
@@ -44,6 +47,7 @@ namespace MileTro.DataModel.Migrations {
         public override void Down() {
             this.AddColumn("Vendors.Vendor", "EmailAddress", c => c.String(maxLength: 300));
             this.AddColumn("Vendors.Vendor", "Telephone", c => c.String(maxLength: 20));
+            this.Sql("UPDATE [Vendors].[Vendor] SET [Telephone] = LEFT([Phone], 20), [EmailAddress] = [Email]");
             this.DropIndex("Vendors.Vendor", new[] { "Email" });
             this.DropIndex("Vendors.Vendor", new[] { "Fax" });
             this.DropIndex("Vendors.Vendor", new[] { "Phone" });
