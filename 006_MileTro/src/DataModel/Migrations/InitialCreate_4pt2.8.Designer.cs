@@ -16,7 +16,7 @@ namespace MileTro.DataModel.Migrations
         {
             #region Create Portals
             CreateTable(
-                "dbo.Portals",
+                "dbo.ewfPortals",
                 c => new
                 {
                     PortalID = c.Int(false, true),
@@ -121,6 +121,7 @@ namespace MileTro.DataModel.Migrations
                     })
                 .PrimaryKey(t => t.OrderShipmentId)
                 .ForeignKey("dbo.Orders", t => t.OrderId, cascadeDelete: true)
+                .ForeignKey("dbo.Orders", t => t.Order_OrderId)
                 .Index(t => t.Active)
                 .Index(t => t.OrderShipmentId, name: "UI_ewfOrderShipments_OrderShipmentID")
                 .Index(t => t.OrderId);
@@ -246,6 +247,11 @@ namespace MileTro.DataModel.Migrations
             DropIndex("dbo.ewfPortals", "UI_ewfPortals_PortalID");
             DropIndex("dbo.ewfPortals", new[] { "Active" });
             DropTable("dbo.ewfPortals");
+            #endregion
+
+            #region Drop Users
+            DropIndex("dbo.Users", new[] { "Active" });
+            DropTable("dbo.Users");
             #endregion
         }
 
