@@ -175,7 +175,7 @@ namespace MileTro.DataModel.Migrations
                         CreatedDate = c.DateTime(nullable: false, storeType: "smalldatetime"),
                         LastUpdate = c.DateTime(storeType: "smalldatetime"),
                         Deactivate = c.Boolean(nullable: false),
-                        Active = c.Boolean(storeType: "smalldatetime"),
+                        Active = c.Boolean(),
                         BreadCrumb = c.String(nullable: false, maxLength: 1000, fixedLength: true),
                         FileName = c.String(nullable: false, maxLength: 1000, fixedLength: true),
                         RefContentId = c.Int(nullable: false),
@@ -303,7 +303,7 @@ namespace MileTro.DataModel.Migrations
                         CreatedDate = c.DateTime(nullable: false, storeType: "smalldatetime"),
                         LastUpdate = c.DateTime(storeType: "smalldatetime"),
                         Deactivate = c.Boolean(nullable: false),
-                        Active = c.String(storeType: "smalldatetime"),
+                        Active = c.Boolean(),
                         Content = c.String(nullable: false, maxLength: 2000, fixedLength: true),
                         Content2 = c.String(nullable: false, maxLength: 2000, fixedLength: true),
                         Content3 = c.String(nullable: false, maxLength: 2000, fixedLength: true),
@@ -585,10 +585,10 @@ namespace MileTro.DataModel.Migrations
                         CreatedDate = c.DateTime(nullable: false, storeType: "smalldatetime"),
                         LastUpdate = c.DateTime(storeType: "smalldatetime"),
                         Deactivate = c.Boolean(nullable: false),
-                        Active = c.Boolean(storeType: "smalldatetime"),
+                        Active = c.Boolean(),
                         ActiveStartDate = c.DateTime(storeType: "smalldatetime"),
                         ActiveEndDate = c.DateTime(storeType: "smalldatetime"),
-                        AllowReviews = c.Boolean(storeType: "smalldatetime"),
+                        AllowReviews = c.Boolean(),
                         Name = c.String(nullable: false, maxLength: 256, fixedLength: true),
                         RefCategoryId = c.Int(nullable: false),
                         RefManufacturerId = c.Int(nullable: false),
@@ -617,8 +617,8 @@ namespace MileTro.DataModel.Migrations
                 .PrimaryKey(t => t.ProductAuditId)
                 .Index(t => t.ProductTypeCode);
             
-            // This audit table has no type code. Its only index is on Sku, and that index is
-            // unique, so a second row with the same Sku is rejected with a duplicate-key error.
+            // This audit table has no type code. Its only index is on Sku, and that index is not
+            // unique, so many audit rows may share one Sku.
             // ProductSkuId is a plain required int next to the identity ProductSkuAuditId, so the
             // database does not generate it and every insert must supply it. TaxExempt and
             // IsTaxInclusive are nullable bits, so each can be true, false or NULL. Nothing checks
@@ -634,8 +634,8 @@ namespace MileTro.DataModel.Migrations
                         Deactivate = c.Boolean(nullable: false),
                         ActiveStartDate = c.DateTime(storeType: "smalldatetime"),
                         ActiveEndDate = c.DateTime(storeType: "smalldatetime"),
-                        Active = c.Boolean(storeType: "smalldatetime"),
-                        Sku = c.String(nullable: false, maxLength: 1000, fixedLength: true),
+                        Active = c.Boolean(),
+                        Sku = c.String(nullable: false, maxLength: 1000),
                         ManufacturerPartNumber = c.String(maxLength: 1000, fixedLength: true),
                         Upc = c.String(maxLength: 1000, fixedLength: true),
                         DisplayOrder = c.Int(nullable: false),
@@ -658,7 +658,7 @@ namespace MileTro.DataModel.Migrations
                         ProductSkuId = c.Int(nullable: false),
                     })
                 .PrimaryKey(t => t.ProductSkuAuditId)
-                .Index(t => t.Sku, unique: true);
+                .Index(t => t.Sku);
             
             // This table shares Name, RefSeoRedirectId and SpecHighlight1 to 6 with
             // DbProductAudit. It carries only six tax columns, the GST, PST and HST rate and
@@ -773,8 +773,8 @@ namespace MileTro.DataModel.Migrations
                         Deactivate = c.Boolean(nullable: false),
                         DateStart = c.DateTime(storeType: "smalldatetime"),
                         DateEnd = c.DateTime(storeType: "smalldatetime"),
-                        JsonMetadata = c.String(nullable: false, maxLength: 0, fixedLength: true),
-                        JsonParameters = c.String(nullable: false, maxLength: 0, fixedLength: true),
+                        JsonMetadata = c.String(nullable: false),
+                        JsonParameters = c.String(nullable: false),
                         RefOrderId = c.Int(nullable: false),
                         RefActorId = c.Int(nullable: false),
                         RefSupportTicketId = c.Int(nullable: false),
@@ -851,8 +851,7 @@ namespace MileTro.DataModel.Migrations
             DropIndex("dbo.DbSiteType", new[] { "SiteTypeCode" });
             DropIndex("dbo.DbSiteAudit", new[] { "SiteTypeCode" });
             DropIndex("dbo.DbShippingOptionAudit", new[] { "ShippingOptionTypeCode" });
-            // This is the only index on DbProductSkuAudit, and the only unique index on any audit
-            // table.
+            // This is the only index on DbProductSkuAudit.
             DropIndex("dbo.DbProductSkuAudit", new[] { "Sku" });
             DropIndex("dbo.DbProductAudit", new[] { "ProductTypeCode" });
             DropIndex("dbo.DbPaymentMethodType", new[] { "PaymentMethodTypeCode" });
