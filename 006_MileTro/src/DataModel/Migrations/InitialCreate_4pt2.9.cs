@@ -92,7 +92,9 @@ namespace MileTro.DataModel.Migrations
                 .Index(t => t.FinderLog_FinderLogID);
             
             AddColumn("dbo.Account", "Badge", c => c.String());
-            AddColumn("dbo.Account", "AccountTitleID", c => c.Int(nullable: false));
+            AddColumn("dbo.Account", "AccountTitleID", c => c.Int());
+            Sql("UPDATE dbo.Account SET AccountTitleID = (SELECT MIN(AccountTitleID) FROM dbo.AccountTitle) WHERE AccountTitleID IS NULL");
+            AlterColumn("dbo.Account", "AccountTitleID", c => c.Int(nullable: false));
             CreateIndex("dbo.Account", "AccountTitleID");
             AddForeignKey("dbo.Account", "AccountTitleID", "dbo.AccountTitle", "AccountTitleID", cascadeDelete: false);
         }
