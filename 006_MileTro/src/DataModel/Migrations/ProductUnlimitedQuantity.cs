@@ -203,7 +203,8 @@ namespace MileTro.DataModel.Migrations
             // The principal stays Categories.Category because this Down does not move the category
             // tables; they return to Catalog only through the category migration's Down, which
             // runs after this one when both are rolled back.
-            AddForeignKey("Catalog.ProductCategory", "ProductCategoryID", "Categories.Category", principalColumn: "CategoryID");
+            // The name is the Catalog.Category-based one that Up drops, so Up can run again.
+            AddForeignKey("Catalog.ProductCategory", "ProductCategoryID", "Categories.Category", principalColumn: "CategoryID", name: "FK_Catalog.ProductCategory_Catalog.Category_ProductCategoryID");
             AddForeignKey("Catalog.ProductFile", "ProductID", "Catalog.Product", principalColumn: "ProductID");
             AddForeignKey("Catalog.ProductFile", "FileID", "Media.File", principalColumn: "FileID");
             AddForeignKey("Catalog.ProductImage", "ProductID", "Catalog.Product", principalColumn: "ProductID");
