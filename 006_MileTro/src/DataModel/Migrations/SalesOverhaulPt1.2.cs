@@ -53,6 +53,7 @@ namespace MileTro.DataModel.Migrations
                         CreatedDate = c.DateTime(nullable: false, storeType: "smalldatetime"),
                         UpdatedDate = c.DateTime(storeType: "smalldatetime"),
                         Active = c.Boolean(nullable: false),
+                        CustomKey = c.String(maxLength: 256, unicode: false),
                         Value = c.String(maxLength: 2500),
                         ProductVariantID = c.Int(nullable: false),
                         AttributeID = c.Int(nullable: false),
