@@ -115,7 +115,7 @@ namespace MileTro.DataModel.Migrations
             DropForeignKey("Shopping.CartItem", "StatusID", "Shopping.CartItemStatus");
             DropForeignKey("Shopping.Cart", "CartStatusID", "Shopping.CartStatus");
             DropForeignKey("Shopping.Cart", "ShippingContactID", "Contacts.Contact");
-            DropForeignKey("System.Note", "VendorID", "Shopping.Cart");
+            DropForeignKey("System.Note", "CartID", "Shopping.Cart");
             DropForeignKey("Quoting.Quote", "TypeID", "Quoting.SalesQuoteType");
             DropForeignKey("Quoting.SalesQuoteItemVariation", "ProductID", "Products.Product");
             DropForeignKey("Quoting.SalesQuoteItemVariation", "MasterID", "Quoting.QuoteItem");

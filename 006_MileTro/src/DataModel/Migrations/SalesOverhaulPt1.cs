@@ -668,7 +668,7 @@ namespace MileTro.DataModel.Migrations
             this.AddForeignKey("Invoicing.InvoiceItem", "StatusID", "Invoicing.SalesInvoiceItemStatus", "ID");
             this.AddForeignKey("Invoicing.Invoice", "TypeID", "Invoicing.SalesInvoiceType", "ID");
             this.AddForeignKey("Quoting.Quote", "TypeID", "Quoting.SalesQuoteType", "ID");
-            this.AddForeignKey("System.Note", "VendorID", "Shopping.Cart", "ID");
+            this.AddForeignKey("System.Note", "CartID", "Shopping.Cart", "ID");
             this.AddForeignKey("Shopping.Cart", "ShippingContactID", "Contacts.Contact", "ID");
             this.AddForeignKey("Shopping.Cart", "CartStatusID", "Shopping.CartStatus", "ID");
             this.AddForeignKey("Shopping.CartItem", "StatusID", "Shopping.CartItemStatus", "ID");
