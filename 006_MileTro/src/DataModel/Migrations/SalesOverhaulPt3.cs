@@ -227,6 +227,7 @@ namespace MileTro.DataModel.Migrations
 							CreatedDate = c.DateTime(storeType: "smalldatetime"),
 							Active = c.Boolean(nullable: false),
 							CategoryMaskID = c.Int(),
+							AttributeID = c.Int(),
 							AttributeName = c.String(unicode: false, maxLength: 50),
 							AttributeValue = c.String(unicode: false, maxLength: 50),
 							DistinctValue = c.Boolean(),
@@ -339,7 +340,7 @@ namespace MileTro.DataModel.Migrations
 			this.DropColumn("Quoting.SalesQuote", "AccountID");
 			this.DropColumn("Purchasing.PurchaseOrder", "UserID");
 			this.AddColumn("Products.ProductFile", "Caption", c => c.String(nullable: false, maxLength: 1000));
-			this.Sql("UPDATE [Products].[ProductFile] SET [Caption] = [Name] WHERE [Caption] IS NULL AND [Name] IS NOT NULL");
+			this.Sql("UPDATE [Products].[ProductFile] SET [Caption] = [Name] WHERE ([Caption] IS NULL OR [Caption] = '') AND [Name] IS NOT NULL");
 			this.AlterColumn("Products.ProductFile", "SeoUrl", c => c.String(nullable: false, maxLength: 1000));
 			this.DropColumn("Products.ProductFile", "SeoMetaData");
 			this.DropColumn("Products.ProductFile", "SeoDescription");
