@@ -38,19 +38,18 @@ namespace MileTro.DataModel.Migrations
         
         public override void Down()
         {
-            AddColumn("Media.Video", "Width", c => c.Int(nullable: false));
-            AddColumn("Media.Video", "Height", c => c.Int(nullable: false));
-            AddColumn("Media.Image", "ThumbImageWidth", c => c.Int());
-            AddColumn("Media.Image", "ThumbImageHeight", c => c.Int());
-            AddColumn("Media.Image", "FullImageWidth", c => c.Int());
-            AddColumn("Media.Image", "FullImageHeight", c => c.Int());
+            Sql("UPDATE [Media].[Video] SET [FullWidth] = 0 WHERE [FullWidth] IS NULL");
+            AlterColumn("Media.Video", "FullWidth", c => c.Int(nullable: false));
+            RenameColumn("Media.Video", "FullWidth", "Width");
+            Sql("UPDATE [Media].[Video] SET [FullHeight] = 0 WHERE [FullHeight] IS NULL");
+            AlterColumn("Media.Video", "FullHeight", c => c.Int(nullable: false));
+            RenameColumn("Media.Video", "FullHeight", "Height");
+            RenameColumn("Media.Image", "ThumbWidth", "ThumbImageWidth");
+            RenameColumn("Media.Image", "ThumbHeight", "ThumbImageHeight");
+            RenameColumn("Media.Image", "FullWidth", "FullImageWidth");
+            RenameColumn("Media.Image", "FullHeight", "FullImageHeight");
             AddColumn("Categories.CategoryFile", "Caption", c => c.String(nullable: false, maxLength: 1000, unicode: false));
-            DropColumn("Media.Video", "FullWidth");
-            DropColumn("Media.Video", "FullHeight");
-            DropColumn("Media.Image", "ThumbWidth");
-            DropColumn("Media.Image", "ThumbHeight");
-            DropColumn("Media.Image", "FullWidth");
-            DropColumn("Media.Image", "FullHeight");
+            Sql("UPDATE [Categories].[CategoryFile] SET [Caption] = [Name] WHERE [Caption] = '' AND [Name] IS NOT NULL");
             CreateIndex("Products.Product", "UpdatedDate");
         }
     }
