@@ -366,7 +366,7 @@ namespace MileTro.DataModel.Migrations
 			this.AlterColumn("Media.Image", "ImageFormatID", c => c.Int(nullable: false));
 			this.AlterColumn("Invoicing.SalesInvoice", "UserID", c => c.Int(nullable: false));
 			this.DropColumn("Invoicing.SalesInvoice", "AccountID");
-			this.AddColumn("Geography.InterRegion", "AttributeID", c => c.Int(nullable: false));
+			this.AddColumn("Geography.InterRegion", "AttributeID", c => c.Int());
 			this.RenameColumn(table: "Discounts.Discount", name: "DiscountTypeID", newName: "DiscountType");
 			this.AlterColumn("Discounts.Discount", "DiscountType", c => c.Int(nullable: false));
 			this.DropColumn("Categories.Category", "SeoMetaData");

@@ -15,7 +15,7 @@ namespace MileTro.DataModel.Migrations
         {
             DropForeignKey("Shipping.ShipCarrier", "RegionID", "Geography.Region");
             DropIndex("Shipping.ShipCarrier", new[] {"RegionID"});
-            AddColumn("Shipping.ShipCarrier", "AddressID", c => c.Int(nullable: false));
+            AddColumn("Shipping.ShipCarrier", "AddressID", c => c.Int());
             AddForeignKey("Shipping.ShipCarrier", "AddressID", "Geography.Address", "ID");
             CreateIndex("Shipping.ShipCarrier", "AddressID");
             RenameColumn(table: "Shipping.ShipCarrier", name: "smalldatetime", newName: "PickupTime");
@@ -30,7 +30,7 @@ namespace MileTro.DataModel.Migrations
         
         public override void Down()
         {
-            AddColumn("Shipping.ShipCarrier", "RegionID", c => c.Int(nullable: false));
+            AddColumn("Shipping.ShipCarrier", "RegionID", c => c.Int());
             AddColumn("Shipping.ShipCarrier", "PostalCode", c => c.String(maxLength: 20, unicode: false));
             AddColumn("Shipping.ShipCarrier", "City", c => c.String(maxLength: 100, unicode: false));
             AddColumn("Shipping.ShipCarrier", "AddressLine3", c => c.String(maxLength: 500, unicode: false));
