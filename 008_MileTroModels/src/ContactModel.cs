@@ -171,7 +171,7 @@ namespace MileTro.Models
 		/// <summary>
 		/// Owner of Contact model
 		/// </summary>
-		public int? CompanyID { get { return ID; } set { ID = value; } }
+		public int? CompanyID { get; set; }
 
 		/// <summary>
 		/// Owner of Contact model

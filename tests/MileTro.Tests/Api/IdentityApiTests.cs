@@ -139,7 +139,9 @@ namespace MileTro.Tests.Api
 			me.Any(update);
 			var mobile = As<CurrentUserService>(user).Any(new GetCurrentUserMobile());
 			Assert.Equal("Country " + key + " Region " + key, mobile.Country + " " + mobile.StateString);
-			Assert.Equal("Renamed", As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact.FirstName);
+			var contact = As<CurrentUserService>(user).Any(new GetCurrentUser()).Contact;
+			Assert.Equal("Renamed", contact.FirstName);
+			Assert.Null(contact.CompanyID); // a contact of no company, not its own ID
 			Assert.Null(ApiHost.Service<CurrentUserService>().Any(new GetCurrentUser()));
 			// The phone's My Account bodies: a patient's, and a support member's (no diabetes type nor address)
 			As<UserService>(user).Any(MyAccount(user.UserName, "LADA"));
