@@ -61,7 +61,7 @@ namespace MileTro.Models
         [ApiMemberAttribute(Name = "ExcludedTypeDisplayName", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Display Name for objects to specifically exclude")]
         public string ExcludedTypeDisplayName { get; set; }
 
-        [ApiMemberAttribute(Name = "TypeDisplayName", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
+        [ApiMemberAttribute(Name = "ExcludedTypeDisplayNames", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
         public string[] ExcludedTypeDisplayNames { get; set; }
 
         /// <summary>
