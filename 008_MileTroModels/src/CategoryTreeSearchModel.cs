@@ -41,7 +41,7 @@ namespace MileTro.Models
         [ApiMember(Name = "ExcludedTypeDisplayName", DataType = "string", ParameterType = "body", IsRequired = false, Description = "The Type Display Name for objects to specifically exclude")]
         public string ExcludedTypeDisplayName { get; set; }
 
-        [ApiMember(Name = "TypeDisplayName", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
+        [ApiMember(Name = "ExcludedTypeDisplayNames", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
         public string[] ExcludedTypeDisplayNames { get; set; }
 
         [ApiMember(Name = "DisregardParents", Description = "Disregard Parents", ParameterType = "data", DataType = "bool?", IsRequired = false)]

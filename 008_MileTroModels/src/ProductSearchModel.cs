@@ -87,7 +87,7 @@ namespace MileTro.Models
         /// <summary>
         /// Optional
         /// </summary>
-        [ApiMember(Name = "TypeDisplayName", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
+        [ApiMember(Name = "ExcludedTypeDisplayNames", DataType = "string[]", ParameterType = "body", IsRequired = false, Description = "The Type Display Names for objects to specifically exclude")]
         public string[] ExcludedTypeDisplayNames { get; set; }
 
         /// <summary>
