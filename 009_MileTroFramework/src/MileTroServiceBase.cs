@@ -39,7 +39,7 @@ namespace MileTro.Framework
 			int totalPages;
 			int totalCount;
 			result.Results = workflow.Search(request, asListing, out totalPages, out totalCount).Cast<TModel>().ToList();
-			result.CurrentCount = request.Paging?.Size ?? totalCount;
+			result.CurrentCount = result.Results.Count;
 			result.CurrentPage = request.Paging?.StartIndex ?? 1;
 			result.TotalPages = totalPages;
 			result.TotalCount = totalCount;

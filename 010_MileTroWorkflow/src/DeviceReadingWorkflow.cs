@@ -87,7 +87,7 @@ namespace MileTro.Workflow
                     All = all,
                     TotalCount = totalCount,
                     TotalPages = totalPages,
-                    CurrentCount = search.Paging?.Size ?? totalCount,
+                    CurrentCount = readings.Count,
                     CurrentPage = search.Paging?.StartIndex ?? 1
                 };
                 return dash;

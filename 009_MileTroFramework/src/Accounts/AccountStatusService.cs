@@ -22,7 +22,7 @@ using Interfaces.Models;
             int totalCount;
 
             r.Results = Workflows.AccountStatuses.Search(request, asListing, out totalPages, out totalCount).Cast<StatusModel>().ToList();
-            r.CurrentCount = request.Paging?.Size ?? totalCount;
+            r.CurrentCount = r.Results.Count();
             r.CurrentPage = request.Paging?.StartIndex ?? 1;
             r.TotalPages = totalPages;
             r.TotalCount = totalCount;

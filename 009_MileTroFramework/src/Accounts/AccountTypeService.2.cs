@@ -77,15 +77,16 @@ namespace MileTro.Framework.Accounts
 
 		private AccountTypePagedResults GetPagedResults(TypeSearchModel request, bool asListing)
 		{
-            return new AccountTypePagedResults
-            {
-				Results =
+            var results =
                     Workflows
                         .AccountTypes
                         .Search(request, asListing, out int totalPages, out int totalCount)
                         .Cast<TypeModel>()
-						.ToList(),
-				CurrentCount = request.Paging?.Size ?? totalCount,
+						.ToList();
+            return new AccountTypePagedResults
+            {
+				Results = results,
+				CurrentCount = results.Count,
                 CurrentPage = request.Paging?.StartIndex ?? 1,
                 TotalPages = totalPages,
                 TotalCount = totalCount,

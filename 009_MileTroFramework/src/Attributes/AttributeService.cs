@@ -21,7 +21,7 @@ namespace MileTro.Framework.Attributes
 				.ToList();
 
 			result.Results = attributes;
-			result.CurrentCount = request.Paging?.Size ?? totalResults;
+			result.CurrentCount = result.Results.Count;
 			result.CurrentPage = request.Paging?.StartIndex ?? 1;
 			result.TotalPages = totalPages;
 			result.TotalCount = totalResults;

@@ -13,7 +13,7 @@ namespace MileTro.Framework.Attributes
 			retval.Results = Workflows
 				.AttributeTypes.Search(request, asListing, out int resultCount, out int pageSize)
 				.Cast<TypeModel>().ToList();
-			retval.CurrentCount = request.Paging?.Size ?? pageSize;
+			retval.CurrentCount = retval.Results.Count;
 			retval.CurrentPage = request.Paging?.StartIndex ?? 1;
 			retval.TotalPages = resultCount;
 			retval.TotalCount = pageSize;

@@ -21,7 +21,7 @@ namespace MileTro.Framework.Categories
             pagedResults.Results = Workflows.CategoryTypes.Search(request, asListing, out pageCount, out totalCount).Cast<CategoryTypeModel>().ToList();
             
             // Calc paging values
-            pagedResults.CurrentCount = request.Paging?.Size ?? totalCount;
+            pagedResults.CurrentCount = pagedResults.Results.Count;
             pagedResults.CurrentPage = request.Paging?.StartIndex ?? 1;
             pagedResults.TotalPages = pageCount;
             pagedResults.TotalCount = totalCount;

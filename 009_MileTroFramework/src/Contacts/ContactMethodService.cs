@@ -66,7 +66,7 @@ namespace MileTro.Framework.Contacts
 			var response = new ContactMethodPagedResults();
 			int totalPages, totalCount;
 			response.Results = Workflows.ContactMethods.Search(request, asListing, out totalPages, out totalCount).Cast<ContactMethodModel>().ToList();
-			response.CurrentCount = request.Paging?.Size ?? totalCount;
+			response.CurrentCount = response.Results.Count;
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = totalPages;
 			response.TotalCount = totalCount;

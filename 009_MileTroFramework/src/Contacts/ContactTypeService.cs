@@ -67,7 +67,7 @@ namespace MileTro.Framework.Contacts
 			var response = new ContactTypePagedResults();
 			int totalPages, totalCount;
 			response.Results = Workflows.ContactTypes.Search(request, asListing, out totalPages, out totalCount).Cast<TypeModel>().ToList();
-			response.CurrentCount = request.Paging?.Size ?? totalCount;
+			response.CurrentCount = response.Results.Count;
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = totalPages;
 			response.TotalCount = totalCount;

@@ -28,7 +28,7 @@ namespace MileTro.Framework.Contacts
 				.Cast<Models.UserTypeModel>()
 				.ToList();
 
-			pagedResults.CurrentCount = request.Paging?.Size ?? totalItemCount;
+			pagedResults.CurrentCount = pagedResults.Results.Count;
 			pagedResults.CurrentPage = request.Paging?.StartIndex ?? 1;
 			pagedResults.TotalPages = totalPageCount;
 			pagedResults.TotalCount = totalItemCount;

@@ -42,7 +42,7 @@ namespace MileTro.Framework.Devices
 				Results = readings.Cast<SyncHistoryModel>().ToList(),
 				TotalPages = totalPages,
 				TotalCount = totalCount,
-				CurrentCount = request.Paging?.Size ?? totalCount,
+				CurrentCount = readings.Count,
 				CurrentPage = request.Paging?.StartIndex ?? 1
 			};
 

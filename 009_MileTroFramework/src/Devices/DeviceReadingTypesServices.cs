@@ -112,7 +112,7 @@ namespace MileTro.Framework.Devices
 				.Cast<DeviceReadingTypeModel>()
 				.ToList();
 
-			pagedResults.CurrentCount = request.Paging?.Size ?? totalCount;
+			pagedResults.CurrentCount = pagedResults.Results.Count;
 			pagedResults.CurrentPage = request.Paging?.StartIndex ?? 1;
 			pagedResults.TotalPages = totalPages;
 			pagedResults.TotalCount = totalCount;

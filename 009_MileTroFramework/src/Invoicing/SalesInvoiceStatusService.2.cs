@@ -72,7 +72,7 @@ namespace MileTro.Framework.Invoicing
 		{
 			var results = new SalesInvoiceStatusPagedResults();
 			int pages, count; results.Results = Workflows.SalesInvoiceStatuses.Search(request, asListing, out pages, out count).Cast<StatusModel>().ToList();
-			results.CurrentCount = request.Paging?.Size ?? count;
+			results.CurrentCount = results.Results.Count;
 			results.CurrentPage = request.Paging?.StartIndex ?? 1;
 			results.TotalPages = pages;
 			results.TotalCount = count;

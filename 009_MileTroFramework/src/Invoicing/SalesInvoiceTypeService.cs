@@ -86,7 +86,7 @@ namespace MileTro.Framework.Invoicing
 		{
 			var results = new SalesInvoiceTypePagedResults();
 			int pages, count; results.Results = Workflows.SalesInvoiceTypes.Search(request, asListing, out pages, out count).Cast<TypeModel>().ToList();
-			results.CurrentCount = request.Paging?.Size ?? count;
+			results.CurrentCount = results.Results.Count;
 			results.CurrentPage = request.Paging?.StartIndex ?? 1;
 			results.TotalPages = pages;
 			results.TotalCount = count;

@@ -15,7 +15,7 @@ namespace MileTro.Framework.Media
 			results.Results = Workflows.LibraryTypes.Search(request, asListing, out totpages, out totcount)
 				.Cast<TypeModel>()
 				.ToList();
-			results.CurrentCount = request.Paging?.Size ?? totcount;
+			results.CurrentCount = results.Results.Count;
 			results.CurrentPage = request.Paging?.StartIndex ?? 1;
 			results.TotalPages = totpages;
 			results.TotalCount = totcount;

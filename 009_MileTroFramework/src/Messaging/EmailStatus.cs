@@ -85,7 +85,7 @@ namespace MileTro.Framework.Messaging
 					totalCount: out records)
 				.Cast<StatusModel>()
 				.ToList();
-			response.CurrentCount = request.Paging?.Size ?? records;
+			response.CurrentCount = response.Results.Count;
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = pages;
 			response.TotalCount = records;

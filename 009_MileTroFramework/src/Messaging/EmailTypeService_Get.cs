@@ -45,7 +45,7 @@ namespace MileTro.Framework.Messaging
 			paged.Results = Workflows.EmailTypes.Search(request, asListing, out totalPages, out totalCount).Cast<Models.TypeModel>().ToList();
 
 			// get the summary stats
-			paged.CurrentCount = request.Paging?.Size ?? totalCount;
+			paged.CurrentCount = paged.Results.Count;
 			paged.CurrentPage = request.Paging?.StartIndex ?? 1;
 			paged.TotalPages = totalPages;
 			paged.TotalCount = totalCount;

@@ -24,7 +24,7 @@ namespace MileTro.Framework.Ordering
 				.ToList();
 
 			// create new paged results
-			pagedResults.CurrentCount = request.Paging?.Size ?? totalCount;
+			pagedResults.CurrentCount = pagedResults.Results.Count;
 			pagedResults.CurrentPage = request.Paging?.StartIndex ?? 1;
 			pagedResults.TotalPages = totalPages;
 			pagedResults.TotalCount = totalCount;

@@ -100,7 +100,7 @@ namespace MileTro.Framework.Payments
 			var results = new PaymentStatusPagedResults();
 			int totalPages, totalCount;
 			results.Results = Workflows.PaymentStatuses.Search(request, asListing, out totalPages, out totalCount).Cast<StatusModel>().ToList();
-			results.CurrentCount = request.Paging?.Size ?? totalCount; // either the number requested, or if null, the totalCount because we pulled all of them
+			results.CurrentCount = results.Results.Count;
 			results.CurrentPage = request.Paging?.StartIndex ?? 1; // either current, or index 0
 			results.TotalPages = totalPages;
 			results.TotalCount = totalCount;

@@ -186,7 +186,7 @@ namespace MileTro.Framework.Payments
             int totalCount;
 
             rtn.Results = Workflows.SubscriptionTypes.Search(request, asListing, out totalPages, out totalCount).Cast<TypeModel>().ToList();
-            rtn.CurrentCount = request.Paging?.Size ?? totalCount;
+            rtn.CurrentCount = rtn.Results.Count;
             rtn.CurrentPage = request.Paging?.StartIndex ?? 1;
             rtn.TotalPages = totalPages;
             rtn.TotalCount = totalCount;

@@ -108,7 +108,7 @@ namespace MileTro.Framework.Pricing
 				.Search(request, asListing, out pages, out count)
 				.Cast<PricePointModel>()
 				.ToList();
-			response.CurrentCount = request.Paging?.Size ?? count;
+			response.CurrentCount = response.Results.Count;
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = pages;
 			response.TotalCount = count;

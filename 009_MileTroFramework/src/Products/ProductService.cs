@@ -399,11 +399,11 @@ namespace MileTro.Framework.Products
 			var toReturn = new ImportSearchPagedResults()
 			{
 				Results = Workflows.Products.ImportSearchEveryPossibleCombo(request, out totalPages, out totalCount, false).Cast<ImportSearchResultModel>().ToList(),
-				CurrentCount = request.Paging?.Size ?? totalCount,
 				CurrentPage = request.Paging?.StartIndex ?? 1,
 				TotalPages = totalPages,
 				TotalCount = totalCount
 			};
+			toReturn.CurrentCount = toReturn.Results.Count;
 
 			return toReturn;
 		}

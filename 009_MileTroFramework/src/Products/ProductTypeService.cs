@@ -145,7 +145,7 @@ namespace MileTro.Framework.Products
 			int pages;
 			int count;
 			pagedResults.Results = Workflows.ProductTypes.Search(request, asListing, out pages, out count).Cast<TypeModel>().ToList();
-			pagedResults.CurrentCount = request.Paging?.Size ?? count;
+			pagedResults.CurrentCount = pagedResults.Results.Count;
 			pagedResults.CurrentPage = request.Paging?.StartIndex ?? 1;
 			pagedResults.TotalPages = pages;
 			pagedResults.TotalCount = count;

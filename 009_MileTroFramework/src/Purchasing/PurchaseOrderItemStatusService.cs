@@ -80,7 +80,7 @@ namespace MileTro.Framework.Purchasing
       results.Results = Workflows.PurchaseOrderItemStatuses.Search(request, asListing, out totalPages, out totalCount).Cast<StatusModel>().ToList();
 
       // send back the search options for reference
-      results.CurrentCount = request.Paging?.Size ?? totalCount;
+      results.CurrentCount = results.Results.Count;
       results.CurrentPage = request.Paging?.StartIndex ?? 1;
       results.TotalPages = totalPages;
       results.TotalCount = totalCount;

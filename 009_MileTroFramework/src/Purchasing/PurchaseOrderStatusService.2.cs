@@ -34,11 +34,11 @@ namespace MileTro.Framework.Purchasing
 			var response = new PurchaseOrderStatusPagedResults
 			{
 				Results = Workflows.PurchaseOrderStatuses.Search(request, asListing, out var returnedTotalPages, out var returnedTotalResults).Cast<StatusModel>().ToList(),
-				CurrentCount = request.Paging?.Size ?? returnedTotalResults,
 				CurrentPage = request.Paging?.StartIndex ?? 1,
 				TotalPages = returnedTotalPages,
 				TotalCount = returnedTotalResults,
 			};
+			response.CurrentCount = response.Results.Count;
 
 			return response;
 		}

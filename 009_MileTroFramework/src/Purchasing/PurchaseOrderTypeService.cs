@@ -147,11 +147,11 @@ namespace MileTro.Framework.Purchasing
 			var response = new PurchaseOrderTypePagedResults
 			{
 				Results = Workflows.PurchaseOrderTypes.Search(request, asListing, out var returnedTotalPages, out var returnedTotalResults).Cast<TypeModel>().ToList(),
-				CurrentCount = request.Paging?.Size ?? returnedTotalResults,
 				CurrentPage = request.Paging?.StartIndex ?? 1,
 				TotalPages = returnedTotalPages,
 				TotalCount = returnedTotalResults,
 			};
+			response.CurrentCount = response.Results.Count;
 
 			return response;
 		}

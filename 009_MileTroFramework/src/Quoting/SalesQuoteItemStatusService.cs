@@ -93,7 +93,7 @@ namespace MileTro.Framework.Quoting
 			int totalPages;
 			int totalCount;
 			response.Results = Workflows.SalesQuoteItemStatuses.Search(request, asListing, out totalPages, out totalCount).Cast<StatusModel>().ToList();
-			response.CurrentCount = request.Paging?.Size ?? totalCount;
+			response.CurrentCount = response.Results.Count;
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = totalPages;
 			response.TotalCount = totalCount;

@@ -102,7 +102,7 @@ namespace MileTro.Framework.Reviews
 			retval.Results = Workflows
 				.ReviewTypes.Search(request, asListing, out int resultCount, out int pageSize)
 				.Cast<TypeModel>().ToList();
-			retval.CurrentCount = request.Paging?.Size ?? pageSize;
+			retval.CurrentCount = retval.Results.Count;
 			retval.CurrentPage = request.Paging?.StartIndex ?? 1;
 			retval.TotalPages = resultCount;
 			retval.TotalCount = pageSize;

@@ -76,7 +76,7 @@ namespace MileTro.Framework.Shipping
 				.Cast<TypeModel>()
 				.ToList();
 
-			response.CurrentCount = request.Paging?.Size ?? totalCount;
+			response.CurrentCount = response.Results.Count;
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = totalPages;
 			response.TotalCount = totalCount;

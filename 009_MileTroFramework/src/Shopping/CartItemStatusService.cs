@@ -99,7 +99,7 @@ namespace MileTro.Framework.Shopping
 			int totalPages;
 			int totalCount;
 			ret.Results = Workflows.CartItemStatuses.Search(request, asListing, out totalPages, out totalCount).Cast<StatusModel>().ToList();
-			ret.CurrentCount = request.Paging?.Size ?? totalCount;
+			ret.CurrentCount = ret.Results.Count;
 			ret.CurrentPage = request.Paging?.StartIndex ?? 1;
 			ret.TotalPages = totalPages;
 			ret.TotalCount = totalCount;

@@ -46,7 +46,7 @@ namespace MileTro.Framework.Shopping
 			int totalPages;
 			int totalCount;
 			ret.Results = Workflows.CartTypes.Search(request, asListing, out totalPages, out totalCount).Cast<TypeModel>().ToList();
-			ret.CurrentCount = request.Paging?.Size ?? totalCount;
+			ret.CurrentCount = ret.Results.Count;
 			ret.CurrentPage = request.Paging?.StartIndex ?? 1;
 			ret.TotalPages = totalPages;
 			ret.TotalCount = totalCount;

@@ -156,7 +156,7 @@ namespace MileTro.Framework.Structure
             var results = new NoteTypePagedResults();
             int totalPages, totalCount;
             results.Results = Workflows.NoteTypes.Search(request, asListing, out totalPages, out totalCount).Cast<NoteTypeModel>().ToList();
-            results.CurrentCount = request.Paging?.Size ?? totalCount;
+            results.CurrentCount = results.Results.Count;
             results.CurrentPage = request.Paging?.StartIndex ?? 1;
             results.TotalPages = totalPages;
             results.TotalCount = totalCount;

@@ -159,7 +159,7 @@ namespace MileTro.Framework.Structure
             var results = new SettingTypePagedResults();
             int totalPages, totalCount;
             results.Results = Workflows.SettingTypes.Search(request, asListing, out totalPages, out totalCount).Cast<TypeModel>().ToList();
-            results.CurrentCount = request.Paging?.Size ?? totalCount;
+            results.CurrentCount = results.Results.Count;
             results.CurrentPage = request.Paging?.StartIndex ?? 1;
             results.TotalPages = totalPages;
             results.TotalCount = totalCount;

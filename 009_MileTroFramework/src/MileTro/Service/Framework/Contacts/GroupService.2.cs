@@ -67,7 +67,7 @@ namespace MileTro.Service.Framework.Contacts
             retResults.TotalPages = totalPages;
             retResults.TotalCount = totalCount;
 
-            retResults.CurrentCount = request.Paging?.Size ?? (int)totalCount;
+            retResults.CurrentCount = retResults.Results.Count;
             retResults.CurrentPage = request.Paging?.StartIndex ?? 1;
 
             return retResults;
@@ -98,7 +98,7 @@ namespace MileTro.Service.Framework.Contacts
             var retGroup = Workflows.Groups.GetHCPPatients((int)currentUser.ID, request, out totalPages, out totalCount).Cast<FENLAZOPatientModel>().ToList();
             var retResults = new FENLAZOPatientPagedResults { Results = retGroup, TotalPages = totalPages, TotalCount = totalCount };
 
-            retResults.CurrentCount = request.Paging?.Size ?? (int)totalCount;
+            retResults.CurrentCount = retResults.Results.Count;
             retResults.CurrentPage = request.Paging?.StartIndex ?? 1;
 
             return retResults;
