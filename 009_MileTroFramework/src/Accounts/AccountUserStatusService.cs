@@ -106,15 +106,16 @@ namespace MileTro.Framework.Accounts
 
 		private AccountUserStatusPagedResults GetPagedResults(StatusSearchModel request, bool asListing)
 		{
-            return new AccountUserStatusPagedResults
-            {
-				Results =
+            var results =
                     Workflows
                         .AccountUserStatuses
                         .Search(request, asListing, out int totalPages, out int totalCount)
                         .Cast<StatusModel>()
-						.ToList(),
-				CurrentCount = request.Paging?.Size ?? totalCount,
+						.ToList();
+            return new AccountUserStatusPagedResults
+            {
+				Results = results,
+				CurrentCount = results.Count,
                 CurrentPage = request.Paging?.StartIndex ?? 1,
                 TotalPages = totalPages,
                 TotalCount = totalCount,
