@@ -107,15 +107,16 @@ namespace MileTro.Framework.Accounts
 
 		private AccountUserTypePagedResults GetPagedResults(TypeSearchModel request, bool asListing)
 		{
-            return new AccountUserTypePagedResults
-            {
-				Results =
+            var results =
                     Workflows
                         .AccountUserTypes
                         .Search(request, asListing, out int totalPages, out int totalCount)
                         .Cast<TypeModel>()
-						.ToList(),
-				CurrentCount = request.Paging?.Size ?? totalCount,
+						.ToList();
+            return new AccountUserTypePagedResults
+            {
+				Results = results,
+				CurrentCount = results.Count,
                 CurrentPage = request.Paging?.StartIndex ?? 1,
                 TotalPages = totalPages,
                 TotalCount = totalCount,
