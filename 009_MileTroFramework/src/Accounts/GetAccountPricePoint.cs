@@ -10,7 +10,7 @@ namespace MileTro.Framework.Accounts
 	/// </summary>
 	[Authenticate]
 	[Route("/Pricing/AccountPricePoints/", "GET", Summary = "Use to get Account Price Points")]
-	public class GetAccountPricePoints : AccountPricePointSearchModel, IReturn<List<AccountPricePointModel>>
+	public class GetAccountPricePoints : AccountPricePointSearchModel, IReturn<AccountPricePointPagedResults>
 	{
 	}
 
@@ -19,7 +19,7 @@ namespace MileTro.Framework.Accounts
     /// </summary>
     [Authenticate]
     [Route("/Pricing/AccountPricePointsListing/", "GET", Summary = "Use to get account price points that contain the minimum data for a dropdown or combo box")]
-    public class GetAccountPricePointsAsListing : AccountPricePointSearchModel, IReturn<List<AccountPricePointModel>>
+    public class GetAccountPricePointsAsListing : AccountPricePointSearchModel, IReturn<AccountPricePointPagedResults>
     {
     }
 

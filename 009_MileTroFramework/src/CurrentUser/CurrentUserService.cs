@@ -14,7 +14,7 @@ namespace MileTro.Framework.CurrentUser
 {
     [Authenticate]
     [Route("/CurrentUser/AddressBook", "GET", Summary = "Use to get the address book for the current Account")]
-    public class GetCurrentUserAddressBook : IReturn<bool>
+    public class GetCurrentUserAddressBook : IReturn<List<AccountAddressModel>>
     {
     }
 

@@ -1,5 +1,6 @@
 #region using
 
+using System.Collections.Generic;
 using MileTro.Models;
 using ServiceStack;
 
@@ -11,7 +12,7 @@ namespace MileTro.Framework.Geography
 
     [Authenticate]
     [Route("/AddressBook/{AccountID}", "GET", Summary = "Use get the address book for a specific user")]
-    public class GetAddressBook : IReturn<AccountAddressModel>
+    public class GetAddressBook : IReturn<List<AccountAddressModel>>
     {
         [ApiMember(Name="AccountID", Description="Database ID for the account", IsRequired=true)]
         public int AccountID { get; set; }

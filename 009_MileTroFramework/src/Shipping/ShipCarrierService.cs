@@ -29,7 +29,7 @@ namespace MileTro.Framework.Shipping
 
 	[Authenticate]
 	[Route("/Shipping/Carrier/Exists/{Key}", "GET", Summary = "Use to get shipping carriers in the system")]
-	public class CheckShipCarrierExistsByKey: ImplementsKey, IReturn<ShipCarrierModel>
+	public class CheckShipCarrierExistsByKey: ImplementsKey, IReturn<int?>
 	{
 	}
 }
