@@ -102,7 +102,7 @@ namespace MileTro.Framework.Invoicing
             int totalPages;
             int totalCount;
             results.Results = Workflows.SalesInvoiceItemStatuses.Search( request, asListing, out totalPages, out totalCount ).Cast<StatusModel>().ToList();
-            results.CurrentCount = request.Paging?.Size.HasValue == true ? request.Paging.Size.GetValueOrDefault() : totalCount;
+            results.CurrentCount = results.Results.Count;
             results.CurrentPage = request.Paging?.StartIndex.HasValue == true ? request.Paging.StartIndex.GetValueOrDefault() : 1;
             results.TotalPages = totalPages;
             results.TotalCount = totalCount;
