@@ -44,7 +44,7 @@ namespace MileTro.Auth.DNN
 			if (request.provider == "logout")
 			{
 				log.Debug("Logging out ...");
-				session.IsAuthenticated = true;
+				session.IsAuthenticated = false;
 				session.UserAuthId = null;
 				session.UserAuthName = null;
 				authService.SaveSession(session, base.SessionExpiry);
@@ -60,7 +60,7 @@ namespace MileTro.Auth.DNN
 			var user = System.Web.Security.Membership.GetUser();
 			if (user == null)
 			{
-				session.IsAuthenticated = true;
+				session.IsAuthenticated = false;
 				session.UserAuthId = null;
 				session.UserAuthName = null;
 				authService.SaveSession(session, base.SessionExpiry);
@@ -117,11 +117,11 @@ namespace MileTro.Auth.DNN
 			}
 			catch (ArgumentNullException anex)
 			{
-				return new HttpError(HttpStatusCode.BadRequest, $"Unable to lookup user via url '{userUrl}' Error is {anex.Message}");
+				return new HttpError(HttpStatusCode.BadRequest, $"Unable to lookup user. Error is {anex.Message}");
 			}
 			catch (Exception ex)
 			{
-				return new HttpError(HttpStatusCode.Unauthorized, $"Unable to lookup user via url '{userUrl}' Error is {ex.Message}");
+				return new HttpError(HttpStatusCode.Unauthorized, $"Unable to lookup user. Error is {ex.Message}");
 			}
 
 			sessionDnn.ApiToken = apiToken;
@@ -174,7 +174,7 @@ namespace MileTro.Auth.DNN
 		private static string GetResponse(Uri uri)
 		{
 			string responseText;
-			var webClient = new WebClient();
+			using (var webClient = new WebClient())
 			using (Stream response = webClient.OpenRead(uri))
 			{
 				if (response == null)
