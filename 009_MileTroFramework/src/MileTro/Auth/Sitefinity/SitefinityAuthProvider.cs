@@ -60,6 +60,11 @@ namespace MileTro.Auth.Sitefinity
 					"SF Access Token Request Failed - Verify the CEF SF Module has been installed");
 			} // End If
 
+			sessionDnn.UserAuthName = user.UserName;
+			sessionDnn.IsAuthenticated = true;
+			sessionDnn.ApiToken = apiToken;
+			authService.SaveSession(session);
+
 			return new HttpResult(HttpStatusCode.NoContent);
 		} // End Authenticate
 
@@ -97,7 +102,7 @@ namespace MileTro.Auth.Sitefinity
 			var responseText = string.Empty;
 			try
 			{
-				var webClient = new WebClient();
+				using (var webClient = new WebClient())
 				using (Stream response = webClient.OpenRead(uri))
 				{
 					if (response == null)
