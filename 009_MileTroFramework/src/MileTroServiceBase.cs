@@ -241,9 +241,9 @@ namespace MileTro.Framework
 		}
 		protected void PickupCartCookie()
 		{
-			if (!string.IsNullOrWhiteSpace(Request.GetItemOrCookie("ShoppingCart")))
+			Guid cookieGuid;
+			if (Guid.TryParse(Request.GetItemOrCookie("ShoppingCart"), out cookieGuid))
 			{
-				var cookieGuid = Guid.Parse(Request.GetItemOrCookie("ShoppingCart"));
 				if (SessionCartGuid != cookieGuid)
 				{
 					OverrideSessionCartGuid(cookieGuid);
