@@ -15,7 +15,7 @@ namespace MileTro.Framework.Ordering
 	[Route("/Ordering/SalesOrderItemStatus/{Key}/Key", "GET", Summary = "Use to get a specific sales order status by the custom key")]
 	public class GetSalesOrderItemStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route("/Ordering/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Ordering/SalesOrderItemStatus/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesOrderItemStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	[Authenticate]
@@ -31,7 +31,7 @@ namespace MileTro.Framework.Ordering
 	public class DeactivateSalesOrderItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderItemStatus/{Key}/Deactivate", "POST", Summary = "Deactivate a specific sales order status from the system [Soft-Delete]")]
+	[Route("/Ordering/SalesOrderItemStatus/{Key}/Deactivate/Key", "POST", Summary = "Deactivate a specific sales order status from the system [Soft-Delete]")]
 	public class DeactivateSalesOrderItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -39,7 +39,7 @@ namespace MileTro.Framework.Ordering
 	public class ReactivateSalesOrderItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderItemStatus/{Key}/Reactivate", "POST", Summary = "Reactivate a specific sales order status from the system [Restore from Soft-Delete]")]
+	[Route("/Ordering/SalesOrderItemStatus/{Key}/Reactivate/Key", "POST", Summary = "Reactivate a specific sales order status from the system [Restore from Soft-Delete]")]
 	public class ReactivateSalesOrderItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	[Authenticate]
@@ -47,6 +47,6 @@ namespace MileTro.Framework.Ordering
 	public class DeleteSalesOrderItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route("/Ordering/SalesOrderItemStatus/{Key}/Delete", "POST", Summary = "Removed a specific sales order status from the system [Hard-Delete]")]
+	[Route("/Ordering/SalesOrderItemStatus/{Key}/Delete/Key", "POST", Summary = "Removed a specific sales order status from the system [Hard-Delete]")]
 	public class DeleteSalesOrderItemStatusByKey : ImplementsKey, IReturn<bool> { }
 }
