@@ -12,7 +12,7 @@ namespace MileTro.Framework.Patients
 			int totalPages;
 			int totalCount;
 			response.Results = Workflows.PatientCaseStatuses.Search( request, asListing, out totalPages, out totalCount ).Cast<StatusModel>().ToList();
-			response.CurrentCount = request.Paging?.Size ?? totalCount;
+			response.CurrentCount = response.Results.Count();
 			response.CurrentPage = request.Paging?.StartIndex ?? 1;
 			response.TotalPages = totalPages;
 			response.TotalCount = totalCount;
