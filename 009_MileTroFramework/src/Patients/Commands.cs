@@ -20,7 +20,7 @@ namespace MileTro.Framework.Patients
 	public class DeactivatePatientCaseItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseItemStatus/{Key}/Deactivate", "POST",
+	[Route( "/Patients/PatientCaseItemStatus/{Key}/Deactivate/Key", "POST",
 		Summary = "Deactivate a specific status from the system [Soft-Delete]" )]
 	public class DeactivatePatientCaseItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
@@ -30,7 +30,7 @@ namespace MileTro.Framework.Patients
 	public class ReactivatePatientCaseItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseItemStatus/{Key}/Reactivate", "POST",
+	[Route( "/Patients/PatientCaseItemStatus/{Key}/Reactivate/Key", "POST",
 		Summary = "Reactivate a specific status from the system [Restore from Soft-Delete]" )]
 	public class ReactivatePatientCaseItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
@@ -40,7 +40,7 @@ namespace MileTro.Framework.Patients
 	public class DeletePatientCaseItemStatus : ImplementsID, IReturn<bool> { }
 
 	[Authenticate]
-	[Route( "/Patients/PatientCaseItemStatus/{Key}/Delete", "POST",
+	[Route( "/Patients/PatientCaseItemStatus/{Key}/Delete/Key", "POST",
 		Summary = "Removed a specific status from the system [Hard-Delete]" )]
 	public class DeletePatientCaseItemStatusByKey : ImplementsKey, IReturn<bool> { }
 }

@@ -19,7 +19,7 @@ namespace MileTro.Framework.Patients
 		Summary = "Use to get a specific status by the custom key" )]
 	public class GetPatientCaseItemStatusByKey : ImplementsKey, IReturn<StatusModel> { }
 
-	[Route( "/Patients/Exists/{Key}", "POST",
+	[Route( "/Patients/PatientCaseItemStatus/Exists/{Key}", "POST",
 		Summary = "Check if this key exists and return the id if it does (null if it does not)" )]
 	public class CheckPatientCaseItemStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 }
