@@ -14,7 +14,7 @@ namespace MileTro.Framework.Payments
 	/// </summary>
 	[Authenticate]
 	[Route("/Payments/Payments/", "GET", Summary = "Use to get subscription statuses")]
-	public class GetPayments : PaymentSearchModel, IReturn<List<PaymentModel>>
+	public class GetPayments : PaymentSearchModel, IReturn<PaymentPagedResults>
 	{
 	}
 
@@ -23,7 +23,7 @@ namespace MileTro.Framework.Payments
 	/// </summary>
 	[Authenticate]
 	[Route("/Payments/Payments/Listing", "GET", Summary = "Use to get subscription statuses as a dropdown-appropriate list")]
-	public class GetPaymentsAsListing : PaymentSearchModel, IReturn<List<PaymentModel>>
+	public class GetPaymentsAsListing : PaymentSearchModel, IReturn<PaymentPagedResults>
 	{
 	}
 
