@@ -19,7 +19,7 @@ namespace MileTro.Framework.Payments
 			int count;
 
 			results.Results = Workflows.SubscriptionPaymentTypes.Search( request, asListing, out pages, out count ).Cast<TypeModel>().ToList();
-			results.CurrentCount = request.Paging?.Size ?? count;
+			results.CurrentCount = results.Results.Count();
 			results.CurrentPage = request.Paging?.StartIndex ?? 1;
 			results.TotalPages = pages;
 			results.TotalCount = count;
