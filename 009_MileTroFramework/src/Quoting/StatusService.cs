@@ -32,7 +32,7 @@ namespace MileTro.Framework.Quoting
 
 
 	//Check if a specific sales quote item status exists and return the id if it does (null if it does not)
-	[Route("/Quoting/Exists/{Key}", Verbs = "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
+	[Route("/Quoting/SalesQuoteItemStatus/Exists/{Key}", Verbs = "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSalesQuoteItemStatusExistsByKey : ImplementsKey, IReturn<int?> { }
 
 	
@@ -65,7 +65,7 @@ namespace MileTro.Framework.Quoting
 
 	//Deactivate a specific sales quote item status from the system [Soft-Delete]
 	[Authenticate]
-	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Deactivate", Verbs = "POST", Summary = "Deactivate a specific sales quote item status from the system [Soft-Delete]")]
+	[Route("/Quoting/SalesQuoteItemStatus/{Key}/Deactivate/Key", Verbs = "POST", Summary = "Deactivate a specific sales quote item status from the system [Soft-Delete]")]
 	public class DeactivateSalesQuoteItemStatusByKey : ImplementsKey, IReturn<bool> { }
 
 	//Reactivate a specific sales quote item status from the system [Restore from Soft-Delete]
