@@ -60,7 +60,8 @@ namespace MileTro.Framework.Structure
             }
             catch (Exception ex)
             {
-                Response.Write(ex.ToString());
+                Debug.WriteLine(ex.ToString());
+                throw;
             }
 
             Debug.WriteLine(response?.ID ?? "Null UploadResponse");
@@ -97,7 +98,8 @@ namespace MileTro.Framework.Structure
             }
             catch (Exception ex)
             {
-                Response.Write(ex.ToString());
+                Debug.WriteLine(ex.ToString());
+                throw;
             }
 
             return url;

@@ -233,6 +233,7 @@ namespace MileTro.Tests.Api
 			Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder, "meter.png")));
 			Assert.Equal(new[] { "meter.png" }, service.Get(new GetUploadFileResults { ID = upload.ID }).FileNames);
 			Assert.EndsWith("/meter.png", service.Post(new GetFileUrl { EntityType = FileEntityType.ProductImage, FileKey = "meter.png" }));
+			Assert.Throws<ArgumentNullException>(() => service.Post(new GetFileUrl { EntityType = FileEntityType.ProductImage })); // an error, not an empty URL
 			Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folder), true);
 		}
 
