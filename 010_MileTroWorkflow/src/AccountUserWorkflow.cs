@@ -171,7 +171,7 @@ namespace MileTro.Workflow
 					var hcp = BaseModelMapper.CreateUserModelFromEntityFull(user);
 					var groupAll = currentUser.Groups.FirstOrDefault(g => g.Name == "all");
 					UserGroupWorkflow.AddUsertoGroup(hcp.ID.GetValueOrDefault(), groupAll);
-					if (!hcp.Attributes.Any(a => a.Name == "primary_hcp"))
+					if (hcp.Attributes == null || !hcp.Attributes.Any(a => a.Name == "primary_hcp"))
 					{
 						if (hcp.Attributes == null)
 						{
@@ -198,7 +198,7 @@ namespace MileTro.Workflow
 					var hcpID = hcpUser.ID.ToString();
 					var groupAllHCP = hcpUser.Groups.FirstOrDefault(g => g.Name == "all"); //sometimes there's no group all
 					UserGroupWorkflow.AddUsertoGroup(userID, groupAllHCP.CreateGroupModelFromEntityLite());
-					if (!currentUser.Attributes.Any(a => a.Name == "primary_hcp"))
+					if (currentUser.Attributes == null || !currentUser.Attributes.Any(a => a.Name == "primary_hcp"))
 					{
 						if (currentUser.Attributes == null)
 						{
@@ -245,7 +245,7 @@ namespace MileTro.Workflow
 		public List<IUserModel> GetMySupportTeam(IUserModel currentUser)
 		{
 			var hcpUsers = EntityContext.AccountUsers
-				.Where(ac => ac.Active && ac.AccountID == currentUser.AccountID.Value && ac.Status.Name == "Active")
+				.Where(ac => ac.Active && ac.AccountID == currentUser.AccountID && ac.Status.Name == "Active")
 				.Select(ac => ac.User)
 				.ToList();
 			var hcpUserModels = hcpUsers.Select(hu => UserWorkflow.MapFromConcreteLite(hu)).ToList();
@@ -280,13 +280,13 @@ namespace MileTro.Workflow
 		public bool RemoveSupportTeamMember(IUserModel currentUser, int supportMemberUserID)
 		{
 			var accountUserID = EntityContext.AccountUsers
-				.FirstOrDefault(ac => ac.Active && ac.AccountID == currentUser.AccountID.Value && ac.Status.Name == "Active" && ac.UserID == supportMemberUserID)
+				.FirstOrDefault(ac => ac.Active && ac.AccountID == currentUser.AccountID && ac.Status.Name == "Active" && ac.UserID == supportMemberUserID)
 				?.ID;
 			if (accountUserID == null)
 			{
 				var supportTeamMember = UserWorkflow.Get(supportMemberUserID);
 				accountUserID = EntityContext.AccountUsers
-					.FirstOrDefault(ac => ac.Status.Name == "Active" && ac.UserID == currentUser.ID && ac.AccountID == supportTeamMember.AccountID.Value)
+					.FirstOrDefault(ac => ac.Status.Name == "Active" && ac.UserID == currentUser.ID && ac.AccountID == supportTeamMember.AccountID)
 					?.ID;
 				if (accountUserID == null) throw new InvalidOperationException("Could not find the support member");
 			}
