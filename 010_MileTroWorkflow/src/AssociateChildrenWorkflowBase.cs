@@ -43,7 +43,7 @@ namespace MileTro.Workflow
 		/// <returns>System.Boolean.</returns>
 		protected override bool ValidateObjectModelIsGoodForDatabase(TIMasterModel model)
 		{
-			return model.Children != null && model.Children.Any();
+			return model != null && !string.IsNullOrWhiteSpace(model.CustomKey);
 		}
 
 		/// <summary>

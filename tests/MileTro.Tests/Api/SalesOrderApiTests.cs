@@ -49,7 +49,8 @@ namespace MileTro.Tests.Api
 			var children = S<SalesOrderService>().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.OrderBy(o => o.CustomKey).ToList();
 			Assert.Equal(new[] { "SO" + Tag + ".1", "SO" + Tag + ".2" }, children.Select(o => o.CustomKey));
 			Assert.Equal(new[] { 20m, 30m }, children.Select(o => o.Totals.Total));
-			Assert.Equal("PO-" + Tag, S<SalesOrderService>().Any(new UpdateSalesOrder { ID = order.ID, CustomKey = "SO" + Tag, StatusID = 1, PurchaseOrderNumber = "PO-" + Tag, Active = true }).PurchaseOrderNumber);
+			Assert.Equal("PO-" + Tag, S<SalesOrderService>().Any(new UpdateSalesOrder { ID = order.ID, CustomKey = "SO" + Tag, StatusID = 1, PurchaseOrderNumber = "PO-" + Tag, Active = true, Children = children }).PurchaseOrderNumber);
+			Assert.Equal(2, S<SalesOrderService>().Any(new GetSalesOrdersAsListing { CustomKey = "SO" + Tag + "." }).Results.Count); // the children it was sent stay
 			Assert.True(S<SalesOrderService>().Any(new DeactivateSalesOrder { ID = order.ID.Value }));
 			Assert.DoesNotContain(S<SalesOrderService>().Any(new GetSalesOrders { CustomKey = "SO" + Tag }).Results, o => o.ID == order.ID);
 		}
