@@ -17,7 +17,7 @@ namespace MileTro.Workflow
 		{
 			Contract.Requires<ArgumentNullException>(!string.IsNullOrWhiteSpace(name) || !string.IsNullOrWhiteSpace(key), "Product Name or Key is required");
 
-			return EntityContext.Products.FilterByCustomKey(key).FilterByName(name).FirstOrDefault()?.ID;
+			return EntityContext.Products.FilterByCustomKey(key, true).FilterByName(name).FirstOrDefault()?.ID;
 		}
 
 		protected override System.Collections.Generic.ICollection<DataModel.ManufacturerProduct> GetObjectsCollection(IManufacturer entity) { return entity.ManufacturerProducts; }
@@ -31,9 +31,9 @@ namespace MileTro.Workflow
 		protected override IManufacturerProduct ModelToNewObject(IManufacturerProductModel model, DateTime timestamp)
 		{
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
-			Contract.Requires<InvalidOperationException>((model.ProductID > 0) || !string.IsNullOrWhiteSpace(model.ProductName) || !string.IsNullOrWhiteSpace(model.ProductKey), "Must pass either the vendor ID or Name to match against");
+			Contract.Requires<InvalidOperationException>(((model.Product?.ID ?? model.ProductID) > 0) || !string.IsNullOrWhiteSpace(model.ProductName) || !string.IsNullOrWhiteSpace(model.Product?.CustomKey ?? model.ProductKey), "Must pass either the vendor ID or Name to match against");
 			Contract.Ensures(Contract.Result<IManufacturerProduct>() != null, "Return Value will not be null");
-			var productID = model.ProductID > 0 ? model.ProductID : TryGetProductID(model.ProductName, model.ProductKey);
+			var productID = (model.Product?.ID ?? model.ProductID) > 0 ? model.Product?.ID ?? model.ProductID : TryGetProductID(model.ProductName, model.Product?.CustomKey ?? model.ProductKey);
 
 			if (!productID.HasValue || productID.Value <= 0)
 			{

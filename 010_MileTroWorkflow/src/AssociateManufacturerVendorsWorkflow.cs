@@ -51,9 +51,14 @@ namespace MileTro.Workflow
 		protected override IVendorManufacturer ModelToNewObject(IVendorManufacturerModel model, DateTime timestamp)
 		{
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
-			Contract.Requires<InvalidOperationException>((model.VendorID > 0) || !string.IsNullOrWhiteSpace(model.VendorName), "Must pass either the vendor ID or Name to match against");
+			Contract.Requires<InvalidOperationException>(((model.Vendor?.ID ?? model.VendorID) > 0) || !string.IsNullOrWhiteSpace(model.VendorName) || !string.IsNullOrWhiteSpace(model.Vendor?.CustomKey ?? model.VendorKey), "Must pass the vendor ID, Name or Key to match against");
 			Contract.Ensures(Contract.Result<IVendorManufacturer>() != null, "Return Value will not be null");
-			var vendorID = model.VendorID > 0 ? model.VendorID : GetOrAddVendorID(model.VendorName, model.VendorKey, timestamp);
+			var modelVendorID = model.Vendor?.ID ?? model.VendorID;
+			var vendorKey = model.Vendor?.CustomKey ?? model.VendorKey;
+			var vendorID = modelVendorID > 0 ? modelVendorID
+				: !string.IsNullOrWhiteSpace(model.VendorName) ? GetOrAddVendorID(model.VendorName, vendorKey, timestamp)
+				: EntityContext.Vendors.FilterByCustomKey(vendorKey, true).Select(v => (int?)v.ID).FirstOrDefault()
+					?? throw new InvalidOperationException("Could not find the vendor with key " + vendorKey);
 
 			var rtn = RegistryLoader.ContainerInstance.GetInstance<IVendorManufacturer>();
 			rtn.CustomKey = model.CustomKey;

@@ -91,12 +91,12 @@ namespace MileTro.Workflow
 		protected override IManufacturerProduct ModelToNewObject( IManufacturerProductModel model, DateTime timestamp )
 		{
 			Contract.Requires<ArgumentNullException>( model != null, "Model is Required" );
-			Contract.Requires<InvalidOperationException>( model.ManufacturerID > 0 || !string.IsNullOrWhiteSpace( model.ManufacturerName ) || !string.IsNullOrWhiteSpace( model.ManufacturerKey ), "Must pass either the vendor ID or Name to match against" );
+			Contract.Requires<InvalidOperationException>( ( model.Manufacturer?.ID ?? model.ManufacturerID ) > 0 || !string.IsNullOrWhiteSpace( model.ManufacturerName ) || !string.IsNullOrWhiteSpace( model.Manufacturer?.CustomKey ?? model.ManufacturerKey ), "Must pass either the vendor ID or Name to match against" );
 			Contract.Ensures( Contract.Result<IManufacturerProduct>() != null, "Return Value will not be null" );
 
-			var manufacturerID = model.ManufacturerID > 0
-				? model.ManufacturerID
-				: GetOrAddManufacturerID( model.ManufacturerName, model.ManufacturerKey, timestamp );
+			var manufacturerID = ( model.Manufacturer?.ID ?? model.ManufacturerID ) > 0
+				? model.Manufacturer?.ID ?? model.ManufacturerID
+				: GetOrAddManufacturerID( model.ManufacturerName, model.Manufacturer?.CustomKey ?? model.ManufacturerKey, timestamp );
 
 			var newManufacturerProduct = RegistryLoader.ContainerInstance.GetInstance<IManufacturerProduct>();
 			newManufacturerProduct.CustomKey = model.CustomKey;

@@ -98,12 +98,12 @@ namespace MileTro.Workflow
 		protected override IProductPricePoint ModelToNewObject( IProductPricePointModel model, DateTime timestamp )
 		{
 			Contract.Requires<ArgumentNullException>( model != null, "Model is Required" );
-			Contract.Requires<InvalidOperationException>( model.PricePointID > 0 || !string.IsNullOrWhiteSpace( model.PricePointKey ), "Must pass either the vendor ID or Key to match against" );
+			Contract.Requires<InvalidOperationException>( ( model.PricePoint?.ID ?? model.PricePointID ) > 0 || !string.IsNullOrWhiteSpace( model.PricePoint?.CustomKey ?? model.PricePointKey ), "Must pass either the vendor ID or Key to match against" );
 			Contract.Ensures( Contract.Result<IProductPricePoint>() != null, "Return Value will not be null" );
 
-			var pricePointID = model.PricePointID > 0
-				? model.PricePointID
-				: GetOrAddPricePointID( model.PricePointName, model.PricePointKey, timestamp );
+			var pricePointID = ( model.PricePoint?.ID ?? model.PricePointID ) > 0
+				? model.PricePoint?.ID ?? model.PricePointID
+				: GetOrAddPricePointID( model.PricePointName, model.PricePoint?.CustomKey ?? model.PricePointKey, timestamp );
 			var customKey = model.CustomKey ?? string.Format( "{0}|{1}|{2}|{3}|{4}", model.ProductKey, model.PricePointKey, model.UnitOfMeasure, model.MinQuantity, model.MaxQuantity );
 
 			var newProductPricePoint = RegistryLoader.ContainerInstance.GetInstance<IProductPricePoint>();

@@ -98,12 +98,16 @@ namespace MileTro.Workflow
 		protected override IVendorManufacturer ModelToNewObject(IVendorManufacturerModel model, DateTime timestamp)
 		{
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
-			Contract.Requires<InvalidOperationException>(model.ManufacturerID > 0 || !string.IsNullOrWhiteSpace(model.ManufacturerName), "Must pass either the Manufacturer ID or Name to match against");
+			Contract.Requires<InvalidOperationException>((model.Manufacturer?.ID ?? model.ManufacturerID) > 0 || !string.IsNullOrWhiteSpace(model.ManufacturerName) || !string.IsNullOrWhiteSpace(model.Manufacturer?.CustomKey ?? model.ManufacturerKey), "Must pass the Manufacturer ID, Name or Key to match against");
 			Contract.Ensures(Contract.Result<IVendorManufacturer>() != null, "Return Value will not be null");
 
-			var manID = model.ManufacturerID > 0
-				? model.ManufacturerID
-				: GetOrAddManufacturerID(model.ManufacturerName, model.ManufacturerKey, timestamp);
+			var modelManID = model.Manufacturer?.ID ?? model.ManufacturerID;
+			var manKey = model.Manufacturer?.CustomKey ?? model.ManufacturerKey;
+			var manID = modelManID > 0
+				? modelManID
+				: !string.IsNullOrWhiteSpace(model.ManufacturerName) ? GetOrAddManufacturerID(model.ManufacturerName, manKey, timestamp)
+				: EntityContext.Manufacturers.FilterByCustomKey(manKey, true).Select(m => (int?)m.ID).FirstOrDefault()
+					?? throw new InvalidOperationException("Could not find the manufacturer with key " + manKey);
 
 			var newEntity = RegistryLoader.ContainerInstance.GetInstance<IVendorManufacturer>();
 			newEntity.CustomKey = model.CustomKey;
