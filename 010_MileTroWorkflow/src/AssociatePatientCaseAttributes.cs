@@ -38,6 +38,7 @@ namespace MileTro.Workflow
 					Active = true,
 					TypeID = 2,
 					CreatedDate = timestamp,
+					CustomKey = key,
 					Name = name
 				});
 
