@@ -79,6 +79,7 @@ namespace MileTro.Workflow
 					vendorEntity.TypeID = 1;
 					AlternateContext.Categories.Add((Category)vendorEntity);
 					AlternateContext.SaveChanges();
+					return vendorEntity.ID;
 				}
 
 				dbErrorTryCount++;
@@ -232,7 +233,7 @@ namespace MileTro.Workflow
 
 		protected override bool ValidateObjectModelIsGoodForDatabase(IProductCategoryModel model)
 		{
-			return (model.Category?.ID ?? model.CategoryID) > 0 || !String.IsNullOrWhiteSpace(model.Category?.CustomKey ?? model.CategoryKey);
+			return model.CategoryID > 0 || (model.Category?.ID ?? 0) > 0 || !String.IsNullOrWhiteSpace(model.Category?.CustomKey ?? model.CategoryKey);
 		}
 
 		protected override void DeactivateObject(IProductCategory entity, DateTime timestamp)
@@ -253,13 +254,18 @@ namespace MileTro.Workflow
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
 			Contract.Requires<InvalidOperationException>
 			(
-				model.CategoryID > 0 || !String.IsNullOrWhiteSpace(model.CategoryKey) || !String.IsNullOrWhiteSpace(model.CategoryName),
+				model.CategoryID > 0 || (model.Category?.ID ?? 0) > 0 || !String.IsNullOrWhiteSpace(model.CategoryKey) || !String.IsNullOrWhiteSpace(model.Category?.CustomKey) || !String.IsNullOrWhiteSpace(model.CategoryName),
 				"Must pass either the category ID, Key or Name to match against"
 			);
 			Contract.Ensures(Contract.Result<IProductCategory>() != null, "Return Value will not be null");
 			#endregion Contracts
 
-			var catId = model.CategoryID > 0 ? model.CategoryID : GetOrAddCategoryID(model.CategoryName, model.CategoryKey, timestamp);
+			var catKey = model.Category?.CustomKey ?? model.CategoryKey;
+			var catId = model.CategoryID > 0 ? model.CategoryID
+				: (model.Category?.ID ?? 0) > 0 ? model.Category.ID.Value
+				: !String.IsNullOrWhiteSpace(model.CategoryName) ? GetOrAddCategoryID(model.CategoryName, catKey, timestamp)
+				: EntityContext.Categories.FilterByCustomKey(catKey, true).Select(c => (int?)c.ID).FirstOrDefault()
+					?? throw new InvalidOperationException("Could not find the category with key " + catKey);
 
 			var productCategoryEntity = RegistryLoader.ContainerInstance.GetInstance<IProductCategory>();
 			productCategoryEntity.CustomKey = model.CustomKey;
