@@ -75,6 +75,9 @@ namespace MileTro.Workflow
 			result.FileAccessTypeID = (Int32)FileAccessTypeEnum.Private;
 			result.Name = model.Name ?? string.Empty;
 			result.SeoUrl = ( model.Name ?? model.FileName )?.Replace( " ", "-" ).Replace( "/", "-" ) ?? string.Empty;
+			if ( model.FileID > 0 )
+				result.FileID = model.FileID;
+			else
 			result.File = new File
 			{
 				FileName = model.FileName,
