@@ -15,7 +15,7 @@ namespace MileTro.Workflow
 
 		private int GetOrAddInventoryLocationSectionID(string name, string key, DateTime timestamp)
 		{
-			Contract.Requires<ArgumentNullException>(!string.IsNullOrWhiteSpace(name), "Vendor Name is required");
+			Contract.Requires<ArgumentNullException>(!string.IsNullOrWhiteSpace(name) || !string.IsNullOrWhiteSpace(key), "Name or Key is required");
 			Contract.Ensures(Contract.Result<int>() > 0, "Return Value will be greater than 0");
 
 			var tries = 0;
@@ -62,9 +62,9 @@ namespace MileTro.Workflow
 		protected override IProductInventoryLocationSection ModelToNewObject(IProductInventoryLocationSectionModel model, DateTime timestamp)
 		{
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
-			Contract.Requires<InvalidOperationException>((model.InventoryLocationSectionID > 0) || !string.IsNullOrWhiteSpace(model.InventoryLocationSectionKey) || !string.IsNullOrWhiteSpace(model.InventoryLocationSectionName), "Must pass either the vendor ID, Name or Key to match against");
+			Contract.Requires<InvalidOperationException>(((model.InventoryLocationSection?.ID ?? model.InventoryLocationSectionID) > 0) || !string.IsNullOrWhiteSpace(model.InventoryLocationSection?.CustomKey ?? model.InventoryLocationSectionKey) || !string.IsNullOrWhiteSpace(model.InventoryLocationSectionName), "Must pass either the vendor ID, Name or Key to match against");
 			Contract.Ensures(Contract.Result<IProductInventoryLocationSection>() != null, "Return Value will not be null");
-			var invSectionID = model.InventoryLocationSectionID > 0 ? model.InventoryLocationSectionID : GetOrAddInventoryLocationSectionID(model.InventoryLocationSectionName, model.InventoryLocationSectionKey, timestamp);
+			var invSectionID = (model.InventoryLocationSection?.ID ?? model.InventoryLocationSectionID) > 0 ? model.InventoryLocationSection?.ID ?? model.InventoryLocationSectionID : GetOrAddInventoryLocationSectionID(model.InventoryLocationSectionName, model.InventoryLocationSection?.CustomKey ?? model.InventoryLocationSectionKey, timestamp);
 
 			var rtn = RegistryLoader.ContainerInstance.GetInstance<IProductInventoryLocationSection>();
 			rtn.CustomKey = model.CustomKey;
