@@ -72,7 +72,7 @@ namespace MileTro.Workflow
 				dbErrorTryCount++;
 			}
 			// If we get to this point then we have an error.
-			return 1;
+			throw new InvalidOperationException("Unable to find or add the vendor");
 		}
 		#endregion Methods
 
@@ -168,14 +168,20 @@ namespace MileTro.Workflow
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
 			Contract.Requires<InvalidOperationException>
 			(
-				model.VendorID > 0 || !String.IsNullOrWhiteSpace(model.Vendor?.Name) || !String.IsNullOrWhiteSpace(model.VendorName),
-				"Must pass either the vendor ID or Name to match against"
+				(model.Vendor?.ID ?? model.VendorID) > 0 || !String.IsNullOrWhiteSpace(model.Vendor?.Name ?? model.VendorName) || !String.IsNullOrWhiteSpace(model.Vendor?.CustomKey ?? model.VendorKey),
+				"Must pass the vendor ID, Name or Key to match against"
 			);
 			Contract.Ensures(Contract.Result<IVendorProduct>() != null, "Return Value will not be null");
 			#endregion Contracts
 
 
-			var vendorId = model.VendorID > 0 ? model.VendorID : GetOrAddVendorID(model.Vendor?.Name ?? model.VendorName, model.Vendor?.CustomKey ?? model.VendorKey, timestamp);
+			var modelVendorID = model.Vendor?.ID ?? model.VendorID;
+			var vendorName = model.Vendor?.Name ?? model.VendorName;
+			var vendorKey = model.Vendor?.CustomKey ?? model.VendorKey;
+			var vendorId = modelVendorID > 0 ? modelVendorID
+				: !String.IsNullOrWhiteSpace(vendorName) ? GetOrAddVendorID(vendorName, vendorKey, timestamp)
+				: EntityContext.Vendors.FilterByCustomKey(vendorKey, true).Select(v => (int?)v.ID).FirstOrDefault()
+					?? throw new InvalidOperationException("Could not find the vendor with key " + vendorKey);
 			
 			var vendorProductEntity = RegistryLoader.ContainerInstance.GetInstance<IVendorProduct>();
 			vendorProductEntity.CustomKey = model.CustomKey;
