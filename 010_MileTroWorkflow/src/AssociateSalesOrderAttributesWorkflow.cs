@@ -53,6 +53,7 @@ namespace MileTro.Workflow
                     TypeID = 2,
                     CreatedDate = timestamp,
                     Name = name,
+                    CustomKey = key,
                 });
                 AlternateContext.SaveChanges();
             }
