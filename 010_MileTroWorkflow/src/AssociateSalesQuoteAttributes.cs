@@ -52,6 +52,7 @@ namespace MileTro.Workflow
                     Active = true,
                     TypeID = 10,
                     CreatedDate = timestamp,
+                    CustomKey = key,
                     Name = name
                 });
                 AlternateContext.SaveChanges();
