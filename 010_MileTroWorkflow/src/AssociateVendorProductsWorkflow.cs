@@ -37,9 +37,9 @@ namespace MileTro.Workflow
 
 		private int? TryGetProductID(string name, string key)
 		{
-			Contract.Requires<ArgumentNullException>(!string.IsNullOrWhiteSpace(name), "Vendor Name is required");
+			Contract.Requires<ArgumentNullException>(!string.IsNullOrWhiteSpace(name) || !string.IsNullOrWhiteSpace(key), "Product Name or Key is required");
 
-			var product = EntityContext.Products.FilterByCustomKey(key).FilterByName(name).SingleOrDefault();
+			var product = EntityContext.Products.FilterByCustomKey(key, true).FilterByName(name).SingleOrDefault();
 			return product?.ID;
 		}
 
@@ -91,12 +91,12 @@ namespace MileTro.Workflow
 		protected override IVendorProduct ModelToNewObject(IVendorProductModel model, DateTime timestamp)
 		{
 			Contract.Requires<ArgumentNullException>(model != null, "Model is Required");
-			Contract.Requires<InvalidOperationException>(model.ProductID > 0 || !string.IsNullOrWhiteSpace(model.ProductName) || !string.IsNullOrWhiteSpace(model.ProductKey), "Must pass either the product ID, Name or Key to match against");
+			Contract.Requires<InvalidOperationException>((model.Product?.ID ?? model.ProductID) > 0 || !string.IsNullOrWhiteSpace(model.ProductName) || !string.IsNullOrWhiteSpace(model.Product?.CustomKey ?? model.ProductKey), "Must pass either the product ID, Name or Key to match against");
 			Contract.Ensures(Contract.Result<IVendorProduct>() != null, "Return Value will not be null");
 
-			var productID = model.ProductID > 0
-				? model.ProductID
-				: TryGetProductID(model.ProductName, model.ProductKey);
+			var productID = (model.Product?.ID ?? model.ProductID) > 0
+				? model.Product?.ID ?? model.ProductID
+				: TryGetProductID(model.ProductName, model.Product?.CustomKey ?? model.ProductKey);
 
 			if (productID == null || productID <= 0)
 			{
