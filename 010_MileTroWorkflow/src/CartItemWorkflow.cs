@@ -124,7 +124,7 @@ namespace MileTro.Workflow
 
 			const int errorReturnValue = 1;
 
-			return errorReturnValue;
+			throw new InvalidOperationException($"Unable to get or add the cart type {name}; fallback value {errorReturnValue} is not a valid type ID");
 		}
 
 		private int GetOrAddCartID(Guid? cartSessionID, string type, DateTime timestamp, int? currentUserID)
@@ -167,7 +167,7 @@ namespace MileTro.Workflow
 
 			const int errorReturnValue = 1;
 
-			return errorReturnValue;
+			throw new InvalidOperationException($"Unable to get or add the cart; fallback value {errorReturnValue} is not a valid cart ID");
 		}
 
 		/// <summary>
@@ -222,6 +222,7 @@ namespace MileTro.Workflow
 				.FilterCartItemsByProductID(model.ProductID)
 				.FilterByCartSessionID(cartSessionID)
 				.FilterByCartTypeName(cartType, true)
+				.FilterByProductVariantIDList(variantIDs)
 				.FirstOrDefault();
 
 			model.Quantity = GetModifiedQuantity(product, model.Quantity, cartItem?.Quantity);
@@ -466,6 +467,11 @@ namespace MileTro.Workflow
 
 			var product = GetProductBySEOURL(bufferSkuSEOURL, accountPriceKey, 1);
 			if (product?.ID == null)
+			{
+				return false;
+			}
+
+			if (!(product.PriceSale > 0))
 			{
 				return false;
 			}
