@@ -59,7 +59,7 @@ namespace MileTro.Workflow
                     IsPrimary = img.IsPrimary,
                 }).ToList(),
                                       hasAssociatedProducts = p.ProductAssociations?.Any(x => x.Active),
-                                      stockQuantity = p.ProductInventoryLocationSections?.AsQueryable().FilterByActive().Select(y => y.Quantity).DefaultIfEmpty(0).Sum() ?? p.StockQuantity,
+                                      stockQuantity = p.ProductInventoryLocationSections?.AsQueryable().FilterByActive().Any() == true ? p.ProductInventoryLocationSections?.AsQueryable().FilterByActive().Select(y => y.Quantity).DefaultIfEmpty(0).Sum() ?? p.StockQuantity : p.StockQuantity,
                                       allowBackOrder = p.AllowBackOrder ?? false,
                                       isUnlimitedStock = p.IsUnlimitedStock,
                                       ProductPricePoints = p.ProductPricePoints?.AsQueryable().FilterByActive().Select(ProductPricePointMapper.MapLite).ToList(),

@@ -160,6 +160,8 @@ namespace MileTro.Tests.Api
 			Assert.Empty(service.Any(new GetAttributeValues { searchTerm = Tag, name = "Color" }));
 			var controls = new Dictionary<string, SearchCatalogInnerIDDictionary> { { "c", new SearchCatalogInnerIDDictionary { { 1, new SearchProductCatalogInner { searchTerm = Tag } } } } };
 			Assert.Equal(2, service.Any(new GetMetadata { controls = controls }).controls["c"][1]);
+			S<ProductService>().Any(new CreateProduct { CustomKey = "STK" + Tag, Name = "G3 STK" + Tag, SeoUrl = "g3-stk" + Tag, PriceBase = 1m, StockQuantity = 5, IsVisible = true, Active = true });
+			Assert.Equal(5, service.Any(new GetProductBySeoUrl { seoUrl = "g3-stk" + Tag }).stockQuantity); // no stock sections: the product's own stock
 		}
 
 		[Fact]
