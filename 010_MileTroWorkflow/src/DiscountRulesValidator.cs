@@ -93,12 +93,18 @@ namespace MileTro.Workflow
 
 				return discounts;
 			}
-			foreach (var discount in this.CartDiscountItems.OrderBy(x=>x.Priority))
+			foreach (var discount in this.CartDiscountItems.Where(x => x.Active).OrderBy(x=>x.Priority))
 			{
 				tmpTotal += this.GetDiscountImpact(discount);
 				if (this.Cart.Totals.SubTotal - tmpTotal < 0.00M)
 				{
 					this.AddMessage("INVALID", discount.ID.ToString(), discount.DiscountTypeID.ToString());
+					var invalidType = (DiscountType)discount.DiscountTypeID;
+					if (!discounts.ContainsKey(invalidType))
+					{
+						discounts[invalidType] = new List<IAppliedDiscountInfo>();
+					}
+					discounts[invalidType].Add(new AppliedDiscountInfo{ DiscountID = discount.ID.GetValueOrDefault()});
 				}
 			}
 			return discounts;

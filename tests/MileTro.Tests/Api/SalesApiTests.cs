@@ -82,6 +82,13 @@ namespace MileTro.Tests.Api
 			Assert.True(S<CartService>(session).Any(new AddBufferFeeToCart { AmountToFee = "$5" }));
 			Assert.Equal(45m, S<CartService>(session).Any(new GetCurrentCart()).Totals.Total);
 			Assert.Throws<ArgumentException>(() => S<CartService>(session).Any(new AddDiscount { Code = "NONE" + Tag }));
+
+			var small = NewSession(); int pens = NewProduct("PEN", 4m);
+			S<CartService>(small).Any(new AddCartItem { ProductID = pens, Quantity = 3 });
+			Assert.True(S<CartService>(small).Any(new AddDiscount { Code = "G4OFF" + Tag }).Valid);
+			S<CartService>(small).Any(new UpdateCartItem { ID = pens, Quantity = 2 });
+			S<CartService>(small).Any(new GetCurrentCart());
+			Assert.Equal(8m, S<CartService>(small).Any(new GetCurrentCart()).Totals.Total); // the 10 off above the subtotal of 8 is dropped
 		}
 
 		[Fact]
