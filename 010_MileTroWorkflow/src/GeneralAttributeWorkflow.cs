@@ -198,8 +198,7 @@ namespace MileTro.Workflow
 			}
 
 			// Reset Attribute if needed
-			if (string.IsNullOrEmpty(model.CustomKey)) return model;
-			var attribute = Cache.FirstOrDefault(a => a.CustomKey == model.CustomKey);
+			var attribute = string.IsNullOrEmpty(model.CustomKey) ? null : Cache.FirstOrDefault(a => a.CustomKey == model.CustomKey);
 			if (attribute != null)
 			{
 				model.ID = attribute.ID;
