@@ -68,7 +68,7 @@ namespace MileTro.Workflow
 			// Insert into domain if appropriate and return.
 			if (entity.Address == null)
 			{
-				if (model.Address == null && model.AddressID == null) return;
+				if (model.Address == null) { entity.AddressID = model.AddressID; return; }
 				entity.Address = BaseModelMapper.CreateEntity(model.Address, timestamp);
 				return;
 			}
@@ -80,6 +80,9 @@ namespace MileTro.Workflow
 				entity.Address = null;
 				return;
 			}
+
+			// Link the given address when only its ID is sent.
+			if (model.Address == null) { entity.AddressID = model.AddressID; return; }
 
 			// Merge changes to model/domain.
 			BaseModelMapper.UpdateFromModel(entity.Address, model.Address);
