@@ -70,7 +70,7 @@ namespace MileTro.Workflow
 			{
 				UpsertDbCopy(domain, data);
 			}
-			var rtn = Get(dto.CustomKey);
+			var rtn = Get(dto.ID);
 			return rtn;
 		}
 
@@ -81,6 +81,7 @@ namespace MileTro.Workflow
 			{
 				fileData = new FileData
 				{
+					ID = domain.ID.Value,
 					Active = true,
 					CreatedDate = DateExtensions.GenDateTime
 				};
@@ -102,11 +103,12 @@ namespace MileTro.Workflow
 			if (domain.ID == null) throw new ArgumentException("Cannot create an existing model.");
 			if (String.IsNullOrWhiteSpace(domain.FileName)) throw new ArgumentException("Filename is missing or null.");
 
-			var dto = EntityContext.Files.FirstOrDefault(x => x.ID == domain.ID.Value || x.CustomKey == domain.CustomKey);
+			var dto = EntityContext.Files.FirstOrDefault(x => x.ID == domain.ID.Value);
 			if (dto == null) throw new ArgumentException(string.Format("ID:'{0}' or Key:'{1}' not found.", domain.ID, domain.CustomKey));
 
 			dto.UpdatedDate = DateExtensions.GenDateTime;
 			dto.FileName = domain.FileName;
+			EntityContext.SaveChanges();
 
 			if (domain.IsStoredInDB
 				&& data != null
@@ -114,7 +116,7 @@ namespace MileTro.Workflow
 			{
 				UpsertDbCopy(domain, data);
 			}
-			var rtn = Get(domain.CustomKey);
+			var rtn = Get(dto.ID);
 			return rtn;
 		}
 	}
