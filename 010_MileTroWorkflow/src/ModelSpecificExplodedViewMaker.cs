@@ -68,6 +68,10 @@ namespace MileTro.Workflow
 		/// </summary>
 		public IEnumerator<KeyValuePair<int, string>> GetEnumerator()
 		{
+			modelContent.Clear();
+			areamap.Clear();
+			calloutMap.Clear();
+
 			GenerateCollectionSetsFromMapContent();
 
 			PopulateContentMaps();
@@ -164,7 +168,7 @@ namespace MileTro.Workflow
 					kvp.Value.Append(
 						string.Format(
 							"<area id='Area-{0}' callout='{1}' shape='{2}' coords='{3}' title='{4}' href='{5}' />\n"
-							, (num).ToString().Trim(), callout, area.Shape, area.ToString(), title, href));
+							, (num).ToString().Trim(), callout, area.Shape, area.ToString(), title?.Replace("'", "&#39;"), href));
 				}
 				num++;
 			}
