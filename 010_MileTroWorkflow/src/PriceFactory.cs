@@ -197,6 +197,7 @@ namespace MileTro.Workflow
 			var productPricePoint = productPricePoints.First();
 			// A null VariationsSum counts as 0.
 			decimal preRoundingPrice = CalculatedPreRoundingPrice( productPricePoint, product.PriceBase, product.VariationsSum ?? 0m );
+			if ( preRoundingPrice == -1 ) return -1;
 			decimal roundedPrice = CalculateRoundedPrice( preRoundingPrice, productPricePoint.PriceRounding, countPerPackage );
 			return roundedPrice;
 		}
@@ -225,6 +226,7 @@ namespace MileTro.Workflow
 			// Same steps as the IProductModel overload, but the catalog item's unitPrice is the
 			// base price handed to CalculatedPreRoundingPrice.
 			decimal preRoundingPrice = CalculatedPreRoundingPrice( productPricePoint, product.unitPrice, product.VariationsSum ?? 0m );
+			if ( preRoundingPrice == -1 ) return -1;
 			decimal roundedPrice = CalculateRoundedPrice( preRoundingPrice, productPricePoint.PriceRounding, countPerPackage );
 			return roundedPrice;
 		}
@@ -252,6 +254,7 @@ namespace MileTro.Workflow
 			var productPricePoint = productPricePoints.First();
 			// Same steps again for the simplified model, using its PriceBase and VariationsSum.
 			decimal preRoundingPrice = CalculatedPreRoundingPrice( productPricePoint, product.PriceBase, product.VariationsSum ?? 0m );
+			if ( preRoundingPrice == -1 ) return -1;
 			decimal roundedPrice = CalculateRoundedPrice( preRoundingPrice, productPricePoint.PriceRounding, countPerPackage );
 			return roundedPrice;
 		}
