@@ -12,7 +12,6 @@ namespace MileTro.Workflow
 		public override IResponseStatus ValidateAddDiscount(IDiscountModel discount)
 		{
 			base.ValidateAddDiscount(discount);
-			var currentTotalDiscountAmount = Cart.Discounts.Where(x => !ExcludeFromTotalsCalculations.Contains((DiscountType)x.DiscountTypeID)).Sum(x => GetDiscountImpact(x));
 			var cartProductIDs = Cart.SalesItems.Where(ci => ci.Active && ci.ItemType == CartItemType.Product && ci.ProductID != null)
 				.Select(ci => ci.ProductID ?? 0).ToList();
 			var discountProductIDs = new List<int>(discount.Products.Where(x => x.Active).Select(x => x.ProductID));
@@ -35,7 +34,8 @@ namespace MileTro.Workflow
 				return new ResponseStatus { Errors = ErrorList, Status = (!ErrorList.Any()).ToString() };
 			}
 
-			_currentCartItem = Cart.SalesItems.First(ci => ci.Active && ci.ItemType == CartItemType.Product);
+			_currentCartItem = Cart.SalesItems.First(ci => ci.Active && ci.ItemType == CartItemType.Product && conflictingProducts.Contains(ci.ProductID ?? 0));
+			var currentTotalDiscountAmount = Cart.Discounts.Where(x => !ExcludeFromTotalsCalculations.Contains((DiscountType)x.DiscountTypeID)).Sum(x => GetDiscountImpact(x));
 			var candidatesDiscountImpact = GetDiscountImpact(discount);
 
 			if ((Cart.Totals.SubTotal - currentTotalDiscountAmount - candidatesDiscountImpact) < 0.00m)
