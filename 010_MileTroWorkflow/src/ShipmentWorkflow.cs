@@ -106,8 +106,8 @@ namespace MileTro.Workflow
 				model.ShipCarrier.Name = model.CarrierName;
 			}
 			var shipCarrier = ShipCarrierWorkflow.ResolveWithAutoGenerate(model.ShipCarrierID, model.ShipCarrier);
-			entity.ShipCarrierID = shipCarrier.ID;
-			model.ShipCarrierID = shipCarrier.ID;
+			entity.ShipCarrierID = shipCarrier?.ID;
+			model.ShipCarrierID = shipCarrier?.ID;
 		}
 
 		private void RelateShipCarrierMethod(IShipment entity, IShipmentModel model)

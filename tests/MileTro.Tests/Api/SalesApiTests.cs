@@ -200,6 +200,7 @@ namespace MileTro.Tests.Api
 			var shipping = S<ShippingService>();
 			var shipment = shipping.Any(new CreateShipment { CustomKey = "SHP" + Tag, CarrierName = "G4 Car " + Tag, ShipMethod = "Ground", TrackingNumber = "1Z" + Tag, OriginContactID = contact, DestinationContactID = contact, Active = true });
 			Assert.Equal(shipment.ID, shipping.Any(new CheckShipmentExistsByKey { Key = "SHP" + Tag }));
+			Assert.Null(shipping.Any(new CreateShipment { CustomKey = "SHN" + Tag, TrackingNumber = "3Z" + Tag, OriginContactID = contact, DestinationContactID = contact, Active = true }).ShipCarrierID); // no carrier given
 			var type = S<ShipmentTypeService>().Any(new CreateShipmentType { Name = "G13 Freight" + Tag, Active = true }).ID;
 			shipping.Any(new UpdateShipment { ID = shipment.ID, TypeID = type, CustomKey = "SHP" + Tag, ShipCarrierID = shipment.ShipCarrierID, ShipCarrierMethodID = shipment.ShipCarrierMethodID, TrackingNumber = "2Z" + Tag, OriginContactID = contact, DestinationContactID = contact, Active = true });
 			Assert.Equal("2Z" + Tag, shipping.Any(new GetShipmentByKey { Key = "SHP" + Tag }).TrackingNumber);
