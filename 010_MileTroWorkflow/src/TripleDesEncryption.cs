@@ -11,11 +11,13 @@ namespace MileTro.Workflow
 
 		private static byte[] GetKey()
 		{
-			var sha512 = new SHA512CryptoServiceProvider();
-			byte[] computedHash = sha512.ComputeHash(Encoding.UTF8.GetBytes(Key));
-			byte[] temp = new byte[24];
-			Buffer.BlockCopy(computedHash, 0, temp, 0, 24);
-			return temp;
+			using (var sha512 = new SHA512CryptoServiceProvider())
+			{
+				byte[] computedHash = sha512.ComputeHash(Encoding.UTF8.GetBytes(Key));
+				byte[] temp = new byte[24];
+				Buffer.BlockCopy(computedHash, 0, temp, 0, 24);
+				return temp;
+			}
 		}
 
 		/// <summary>
@@ -28,16 +30,18 @@ namespace MileTro.Workflow
 			byte[] buffer = Encoding.UTF8.GetBytes(toEncrypt);
 		    byte[] key = GetKey();
 		    
-			var tdes = new TripleDESCryptoServiceProvider
+			using (var tdes = new TripleDESCryptoServiceProvider
 			{
 				Key = key,
 				Mode = CipherMode.ECB,
 				Padding = PaddingMode.PKCS7
-			};
-			ICryptoTransform transform = tdes.CreateEncryptor();
-			byte[] resultArray = transform.TransformFinalBlock(buffer, 0, buffer.Length);
-			tdes.Clear();
-			return Convert.ToBase64String(resultArray, 0, resultArray.Length);
+			})
+			using (ICryptoTransform transform = tdes.CreateEncryptor())
+			{
+				byte[] resultArray = transform.TransformFinalBlock(buffer, 0, buffer.Length);
+				tdes.Clear();
+				return Convert.ToBase64String(resultArray, 0, resultArray.Length);
+			}
 		}
 
 		/// <summary>
@@ -50,16 +54,18 @@ namespace MileTro.Workflow
 			byte[] buffer = Convert.FromBase64String(cipherString);
 			byte[] key = GetKey();
 
-            var tdes = new TripleDESCryptoServiceProvider
+            using (var tdes = new TripleDESCryptoServiceProvider
 			{
 				Key = key,
 				Mode = CipherMode.ECB,
 				Padding = PaddingMode.PKCS7
-			};
-			ICryptoTransform transform = tdes.CreateDecryptor();
-			byte[] resultArray = transform.TransformFinalBlock(buffer, 0, buffer.Length);
-			tdes.Clear();
-			return Encoding.UTF8.GetString(resultArray);
+			})
+			using (ICryptoTransform transform = tdes.CreateDecryptor())
+			{
+				byte[] resultArray = transform.TransformFinalBlock(buffer, 0, buffer.Length);
+				tdes.Clear();
+				return Encoding.UTF8.GetString(resultArray);
+			}
 		}
 	}
 }
