@@ -78,7 +78,7 @@ namespace MileTro.Workflow
 						LastLocation = trackingPackage.Package.Activities.OrderByDescending(a => a.DateTime).Where(a => a.ActivityLocation.Address.City != null).Select(a => a.ActivityLocation.Address.City).FirstOrDefault() + ", "
 						+ trackingPackage.Package.Activities.OrderByDescending(a => a.DateTime).Where(a => a.ActivityLocation.Address.StateProvinceCode != null).Select(a => a.ActivityLocation.Address.StateProvinceCode).FirstOrDefault() + ", "
 						+ trackingPackage.Package.Activities.OrderByDescending(a => a.DateTime).Where(a => a.ActivityLocation.Address.PostalCode != null).Select(a => a.ActivityLocation.Address.PostalCode).FirstOrDefault(),
-						Destination = trackingPackage.Shipper.Address.City + ", " + trackingPackage.Shipper.Address.StateProvinceCode + " " + trackingPackage.Shipper.Address.PostalCode,
+						Destination = trackingPackage.ShipTo.Address.City + ", " + trackingPackage.ShipTo.Address.StateProvinceCode + " " + trackingPackage.ShipTo.Address.PostalCode,
 						EstimatedDeliveryDate = (trackingPackage.EstimatedDeliveryDetails?.Date != null) ? DateTime.Parse(trackingPackage.EstimatedDeliveryDetails.Date) : ((trackingPackage.ScheduledDeliveryDate == null) ? (DateTime?)null : DateTime.Parse(trackingPackage.ScheduledDeliveryDate.Insert(4, "/").Insert(7, "/") + " " + trackingPackage.ScheduledDeliveryTime?.Insert(2, ":").Insert(5, ":"))),
 						DestinationContact = new ContactModel()
 						{
@@ -114,8 +114,10 @@ namespace MileTro.Workflow
 						ShipmentWorkflow.Update(savedModel);
 					}
 				}
-				catch(Exception)
+				catch(Exception ex)
 				{
+					Debug.WriteLine("Issue processing item from UPS Quantum View: " + package.TrackingNumber);
+					Debug.WriteLine(ex);
 				}
 			}
 		}
@@ -166,8 +168,8 @@ namespace MileTro.Workflow
 								PostalCode = record.ShipFromPostalCode
 							}
 						},
-						NegotiatedRate = string.IsNullOrEmpty(record.PackagePackagePublishedCharge) ? (decimal?)null : decimal.Parse(record.PackagePackagePublishedCharge),
-						PublishedRate = record.PackagePackageNegotiatedRatesCharge,
+						NegotiatedRate = record.PackagePackageNegotiatedRatesCharge,
+						PublishedRate = string.IsNullOrEmpty(record.PackagePackagePublishedCharge) ? (decimal?)null : decimal.Parse(record.PackagePackagePublishedCharge),
 						CompanyName = record.ShipFromCompanyorName,
 						VarianceLevel = 1
 					});
