@@ -37,7 +37,7 @@ namespace MileTro.Workflow
 			var allGroup = EntityContext.Groups.FilterByActive().FirstOrDefault(g => g.UserID == hcp.ID && g.Name == "all").CreateGroupModelFromEntityFull();
 			if (allGroup.UserGroups != null && allGroup.UserGroups.Any())
 			{
-				DateTime? lastSeen = allGroup.UserGroups.SingleOrDefault(ug => ug.UserID == userID)?.LastSeenDate;
+				DateTime? lastSeen = allGroup.UserGroups.SingleOrDefault(ug => ug.Active && ug.UserID == userID)?.LastSeenDate;
 				IUserGroupModel u = new UserGroupModel()
 				{
 					Active = true,
@@ -79,7 +79,7 @@ namespace MileTro.Workflow
 
 		public List<IUserGroup> GetAllUsersInGroup(int groupID)
 		{
-			var ug = EntityContext.UserGroups.Where(g => g.GroupID == groupID).AsEnumerable().Cast<IUserGroup>().ToList();
+			var ug = EntityContext.UserGroups.FilterByActive().Where(g => g.GroupID == groupID).AsEnumerable().Cast<IUserGroup>().ToList();
 			return ug;
 		}
 
@@ -93,7 +93,7 @@ namespace MileTro.Workflow
 			var groups = EntityContext.Groups.Include("UserGroups").Where(g => g.UserID == hcpID).ToList();
 			foreach (var g in groups)
 			{
-				var pugModel = g.UserGroups.SingleOrDefault(us => us.UserID == patientID);
+				var pugModel = g.UserGroups.SingleOrDefault(us => us.Active && us.UserID == patientID);
 				if (pugModel == null)
                 {
 					continue;
