@@ -194,6 +194,12 @@ namespace MileTro.Workflow
 					return;
 				}
 
+				if (model.Address == null)
+				{
+					entity.AddressID = model.AddressID;
+					return;
+				}
+
 				entity.Address = model.Address.CreateEntity(timestamp);
 			}
 			else
@@ -202,6 +208,10 @@ namespace MileTro.Workflow
 				{
 					entity.AddressID = null;
 					entity.Address = null;
+				}
+				else if (model.Address == null)
+				{
+					entity.AddressID = model.AddressID;
 				}
 				else
 				{
@@ -216,6 +226,12 @@ namespace MileTro.Workflow
 			{
 				if (model.Contact == null && model.ContactID == null)
 				{
+					return;
+				}
+
+				if (model.Contact == null)
+				{
+					entity.ContactID = model.ContactID;
 					return;
 				}
 
