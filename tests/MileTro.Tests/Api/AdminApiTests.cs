@@ -18,7 +18,7 @@ using Xunit;
 
 namespace MileTro.Tests.Api
 {
-	/// <summary>Accounts, geography, pricing and the administration jobs (J11-J15, J43-J46).</summary>
+	/// <summary>Accounts, geography, pricing and the administration jobs.</summary>
 	public class AdminApiTests
 	{
 		static string NewKey(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -30,7 +30,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J11_AccountCreatedSearchedUpdatedDeactivatedAndDeleted()
+		public void AccountCreatedSearchedUpdatedDeactivatedAndDeleted()
 		{
 			var service = ApiHost.Service<AccountService>();
 			var account = NewAccount(service);
@@ -49,7 +49,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J11_AccountSyncedFromThirdPartyGetsAUser()
+		public void AccountSyncedFromThirdPartyGetsAUser()
 		{
 			var service = ApiHost.Service<AccountService>();
 			var key = NewKey("S");
@@ -72,7 +72,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J12_AddressBookKeepsOnePrimaryAddress()
+		public void AddressBookKeepsOnePrimaryAddress()
 		{
 			var account = NewAccount(ApiHost.Service<AccountService>());
 			var service = ApiHost.Service<AddressService>();
@@ -96,7 +96,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J13_RegionAndDistrictOfACountry()
+		public void RegionAndDistrictOfACountry()
 		{
 			var country = NewCountry();
 			var regions = ApiHost.Service<RegionService>();
@@ -113,7 +113,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J14_TaxRatesOfACountryAndRegion()
+		public void TaxRatesOfACountryAndRegion()
 		{
 			var country = NewCountry();
 			var service = ApiHost.Service<TaxCountryService>();
@@ -131,7 +131,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J15_PricePointAssignedToAnAccount()
+		public void PricePointAssignedToAnAccount()
 		{
 			var points = ApiHost.Service<PricePointService>();
 			var key = NewKey("P");
@@ -154,7 +154,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J43_SettingCreatedReadByTypeNameAndDeactivated()
+		public void SettingCreatedReadByTypeNameAndDeactivated()
 		{
 			var service = ApiHost.Service<SettingService>();
 			var typeName = NewKey("Type");
@@ -168,7 +168,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J44_EventLoggedAndLastReadBack()
+		public void EventLoggedAndLastReadBack()
 		{
 			var service = ApiHost.Service<EventLogService>();
 			var name = NewKey("Sync");
@@ -183,7 +183,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J45_ReferenceTableTemplateOnStatusesAndTypes()
+		public void ReferenceTableTemplateOnStatusesAndTypes()
 		{
 			var statuses = ApiHost.Service<AccountStatusService>();
 			var key = NewKey("St");
@@ -222,7 +222,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J46_FileUploadedIntoTheFolderOfItsTypeAndItsUrl()
+		public void FileUploadedIntoTheFolderOfItsTypeAndItsUrl()
 		{
 			var folder = NewKey("files-");
 			AppSetting("SystemValues.Files.Product.Images", "~/" + folder);

@@ -45,7 +45,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J16_AttributeCreatedFoundUpdatedDeactivatedAndReactivated()
+		public void AttributeCreatedFoundUpdatedDeactivatedAndReactivated()
 		{
 			var service = S<AttributeService>();
 			var created = service.Any(new CreateAttribute { CustomKey = "A" + Tag, Name = "Hue" + Tag, TypeID = 4, IsFilter = true, Active = true });
@@ -59,7 +59,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J17_CategoryTreeThreeLevelsAndCsvExport()
+		public void CategoryTreeThreeLevelsAndCsvExport()
 		{
 			var service = S<CategoryService>();
 			Func<string, int?, CategoryModel> create = (name, parent) => service.Any(new CreateCategory { CustomKey = name + Tag, Name = name + Tag, SeoUrl = name + Tag, TypeID = 1, ParentID = parent, IsVisible = true, IncludeInMenu = true, Active = true });
@@ -79,7 +79,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J18_ExplodedViewImagesListedAndAreasSavedToTheModel()
+		public void ExplodedViewImagesListedAndAreasSavedToTheModel()
 		{
 			var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "g3" + Tag)).FullName;
 			var image = "dgm" + Tag + "-3.png";
@@ -109,7 +109,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J19_ProductCreatedLookedUpListedAndExported()
+		public void ProductCreatedLookedUpListedAndExported()
 		{
 			var product = NewProduct("PUMP", 120m);
 			var service = S<ProductService>();
@@ -130,7 +130,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J19_ProductSavedWithItsCategoriesAndAttributes()
+		public void ProductSavedWithItsCategoriesAndAttributes()
 		{
 			var category = S<CategoryService>().Any(new CreateCategory { CustomKey = "Strips" + Tag, Name = "Strips" + Tag, TypeID = 1, IsVisible = true, Active = true, Images = new List<FileModel> { new FileModel { FileName = "c.jpg" } } }); // a library row no product image has
 			var service = S<ProductService>();
@@ -147,7 +147,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J20_CatalogueSearchFiltersByPriceAndFindsBySeoUrl()
+		public void CatalogueSearchFiltersByPriceAndFindsBySeoUrl()
 		{
 			NewProduct("MTR", 20m);
 			NewProduct("STRIP", 35m);
@@ -165,7 +165,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J21_KitBillOfMaterialsAssembledBrokenApartAndReassembled()
+		public void KitBillOfMaterialsAssembledBrokenApartAndReassembled()
 		{
 			var a = NewProduct("NEEDLE", 5m);
 			var b = NewProduct("SWAB", 7m);
@@ -187,7 +187,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J22_ReviewWrittenBySignedInUserAndSummarised()
+		public void ReviewWrittenBySignedInUserAndSummarised()
 		{
 			var product = NewProduct("RATED", 10m);
 			var type = S<ReviewTypeService>().Any(new CreateReviewType { CustomKey = "RT" + Tag, Name = "Product" + Tag, Active = true });
@@ -208,7 +208,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J23_RecallNoticeCreatedUpdatedListedAndDeactivated()
+		public void RecallNoticeCreatedUpdatedListedAndDeactivated()
 		{
 			var service = S<RecallService>();
 			var products = new[] { NewProduct("LOT1", 5m), NewProduct("LOT2", 5m) };
@@ -225,7 +225,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J24_ManufacturerCreatedWithItsProductsAndFoundByProduct()
+		public void ManufacturerCreatedWithItsProductsAndFoundByProduct()
 		{
 			var product = NewProduct("METER", 30m);
 			var service = S<ManufacturerService>();
@@ -239,7 +239,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J25_VendorWithProductTermsAndShipVia()
+		public void VendorWithProductTermsAndShipVia()
 		{
 			var products = new[] { NewProduct("LANCET", 4m), NewProduct("SWAB", 1m) };
 			var vendors = S<VendorService>();
@@ -261,7 +261,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J26_LocationSectionsStockAndInventoryMovements()
+		public void LocationSectionsStockAndInventoryMovements()
 		{
 			var product = NewProduct("PEN", 9m);
 			var sections = NewSections("I");

@@ -7,7 +7,7 @@ namespace MileTro.Tests.Api
     public class GeographyApiTests
     {
         [Fact]
-        public void J13_CountryCreatedReadAndListed()
+        public void CountryCreatedReadAndListed()
         {
             var key = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var service = ApiHost.Service<CountryService>();

@@ -64,7 +64,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J1_RegisteredUserSignsInThroughTheCMS()
+		public void RegisteredUserSignsInThroughTheCMS()
 		{
 			var key = "A" + Guid.NewGuid().ToString("N");
 			var account = ApiHost.Service<AccountService>().Any(new CreateAccount { CustomKey = key, Name = key, Active = true, TypeID = 1, StatusID = 1 });
@@ -102,7 +102,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J2_UserRegisteredApprovedDeactivatedAndDeleted()
+		public void UserRegisteredApprovedDeactivatedAndDeleted()
 		{
 			var user = Register("Patient");
 			var users = ApiHost.Service<UserService>();
@@ -124,7 +124,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J3_CurrentUserReadsAndUpdatesTheirProfile()
+		public void CurrentUserReadsAndUpdatesTheirProfile()
 		{
 			var user = Register("Patient");
 			var me = As<CurrentUserService>(user);
@@ -160,7 +160,7 @@ namespace MileTro.Tests.Api
 		};
 
 		[Fact]
-		public void J4_J10_PatientCaseCreatedUpdatedListedAndInMyHistory()
+		public void PatientCaseCreatedUpdatedListedAndInMyHistory()
 		{
 			var patient = Register("Patient");
 			var cases = ApiHost.Service<PatientCaseService>();
@@ -180,7 +180,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J5_SupportTeamInvitationSentAcceptedAndRemoved()
+		public void SupportTeamInvitationSentAcceptedAndRemoved()
 		{
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
@@ -218,7 +218,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J5_PatientWithNoAccountAnswersAnHcp_DeclineLinksNoOne()
+		public void PatientWithNoAccountAnswersAnHcp_DeclineLinksNoOne()
 		{
 			var hcp = Register("Healthcare Provider");
 			var email = "pat" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@localhost";
@@ -241,7 +241,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J6_HcpGroupsPatientsAssignedAndRemoved()
+		public void HcpGroupsPatientsAssignedAndRemoved()
 		{
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
@@ -262,7 +262,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J7_PrimaryHcpAndPatientAlertFlags()
+		public void PrimaryHcpAndPatientAlertFlags()
 		{
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");
@@ -292,7 +292,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J8_J9_DeviceSyncedForPatientAndItsReadingsShown()
+		public void DeviceSyncedForPatientAndItsReadingsShown()
 		{
 			var patient = Register("Patient");
 			var serial = "SN" + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -336,7 +336,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J8_HcpLinksAMeterToAPatient()
+		public void HcpLinksAMeterToAPatient()
 		{
 			var patient = Register("Patient");
 			var hcp = Register("Healthcare Provider");

@@ -17,7 +17,7 @@ using Checkout = MileTro.Framework.Shopping.Checkout;
 
 namespace MileTro.Tests.Api
 {
-	/// <summary>Shopping (J27-J30) and shipping (J40, J41); the helpers of the Sales tests.</summary>
+	/// <summary>Shopping and shipping; the helpers of the Sales tests.</summary>
 	public class SalesApiTests
 	{
 		internal readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -61,7 +61,7 @@ namespace MileTro.Tests.Api
 		static CreateDiscount NewDiscount(string name, string code) => new CreateDiscount { Name = name, DiscountTypeID = (int)DiscountType.OrderAmount, ValueType = 1, Value = 10m, Enable = true, Codes = new List<DiscountModel> { new DiscountModel { Code = code } } };
 
 		[Fact]
-		public void J27_CartItemsAddedUpdatedRemoved_DiscountCodeApplied_InvalidCodeRefused()
+		public void CartItemsAddedUpdatedRemoved_DiscountCodeApplied_InvalidCodeRefused()
 		{
 			int strips = NewProduct("STRIP", 10m), meter = NewProduct("MTR", 30m);
 			var other = NewSession();
@@ -92,7 +92,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J28_CartRatedFromItsPackagesAndTheCarrierMethods_RateApplied()
+		public void CartRatedFromItsPackagesAndTheCarrierMethods_RateApplied()
 		{
 			Db(db =>
 			{
@@ -116,7 +116,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J27_CartTaxedFromTheTaxTablesOfItsShippingAddress()
+		public void CartTaxedFromTheTaxTablesOfItsShippingAddress()
 		{
 			Db(db =>
 			{
@@ -136,7 +136,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J29_Checkout_DeclinedByTheStandIn_OnHoldRefused_ApprovedMakesAnOrderAndMailsIt()
+		public void Checkout_DeclinedByTheStandIn_OnHoldRefused_ApprovedMakesAnOrderAndMailsIt()
 		{
 			var session = NewSession();
 			SignIn(session);
@@ -178,7 +178,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J30_DiscountCreatedUpdatedDisabledEnabled()
+		public void DiscountCreatedUpdatedDisabledEnabled()
 		{
 			var discounts = S<DiscountService>();
 			var id = discounts.Any(NewDiscount("G4D " + Tag, "G4D" + Tag)).ID.Value;
@@ -194,7 +194,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J40_ShipmentCreatedUpdatedFoundDeactivated()
+		public void ShipmentCreatedUpdatedFoundDeactivated()
 		{
 			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee", Active = true, CreatedDate = DateTime.Now }));
 			var shipping = S<ShippingService>();
@@ -211,7 +211,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J41_CarrierAndPackageCreatedFoundUpdatedDeactivated()
+		public void CarrierAndPackageCreatedFoundUpdatedDeactivated()
 		{
 			var carriers = S<ShipCarrierService>();
 			var carrier = carriers.Any(new CreateShipCarrier { CustomKey = "CAR" + Tag, Name = "G4 Car " + Tag, IsOutbound = true, Active = true });

@@ -25,7 +25,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J32_OrderShippedAndReceiptMailsSent()
+		public void OrderShippedAndReceiptMailsSent()
 		{
 			int orderID;
 			using (var db = new MileTroEntities())
@@ -51,7 +51,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J42_QueuedMailSentByTheTimer_TemplatesKept()
+		public void QueuedMailSentByTheTimer_TemplatesKept()
 		{
 			using (var server = SimpleSmtpServer.Start(ApiHost.SmtpPort))
 			{

@@ -18,7 +18,7 @@ using static MileTro.Tests.Api.SalesApiTests;
 
 namespace MileTro.Tests.Api
 {
-	/// <summary>Orders, quotes, invoices, purchasing and money (J31, J33-J39).</summary>
+	/// <summary>Orders, quotes, invoices, purchasing and money.</summary>
 	public class SalesApiTestsOrders
 	{
 		readonly SalesApiTests sales = new SalesApiTests();
@@ -29,7 +29,7 @@ namespace MileTro.Tests.Api
 		List<SalesItemBaseModel> Lines() => new List<SalesItemBaseModel> { Line("L1", 2, 10m), Line("L2", 1, 30m) };
 
 		[Fact]
-		public void J31_SalesOrderCreatedFoundSplitUpdatedDeactivated()
+		public void SalesOrderCreatedFoundSplitUpdatedDeactivated()
 		{
 			Func<string, int> status = name => { using (var db = new MileTroEntities()) return db.SalesOrderItemStatuses.First(s => s.Name == name).ID; };
 			var order = S<SalesOrderService>().Any(new CreateSalesOrder
@@ -56,7 +56,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J33_SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
+		public void SalesQuoteCreatedFoundDeactivatedReactivated_DuplicateKeyRefused()
 		{
 			var quotes = S<SalesQuoteService>();
 			var quote = quotes.Any(new CreateSalesQuote { CustomKey = "SQ" + Tag, Status = new StatusModel { Name = "Open" }, BillingContact = Billing(), ShippingContact = Billing(), Active = true, Attributes = new List<AttributeModel> { new AttributeModel { Name = "Rush" + Tag, Value = "yes" } }, SalesItems = Lines() });
@@ -72,7 +72,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J34_SalesInvoiceCreatedUpdatedDeactivatedReactivated()
+		public void SalesInvoiceCreatedUpdatedDeactivatedReactivated()
 		{
 			var invoices = S<SalesInvoiceService>();
 			var lines = Lines();
@@ -97,7 +97,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J35_J36_PurchaseOrderCreatedUpdatedDeactivated_ReceivablesAndPayablesListed()
+		public void PurchaseOrderCreatedUpdatedDeactivated_ReceivablesAndPayablesListed()
 		{
 			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee" + Tag, Active = true, CreatedDate = DateTime.Now }));
 			Func<DateTime?, PurchaseOrderModel> po = due => new UpdatePurchaseOrder { CustomKey = "PO" + Tag, BillingContactID = contact, ShippingContactID = contact, DueDate = due, Totals = new CartTotals { SubTotal = 40m, Total = 40m }, SalesItems = new List<SalesItemBaseModel>(), Attributes = new List<AttributeModel> { new AttributeModel { Name = "Dock" + Tag, Value = "B" } }, Active = true };
@@ -118,7 +118,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J35_CartCheckedOutToAPurchaseOrderPerVendor()
+		public void CartCheckedOutToAPurchaseOrderPerVendor()
 		{
 			var product = sales.NewProduct("POCART", 5m);
 			var contact = Db(db => db.Contacts.Add(new Contact { FirstName = "Ann", LastName = "Lee", Active = true, CreatedDate = DateTime.Now }));
@@ -140,7 +140,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J37_PaymentAndPaymentMethodCreatedFoundDeactivated()
+		public void PaymentAndPaymentMethodCreatedFoundDeactivated()
 		{
 			var methods = S<PaymentMethodService>();
 			var method = methods.Any(new CreatePaymentMethod { CustomKey = "PM" + Tag, Name = "Card " + Tag, Active = true });
@@ -160,7 +160,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J38_WalletCard_RefusedByTheVaultStandIn_StoredAndDeactivatedWhenApproved()
+		public void WalletCard_RefusedByTheVaultStandIn_StoredAndDeactivatedWhenApproved()
 		{
 			var session = NewSession();
 			var account = SignIn(session);
@@ -184,7 +184,7 @@ namespace MileTro.Tests.Api
 		}
 
 		[Fact]
-		public void J39_SubscriptionCreatedListedForTheAccountUpdatedDeactivated()
+		public void SubscriptionCreatedListedForTheAccountUpdatedDeactivated()
 		{
 			var session = NewSession();
 			var account = SignIn(session);
