@@ -1,6 +1,6 @@
 /*
  * Stand-in for the glucose meter on its Silicon Labs CP210x USB-UART cable, the device the desktop
- * meter-sync program reads (protocol: shared/gaps/desktop.md §4). It opens a pseudo-terminal on this
+ * meter-sync program reads (protocol: SYSAZO's Reader and 011's parsers). It opens a pseudo-terminal on this
  * machine (Linux); PortName is the terminal a reader opens as its serial port (the program's
  * meterPort setting). It answers from its own stored readings: ID, name, version, config, date, the
  * &GZ (D set) and &AZ (A set) record sets, and &z when a request's CRC is wrong or CrcErrors asks for
