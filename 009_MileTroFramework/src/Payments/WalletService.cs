@@ -89,8 +89,7 @@ namespace MileTro.Framework.Payments
 				throw new System.UnauthorizedAccessException();
 			}
 
-			var wallet = Workflows.Wallets.DeactivateCreditCard(request.ID, new PaymentWallet());
-			return (bool)wallet;
+			return Workflows.Wallets.DeactivateCreditCard(request.ID, new PaymentWallet());
 		}
 	}
 }

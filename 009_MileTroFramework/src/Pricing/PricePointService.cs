@@ -142,7 +142,7 @@ namespace MileTro.Framework.Pricing
 
 		public PricePointModel Any(CreatePricePoint request)
 		{
-			return (PricePointModel) Workflows.PricePoints.Create((IPricePointModel) request);
+			return (PricePointModel) Workflows.PricePoints.Create(request);
 		}
 
 		public PricePointModel Any(UpdatePricePoint request)

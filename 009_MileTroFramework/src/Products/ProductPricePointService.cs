@@ -90,7 +90,7 @@ namespace MileTro.Framework.Products
     /// <returns></returns>
     public bool Any(DeactivateProductPricePoint request)
     {
-      return Workflows.ProductPricePoints.Deactivate((int)request.ID);
+      return Workflows.ProductPricePoints.Deactivate(request.ID);
     }
   }
 }

@@ -142,7 +142,7 @@ namespace MileTro.Framework.Reporting
 
 		public ReportTypeModel Any(CreateReportType request)
 		{
-			return (ReportTypeModel) Workflows.ReportTypes.Create((IReportTypeModel) request);
+			return (ReportTypeModel) Workflows.ReportTypes.Create(request);
 		}
 
 		public ReportTypeModel Any(UpdateReportType request)
