@@ -47,7 +47,7 @@ namespace MileTro.Workflow
 				attribute.CustomKey = key;
 				attribute.Name = name;
 				((IDbSet<GeneralAttribute>)GetEntityCollectionForTypes()).Add((GeneralAttribute)attribute);
-				((IDbContext)EntityContext).SaveChanges();
+				EntityContext.SaveChanges();
 				attempts++;
 			}
 			return 1;

@@ -82,7 +82,7 @@ namespace MileTro.Workflow
 			}).Select(a => new SalesItemBaseModel
 			{
 				Active = true,
-				ItemType = (int?)CartItemType.Product,
+				ItemType = CartItemType.Product,
 				ProductName = a.item.Name,
 				UnitCorePrice = a.impact,
 				ExtendedPrice = a.impact

@@ -30,7 +30,7 @@ namespace MileTro.Workflow
 			var disc = this.BadDiscounts[DiscountType.Product];
 			return (from item in this.Cart.Discounts.Where(item => item.DiscountTypeID == (int)DiscountType.OrderAmount && !disc.Contains(item.ID.Value))
 					let amt = this.GetDiscountImpact(item)
-					select new SalesItemBaseModel { Active = true , ItemType = (int)CartItemType.Misc, ID = item.ID.GetValueOrDefault(), ProductName = item.Name, ProductDescription = item.Description, UnitCorePrice = amt, ExtendedPrice = amt}).ToList();
+					select new SalesItemBaseModel { Active = true , ItemType = CartItemType.Misc, ID = item.ID.GetValueOrDefault(), ProductName = item.Name, ProductDescription = item.Description, UnitCorePrice = amt, ExtendedPrice = amt}).ToList();
 		}
 
 		public override decimal GetDiscountTotals()

@@ -25,7 +25,7 @@ namespace MileTro.Workflow
 			var status = new ResponseStatus { Errors = this.ErrorList };
 			try
 			{
-				var cartProductIds = Cart.SalesItems.Where(ci => ci.Active && ci.ItemType == (int)CartItemType.Product && ci.ProductID != null).Select(ci => ci.ProductID.Value).ToList();
+				var cartProductIds = Cart.SalesItems.Where(ci => ci.Active && ci.ItemType == CartItemType.Product && ci.ProductID != null).Select(ci => ci.ProductID.Value).ToList();
 
 				var cProducts = discount.Categories.Where(y => y.Active).Select(c => c.CategoryID).ToList();
 				var matchingProducts = Context.ProductCategories.FilterByActive().Where(pc => cProducts.Contains(pc.Category.ID)).Select(x => x.ProductID).ToList();
