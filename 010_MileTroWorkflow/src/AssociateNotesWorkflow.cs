@@ -57,8 +57,7 @@ namespace MileTro.Workflow
                 });
                 AlternateContext.SaveChanges();
             }
-            const int returnValue = 1;
-            return returnValue;
+            return 1;
         }
 
         #endregion
@@ -84,9 +83,7 @@ namespace MileTro.Workflow
                 newObject.CreatedByUserID = model.CreatedByUserID;
                 newObject.AccountID = model.AccountID;
 
-            var returnValue = newObject;
-
-            return returnValue;
+            return newObject;
         }
     }
 }

@@ -67,8 +67,7 @@ namespace MileTro.Workflow
 			associationObject.AttributeID = generalAttributeId;
 			associationObject.Value = model.Value;
 
-			var ret = associationObject as IPatientCaseAttribute;
-			return ret;
+			return associationObject;
 		}
 	}
 }

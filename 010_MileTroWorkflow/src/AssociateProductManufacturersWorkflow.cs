@@ -104,8 +104,7 @@ namespace MileTro.Workflow
 			newManufacturerProduct.CreatedDate = timestamp;
 			newManufacturerProduct.ManufacturerID = manufacturerID;
 
-			var result = newManufacturerProduct;
-			return result;
+			return newManufacturerProduct;
 		}
 	}
 }

@@ -117,8 +117,7 @@ namespace MileTro.Workflow
 			newProductPricePoint.PercentDiscount = model.PercentDiscount;
 			newProductPricePoint.Price = model.Price;
 
-			var result = newProductPricePoint;
-			return result;
+			return newProductPricePoint;
 		}
 	}
 }

@@ -57,8 +57,7 @@ namespace MileTro.Workflow
                 });
                 AlternateContext.SaveChanges();
             }
-            const int returnValue = 1;
-            return returnValue;
+            return 1;
         }
 
         #endregion
@@ -82,9 +81,7 @@ namespace MileTro.Workflow
                 newObject.AttributeID = attributeID;
                 newObject.Value = model.Value;
 
-            var returnValue = newObject;
-
-            return returnValue;
+            return newObject;
         }
     }
 }

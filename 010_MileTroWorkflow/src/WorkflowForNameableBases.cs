@@ -90,8 +90,7 @@ namespace MileTro.Workflow
 			// null without a name query.
 			if (!string.IsNullOrWhiteSpace(byName))
 			{
-				var result3 = GetByName(byName);
-				return result3;
+				return GetByName(byName);
 			}
 
 			return default(TIModel);

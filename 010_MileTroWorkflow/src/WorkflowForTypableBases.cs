@@ -81,8 +81,7 @@ namespace MileTro.Workflow
 			// or whitespace value skips it.
 			if (!string.IsNullOrWhiteSpace(byDisplayName))
 			{
-				var result4 = GetByDisplayName(byDisplayName);
-				return result4;
+				return GetByDisplayName(byDisplayName);
 			}
 
 			return default(TIModel);
