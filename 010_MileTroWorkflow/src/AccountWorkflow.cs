@@ -242,11 +242,11 @@ namespace MileTro.Workflow
 					{
 						Library = new Library
 						{
-							TypeID = 1,
+							TypeID = (int)LibraryTypeEnum.Image,
 							Name = ai.Name ?? string.Empty,
 							Image = new Image
 							{
-								FormatID = 1,
+								FormatID = (int)ImageFormatEnum.Jpg,
 								FullFileID = ai.FileID,
 								ThumbFileID = ai.FileID,  // no resizing of images for these at this time.
 								CreatedDate = timestamp,

@@ -76,7 +76,7 @@ namespace MileTro.Workflow
 					vendorEntity.Name = name;
 					vendorEntity.IsVisible = true;
 					vendorEntity.IncludeInMenu = true;
-					vendorEntity.TypeID = 1;
+					vendorEntity.TypeID = (int)CategoryTypeEnum.Normal;
 					AlternateContext.Categories.Add((Category)vendorEntity);
 					AlternateContext.SaveChanges();
 					return vendorEntity.ID;

@@ -158,7 +158,7 @@ namespace MileTro.Workflow
 					CreatedDate = timestamp,
 					TypeID = cartTypeID,
 					SessionID = cartSessionID,
-					StatusID = 1,
+					StatusID = (int)Enumerations.CartStatuses.Pending,
 					UserID = currentUserID
 				});
 				SaveAlternateUnitOfWork(false);

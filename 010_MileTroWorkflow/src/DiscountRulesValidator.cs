@@ -112,7 +112,7 @@ namespace MileTro.Workflow
 
 		public virtual decimal GetDiscountImpact(IDiscountModel discount)
 		{
-			var discountImpactTotals = discount.ValueType == 1 ? discount.Value : this.Cart.Totals.SubTotal * (discount.Value / 100);
+			var discountImpactTotals = discount.ValueType == (int)DiscountValueType.Ammount ? discount.Value : this.Cart.Totals.SubTotal * (discount.Value / 100);
 			return discountImpactTotals;
 		}
 
