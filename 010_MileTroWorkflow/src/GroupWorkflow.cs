@@ -74,7 +74,7 @@ namespace MileTro.Workflow
             }
 
             var pageSize = search.Paging.Size ?? users.Count;
-            var totalPageCalc = pageSize > 0 ? users.Count / pageSize : 0;
+            var totalPageCalc = pageSize > 0 ? (users.Count + pageSize - 1) / pageSize : 0;
             totalPages = totalPageCalc > 0 ? totalPageCalc : 1;
             totalCount = users.Count;
             return users;
@@ -229,7 +229,7 @@ namespace MileTro.Workflow
                 });
             }
             var pageSize = search.Paging.Size ?? patients.Count;
-            var totalPageCalc = patients.Count / pageSize;
+            var totalPageCalc = (patients.Count + pageSize - 1) / pageSize;
             totalPages = totalPageCalc > 0 ? totalPageCalc : 1;
             totalCount = patients.Count;
             return patients;

@@ -35,6 +35,7 @@ namespace MileTro.Workflow
 				.FilterByActive()
 				.FilterManufacturerProductsByActiveManufacturers()
 				.FilterManufacturerProductsByActiveProducts()
+				.FilterManufacturerProductsByManufacturerID(search.ManufacturerID)
 				.FilterManufacturerProductsByProductID(search.ProductID)
 				.FilterManufacturerProductsByProductKey(search.ProductKey)
 				.FilterManufacturerProductsByProductName(search.ProductName)

@@ -18,7 +18,7 @@ namespace MileTro.Workflow
 		, IProductCategoryWorkflow
 	{
 		#region Workflows
-		IAssociateJsonAttributesWorkflow AssociateJsonAttributesWorkflow { get; }
+		IAssociateJsonAttributesWorkflow AssociateJsonAttributesWorkflow { get; } = new AssociateJsonAttributesWorkflow();
 		#endregion
 
 		/// <summary>

@@ -19,14 +19,14 @@ namespace MileTro.Workflow
 		{
 			var reportTypeIsNull = string.IsNullOrWhiteSpace(reportType);
 
-			var entityList = EntityContext.Reports.Where(r => reportTypeIsNull || (r.Type != null && r.Type.Name == reportType));
+			var entityList = EntityContext.Reports.Where(r => r.RunByUserID == currentUser).Where(r => reportTypeIsNull || (r.Type != null && r.Type.Name == reportType));
 
 			return entityList.Select(BaseModelMapper.MapReportModelFromEntityList).ToList<IReportModel>();
 		}
 
 		public bool UpdateExistingReportName(int reportID, int currentUser, string name)
 		{
-			var entity = EntityContext.Reports.FirstOrDefault(r => r.ID == reportID);
+			var entity = EntityContext.Reports.FirstOrDefault(r => r.ID == reportID && r.RunByUserID == currentUser);
 
 			if (entity == null) throw new ObjectNotFoundException($"No Report with ID {reportID} was found");
 

@@ -864,6 +864,8 @@ namespace MileTro.Searching
 
 		public static IQueryable<ManufacturerProduct> FilterManufacturerProductsByActiveProducts(this IQueryable<ManufacturerProduct> query) => query.Where(x => x.Product.Active);
 
+		public static IQueryable<ManufacturerProduct> FilterManufacturerProductsByManufacturerID(this IQueryable<ManufacturerProduct> query, int? id) => id.HasValue ? query.Where(x => x.ManufacturerID == id) : query;
+
 		public static IQueryable<ManufacturerProduct> FilterManufacturerProductsByProductID(this IQueryable<ManufacturerProduct> query, int? id) => id.HasValue ? query.Where(x => x.ProductID == id) : query;
 
 		public static IQueryable<ManufacturerProduct> FilterManufacturerProductsByProductKey(this IQueryable<ManufacturerProduct> query, string key)

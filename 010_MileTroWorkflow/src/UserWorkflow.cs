@@ -450,7 +450,9 @@ namespace MileTro.Workflow
                 throw new InvalidOperationException("Only patients have flag values");
             }
 
-            // let's update the flags
+            // let's update the flags, adding any flag the patient doesn't have yet
+            foreach (var name in new[] { "over_percentage", "over_value", "over_daterange", "under_percentage", "under_value", "under_daterange", "over_glycemic_value", "over_glycemic_daterange" })
+                if (patientUser.Attributes.All(a => a.Name != name)) ((UserModel)patientUser).Attributes.Add(new AttributeModel { Name = name });
             var atts = patientUser.Attributes.Cast<AttributeModel>().ToList();
             atts.FirstOrDefault(x => x.Name == "over_percentage").Value = !string.IsNullOrEmpty(patientFlags.OverPercentage) ? patientFlags.OverPercentage : patientUser.Attributes
                 .FirstOrDefault(x => x.Name == "over_percentage")

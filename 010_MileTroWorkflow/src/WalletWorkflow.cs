@@ -117,6 +117,11 @@ namespace MileTro.Workflow
 			profile.Name = model.Name;
 			profile.ExpirationMonth = model.ExpirationMonth;
 			profile.ExpirationYear = model.ExpirationYear;
+			if (storeCard)
+			{
+				profile.Token = TripleDesEncryption.Encrypt(model.CreditCardNumber);
+				profile.AccountAddressID = model.AccountAddressID;
+			}
 
 			if (!storeCard)
 			{

@@ -34,7 +34,7 @@ namespace FENLAZO
             diabetesTypePicker.SetBinding(Picker.SelectedIndexProperty, nameof(MyAccountViewModel.DiabetesTypeIndex), BindingMode.TwoWay);
             diabetesTypePicker.SetBinding(Picker.ItemsSourceProperty, nameof(MyAccountViewModel.DiabetesTypes));
 
-            var glucoseUnitPicker = new Picker { Title = "Glucose unit" };
+            var glucoseUnitPicker = new Picker { Title = "Glucose unit", Items = { I18N.AppResources.mg_dL, I18N.AppResources.mmol_L } };
             glucoseUnitPicker.SetBinding(Picker.SelectedIndexProperty, nameof(MyAccountViewModel.GlucoseUnitIndex), BindingMode.TwoWay);
 
             var dateOfBirthPicker = new DatePicker();

@@ -74,7 +74,7 @@ namespace MileTro.Framework.Contacts
 		/// <summary>Log's the user in using SiteFinity's authentication</summary>New code added for SiteFinity authentication using the built SiteFinityAuthenticationHelper. Would allow for FENLAZO to login users from SiteFinity with their Provider applied in SF.<exception cref="InvalidOperationException">SiteRootUrl is not set, please contact the administrator</exception>
 		private bool LoginUserSF(string username, string password)
 		{
-			var siteRootUrl = Request.UrlReferrer.GetLeftPart(UriPartial.Authority);
+			var siteRootUrl = ConfigurationManager.AppSettings["SystemValues.SiteRootUrl"];
 			if(string.IsNullOrWhiteSpace(siteRootUrl)) throw new InvalidOperationException("SiteRootUrl is not set, please contact the administrator");
 
 			var sfAuthHelper = new MileTro.Integration.Sites.SF.SiteFinityAuthenticationHelper();
@@ -359,6 +359,11 @@ namespace MileTro.Framework.Contacts
 		{
 			var result = true;
 			var user = Workflows.Users.Get(CurrentUser.ID ?? 0);
+			// The secure update is the signed-in user's own: the CMS and the user record get that user's name and type.
+			request.UserName = user.UserName;
+			request.TypeID = user.TypeID;
+			request.Type = (UserTypeModel)user.Type;
+			request.TypeName = user.Type.Name;
 			if(request.FromMobile)
 			{
 				foreach(var name in new[] { "diabetes_type", "glucose_unit" })

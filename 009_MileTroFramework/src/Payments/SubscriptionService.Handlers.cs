@@ -11,6 +11,7 @@ namespace MileTro.Framework.Payments
 	/// <summary>
 	/// Subscription Service
 	/// </summary>
+	[Authenticate]
 	[Route("/Subscriptions", "GET", Summary = "Use to get all subscriptions within the system")]
 	[Route("/Payments/Subscription/Subscriptions", "GET", Summary = "Use to get subscriptions.")]
 	public class GetSubscriptions : IReturn<System.Collections.Generic.List<SubscriptionModel>>
@@ -18,6 +19,7 @@ namespace MileTro.Framework.Payments
 		public int? AccountID { get; set; }
 	}
 
+	[Authenticate]
 	[Route("/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions as listing (for dropdowns)")]
 	[Route("/Payments/Subscription/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions as a dropdown-appropriate listing.")]
 	public class GetSubscriptionsAsListing : IReturn<System.Collections.Generic.List<SubscriptionModel>>
@@ -25,30 +27,35 @@ namespace MileTro.Framework.Payments
 		public int? AccountID { get; set; }
 	}
 
+	[Authenticate]
 	[Route("/Account/Subscriptions", "GET", Summary = "Use to get subscriptions added to the current account")]
 	[Route("/Payments/Subscription/Subscriptions/CurrentAccount", "GET", Summary = "Use to get subscriptions.")]
 	public class GetCurrentAccountSubscriptions : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 	}
 
+	[Authenticate]
 	[Route("/Account/Subscriptions/Listing", "GET", Summary = "Use to get subscriptions added to the current account (as lisitng for dropdowns)")]
 	[Route("/Payments/Subscription/Subscriptions/CurrentAccount/Listing", "GET", Summary = "Use to get subscriptions as a dropdown-appropriate listing.")]
 	public class GetCurrentAccountSubscriptionsAsListing : IReturn<System.Collections.Generic.List<SubscriptionModel>>
 	{
 	}
 
+	[Authenticate]
 	[Route("/Subscriptions/{ID}", "GET", Summary = "Use to get subscription by id")]
 	[Route("/Payments/Subscription/{ID}", "GET", Summary = "Use to get a specific subscription.")]
 	public class GetSubscription : ImplementsID, IReturn<SubscriptionModel>
 	{
 	}
 
+	[Authenticate]
 	[Route("/Subscriptions/{Key}/Key", "GET", Summary = "Use to get subscription by key")]
 	[Route("/Payments/Subscription/{Key}/Key", "GET", Summary = "Use to get a specific subscription.")]
 	public class GetSubscriptionByKey : ImplementsKey, IReturn<SubscriptionModel>
 	{
 	}
 
+	[Authenticate]
 	[Route("/Subscriptions/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	[Route("/Payments/Subscription/Exists/{Key}", "POST", Summary = "Check if this key exists and return the id if it does (null if it does not)")]
 	public class CheckSubscriptionExistsByKey : ImplementsKey, IReturn<int?>

@@ -11,6 +11,7 @@ namespace MileTro.Framework.Structure
 {
     #region UploadFile
 
+    [Authenticate]
     [Route("/UploadFile/", HttpMethods.Post, Summary = "UploadFile")]
     public class UploadFile : Upload, IReturn<UploadResponse>
     {

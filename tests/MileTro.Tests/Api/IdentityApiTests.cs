@@ -149,6 +149,8 @@ namespace MileTro.Tests.Api
 			Assert.Equal("F2 L2 LADA mmol/L Chicago 62702", string.Join(" ", mobile.FirstName, mobile.LastName, mobile.DiabetesType, mobile.GlucoseUnit, mobile.City, mobile.Zip));
 			var support = Register("Support Team");
 			Assert.Equal("F2", As<UserService>(support).Any(MyAccount(support.UserName, null)).Contact.FirstName);
+			// Another user's name in the body changes neither that user nor the signed-in one's name
+			Assert.Equal(support.UserName, As<UserService>(support).Any(MyAccount(user.UserName, null)).UserName);
 		}
 
 		// MyAccountViewModel's BuildPatientModel (with a diabetes type) or BuildSupportModel
@@ -257,6 +259,9 @@ namespace MileTro.Tests.Api
 			Assert.Contains(As<GroupService>(patient).Any(new GetPatientHCPS()), h => h.ID == hcp.ID && h.IsPrimary);
 			Assert.True(As<GroupService>(hcp).Any(new RemovePatientFromGroup { GroupName = name, UserID = patient.ID.Value }));
 			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
+			foreach (var other in new[] { patient, Register("Patient"), Register("Patient") })
+				As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = name, UserID = other.ID.Value });
+			Assert.Equal(2, As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 2 } }).TotalPages); // 3 patients, 2 a page
 			Assert.True(As<GroupService>(hcp).Any(new DeleteGroup { ID = group.ID.Value }));
 			Assert.DoesNotContain(As<GroupService>(hcp).Any(new GetListOfGroups()), g => g.Name == name);
 		}
@@ -272,6 +277,10 @@ namespace MileTro.Tests.Api
 			Assert.True(As<UserService>(hcp).Any(new UpdatePatientFlags { UserID = patient.ID.Value, OverValue = "200" }));
 			Assert.Equal("200", As<UserService>(hcp).Any(new GetPatientFlags { PatientID = patient.ID.Value }).OverValue);
 			Assert.Throws<InvalidOperationException>(() => As<UserService>(patient).Any(new GetPatientFlags { PatientID = patient.ID.Value }));
+			// A patient registered by type ID has no flags yet: updating one adds them
+			var byTypeID = ApiHost.Service<UserService>().Any(new CreateUser { UserName = "T" + patient.UserName, Password = "secret", CreateCMSUser = true, StatusID = 1, TypeID = patient.TypeID, Contact = new ContactModel { Email1 = "T" + patient.UserName, FirstName = "F", LastName = "L" }, Attributes = new List<AttributeModel>() });
+			Assert.True(As<UserService>(hcp).Any(new UpdatePatientFlags { UserID = byTypeID.ID.Value, OverValue = "200" }));
+			Assert.Equal("200", As<UserService>(hcp).Any(new GetPatientFlags { PatientID = byTypeID.ID.Value }).OverValue);
 			Assert.Throws<InvalidOperationException>(() => As<UserService>(hcp).Any(new AssignPrimaryHCP { HcpID = patient.ID.Value }));
 		}
 

@@ -189,10 +189,11 @@ namespace MileTro.DataModel.Migrations
 
             // Deleting a note type, note or entity type cascades to the link rows that refer to
             // it. The two user keys do not cascade, so a user who still appears on link rows
-            // cannot be deleted.
+            // cannot be deleted. The note table is still System.Note at this point; the NoteID key
+            // keeps its Generics name, which Up drops it by.
             AddForeignKey("Generics.EntityNote", "UpdatedByUserID", "Contacts.User", "ID");
             AddForeignKey("Generics.EntityNote", "NoteTypeID", "System.NoteType", "ID", cascadeDelete: true);
-            AddForeignKey("Generics.EntityNote", "NoteID", "Generics.Note", "ID", cascadeDelete: true);
+            AddForeignKey("Generics.EntityNote", "NoteID", "System.Note", "ID", cascadeDelete: true, name: "FK_Generics.EntityNote_Generics.Note_NoteID");
             AddForeignKey("Generics.EntityNote", "EntityTypeID", "System.EntityType", "ID", cascadeDelete: true);
             AddForeignKey("Generics.EntityNote", "CreatedByUserID", "Contacts.User", "ID");
 

@@ -27,10 +27,10 @@ namespace MileTro.Auth.DalrafenConnectCredentialsProvider
 		public static string Realm => "auth/DalrafenConnectCredentialsAuthProvider";
 
 		/// <summary>
-		/// The user ID and password of the DalrafenConnect user.
+		/// The user ID and password of the DalrafenConnect user (the password is the MileTro.DalrafenConnect.Password setting).
 		/// </summary>
 		public const int CC_DEFAULT_USERID = -1;
-		public const string CC_DEFAULT_PASSWORD = "PLACEHOLDER_PASSWORD";
+		public static readonly string CC_DEFAULT_PASSWORD = System.Configuration.ConfigurationManager.AppSettings["MileTro.DalrafenConnect.Password"];
 
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DalrafenConnectCredentialsAuthProvider"/> class.
