@@ -149,6 +149,8 @@ namespace MileTro.Workflow
 			// Add
 			if (!hasActiveAccountPricePointInEntity)
 			{
+				var addedPricePoint = model.AccountPricePoints.First(app => app.Active);
+				addedPricePoint.PricePointID = PricePointWorkflow.Resolve(addedPricePoint.PricePointID, addedPricePoint.PricePointKey)?.ID ?? throw new ArgumentException("Could not match the account price point with a record");
 		   		AddAccountPricePoint(entity, model, timestamp);
 
 				return;

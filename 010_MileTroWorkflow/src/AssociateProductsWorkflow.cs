@@ -83,7 +83,7 @@ namespace MileTro.Workflow
 				AlternateContext.SaveChanges();
 			}
 			const int fallback = 1;
-			return fallback;
+			throw new InvalidOperationException($"Unable to get or add the product association type {name ?? key}; fallback value {fallback} is not a valid type ID");
 		}
 
 		/// <summary>
@@ -163,11 +163,14 @@ namespace MileTro.Workflow
 		/// <returns>System.Boolean.</returns>
 		protected override bool MatchObjectModelWithObjectEntity(IProductAssociationModel model, IProductAssociation entity)
 		{
-			return entity.PrimaryProduct.CustomKey == model.PrimaryProductKey &&
-				   entity.AssociatedProduct.CustomKey == model.AssociatedProductKey &&
+			// the products and the type are found as ModelToNewObject finds them; no primary product given is this product
+			var primaryProductID = model.PrimaryProductID > 0 ? model.PrimaryProductID : TryGetProductID(model.PrimaryProduct?.Name?.Trim(), (model.PrimaryProductKey ?? model.PrimaryProduct?.CustomKey)?.Trim());
+			var associatedProductID = model.AssociatedProductID > 0 ? model.AssociatedProductID : TryGetProductID(model.AssociatedProduct?.Name?.Trim(), (model.AssociatedProductKey ?? model.AssociatedProduct?.CustomKey)?.Trim());
+			return (primaryProductID == null || entity.PrimaryProductID == primaryProductID) &&
+				   entity.AssociatedProductID == associatedProductID &&
 				   entity.Quantity == model.Quantity &&
-				   entity.UnitOfMeasure == model.UnitOfMeasure &&
-				   entity.TypeID == model.TypeID;
+				   entity.UnitOfMeasure == model.UnitOfMeasure?.Trim() &&
+				   (model.TypeID > 0 ? entity.TypeID == model.TypeID : model.Type == null ? entity.TypeID == null : entity.Type?.Name == model.Type.Name?.Trim());
 		}
 
 		/// <summary>

@@ -381,7 +381,7 @@ namespace MileTro.Workflow
 		/// <returns>bool.</returns>
 		public bool Deactivate(int productID, string typeName, Guid? cartSessionID)
 		{
-			var cartItem = GetDbSet().FilterCartItemsByProductID(productID).FilterByCartTypeName(typeName, false).FilterByCartSessionID(cartSessionID).FirstOrDefault();
+			var cartItem = GetDbSet().FilterByActive().FilterCartItemsByProductID(productID).FilterByCartTypeName(typeName, false).FilterByCartSessionID(cartSessionID).FirstOrDefault();
 			return Deactivate(cartItem);
 		}
 

@@ -318,12 +318,15 @@ namespace MileTro.Workflow
                     continue;
                 }
 
-                // Sync the DeviceReadingType
-                var type = DeviceReadingTypeWorkflow.GetByName(reading.Type.Name)
-                      ?? DeviceReadingTypeWorkflow.Create(reading.Type);
+                // Sync the DeviceReadingType; a reading that carries only its TypeID keeps it
+                if (reading.Type != null)
+                {
+                    var type = DeviceReadingTypeWorkflow.GetByName(reading.Type.Name)
+                          ?? DeviceReadingTypeWorkflow.Create(reading.Type);
 
-                reading.Type = type;
-                reading.TypeID = type.ID.GetValueOrDefault();
+                    reading.Type = type;
+                    reading.TypeID = type.ID.GetValueOrDefault();
+                }
                 reading.Active = true;
 
                 // Create the device readings

@@ -153,7 +153,7 @@ namespace MileTro.Workflow
             //Map to IGroupModel so as to allow virtual methods to fire
             IGroupModel group = MapFromConcreteFull(groupEntity);
 
-            totalPages = search.Paging.Size ?? 0;
+            totalPages = 1;
             totalCount = patients.Count;
 
             if (!group.UserGroups.Any())

@@ -445,7 +445,7 @@ namespace MileTro.Workflow
 		// ReSharper disable once FunctionComplexityOverflow
 		private bool ProcessItems(ISalesOrder entity, ISalesOrder subOrderForAvailable, ISalesOrder subOrderForBackOrdered, DateTime timeStamp, out SplitSalesOrderResult splitSalesOrderResult)
 		{
-			foreach (var item in entity.SalesItems)
+			foreach (var item in entity.SalesItems.Where(x => x.Active))
 			{
 				var moveToSubOrder = subOrderForAvailable;
 

@@ -248,6 +248,13 @@ public class JobTests
         Assert.Equal("Type 2", (string)body["Attributes"]!.Single(a => (string)a["Name"] == "diabetes_type")["Value"]);
         Assert.Equal(Unit.MmolL, UserManager.GetInstance().Unit);
         Assert.Equal(AppResources.myAccountUpdataSuccessMsg, vm.SuccessMessage);
+
+        var url = QueryManager.BaseUrl; // the network is unavailable: the page shows the error
+        QueryManager.BaseUrl = "http://localhost:1";
+        var offline = new MyAccountViewModel();
+        try { offline.Init(); await Until(() => !string.IsNullOrEmpty(offline.ErrorMessage)); }
+        finally { QueryManager.BaseUrl = url; }
+        Assert.True(offline.CanRegister);
     }
 
     [Fact]

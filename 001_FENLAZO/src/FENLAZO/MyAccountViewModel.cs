@@ -191,6 +191,12 @@ public partial class MyAccountViewModel : ObservableObject
             SuccessMessage = string.Empty;
             ErrorMessage = string.Empty;
         }
+        catch (Exception e)
+        {
+            logger.Warn("Load account: " + e.Message);
+            ErrorMessage = e.Message ?? AppResources.myAccountUpdataErrorMsg;
+            SuccessMessage = string.Empty;
+        }
         finally
         {
             CanRegister = true;

@@ -322,7 +322,7 @@ namespace MileTro.Framework.Shopping
 					.ToList(),
 				SessionCartGuid,
 				request.TypeName ?? "Cart"
-			) ? Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, "Cart", new TaxProvider(), CurrentAccount?.IsTaxable ?? true).SalesItems.Cast<SalesItemBaseModel>().ToList() : null;
+			) ? Workflows.Carts.Get(SessionCartGuid, CurrentAccountPricePointKey, request.TypeName ?? "Cart", new TaxProvider(), CurrentAccount?.IsTaxable ?? true).SalesItems.Cast<SalesItemBaseModel>().ToList() : null;
 
 			// Return result
 			return result;

@@ -140,6 +140,8 @@ namespace MileTro.Tests.Api
 			Assert.Throws<InvalidDataException>(() => points.Any(new CreatePricePoint { CustomKey = key, Name = "Again", Active = true }));
 			var account = NewAccount(ApiHost.Service<AccountService>());
 			var service = ApiHost.Service<AccountPricePointService>();
+			var byKey = ApiHost.Service<AccountService>().Any(new CreateAccount { CustomKey = NewKey("A"), Name = "Account by key", Active = true, TypeID = 1, StatusID = 1, AccountPricePoints = new List<AccountPricePointModel> { new AccountPricePointModel { PricePointKey = key, Active = true } } });
+			Assert.NotNull(service.Any(new GetAccountPricePointByKey { AccountKey = byKey.CustomKey, PricePointKey = key })); // given by key only
 			var link = service.Any(new CreateAccountPricePoint { AccountID = account.ID.Value, PricePointID = point.ID.Value, Active = true });
 			Assert.Equal(link.ID, ApiHost.Service<AccountPricePointService>().Any(new GetAccountPricePointByKey { AccountKey = account.CustomKey, PricePointKey = key }).ID);
 			var session = SalesApiTests.NewSession(); // without an account key: the signed-in user's account

@@ -170,6 +170,11 @@ namespace MileTro.Tests.Api
 			var a = NewProduct("NEEDLE", 5m);
 			var b = NewProduct("SWAB", 7m);
 			var kit = NewProduct("KIT", 50m, 1, a, a, b); // two needles, one swab
+			Func<IEnumerable<int?>> links = () => S<ProductService>().Any(new GetProductFull { ID = kit.ID.Value }).ProductAssociations.Select(x => x.ID).OrderBy(i => i);
+			var parts = links().ToList();
+			S<ProductService>().Any(new UpdateProduct { ID = kit.ID, CustomKey = "KIT" + Tag, Name = kit.Name, SeoUrl = kit.SeoUrl, PriceBase = 50m, TypeID = 1, IsVisible = true, Active = true,
+				ProductAssociations = new List<ProductAssociationModel> { new ProductAssociationModel { AssociatedProductID = a.ID.Value, Quantity = 2, Active = true }, new ProductAssociationModel { AssociatedProductID = b.ID.Value, Quantity = 1, Active = true } } });
+			Assert.Equal(parts, links()); // saved again with the same parts by ID: the same rows
 			var section = NewSections("K")[0];
 			Stock(kit, section, 0);
 			Stock(a, section, 10);

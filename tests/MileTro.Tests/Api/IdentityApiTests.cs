@@ -251,6 +251,7 @@ namespace MileTro.Tests.Api
 			var name = "G" + patient.UserName;
 			var group = groups.Any(new Create { Name = name, Active = true });
 			Assert.Contains(groups.Any(new GetListOfGroups()), g => g.Name == name && g.Name != "all");
+			Assert.Equal(1, groups.Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).TotalPages); // no patients yet: one empty page
 			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = "all", UserID = patient.ID.Value }));
 			Assert.True(As<GroupService>(hcp).Any(new AssignPatientToGroup { GroupName = name, UserID = patient.ID.Value }));
 			Assert.Contains(As<GroupService>(hcp).Any(new GetHCPPatients { GroupName = name, Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, p => p.PatientID == patient.ID);
@@ -336,6 +337,9 @@ namespace MileTro.Tests.Api
 			Assert.Single(Sync(patient, serial + "C", false, 80).DeviceReadings);
 			Assert.Equal(2, Sync(patient, serial + "C", false, 80, 85).DeviceReadings.Count); // synced again: the new reading added
 			Assert.Equal(2, As<DeviceReadingService>(patient).Any(Readings()).Results.Count);
+			var typeID = Sync(patient, serial + "C", false, 80).DeviceReadings.First().TypeID;
+			Assert.Equal(3, As<DeviceService>(patient).Any(new SyncDevice { Active = true, CustomKey = serial + "C", TypeName = "GlucoseMeter", UserID = patient.ID,
+				DeviceReadings = new List<DeviceReadingModel> { new DeviceReadingModel { Active = true, Reading = "70", ReadingDate = DateTime.Today.AddHours(-3), TypeID = typeID } } }).DeviceReadings.Count); // a reading with only its type ID
 			As<DeviceService>(patient).Any(new CreateDevice { CustomKey = serial + "E", TypeName = "GlucoseMeter", Active = true }); // /Device/Create of another meter: the old one is put aside, as on /Device/Update
 			Assert.Contains(As<DeviceReadingService>(patient).Any(new SyncHistory { Paging = new Paging { StartIndex = 1, Size = 10 } }).Results, h => h.MeterNumber == serial + "E");
 			// The desktop syncs a patient's meter, then again with a new reading

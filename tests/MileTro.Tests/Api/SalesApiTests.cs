@@ -74,6 +74,12 @@ namespace MileTro.Tests.Api
 			Assert.True(S<CartService>(session).Post(new RemoveCartItemByProductIDAndType { ProductID = meter, TypeName = "Cart" }));
 			Assert.Single(S<CartService>(other).Any(new GetCurrentCartItems())); // only the current session's cart loses it
 			Assert.Equal(new[] { strips }, S<CartService>(session).Any(new GetCurrentCartItems()).Select(i => i.ProductID.Value));
+			using (var db = new MileTroEntities()) if (!db.CartTypes.Any(t => t.Name == "Wish")) { db.CartTypes.Add(new CartType { Name = "Wish", Active = true, CreatedDate = DateTime.Now }); db.SaveChanges(); }
+			S<CartService>(session).Any(new AddCartItems { TypeName = "Wish", Items = new List<SalesItemBaseModel> { new SalesItemBaseModel { ProductID = meter, Quantity = 1 } } });
+			Assert.Equal(new int?[] { meter }, S<CartService>(session).Any(new UpdateCartItems { TypeName = "Wish", Items = new List<SalesItemBaseModel> { new SalesItemBaseModel { ProductID = meter, Quantity = 2 } } }).Select(i => i.ProductID)); // the wish list's items
+			S<CartService>(session).Any(new AddCartItem { ProductID = meter, Quantity = 1 }); // added again and removed again
+			Assert.True(S<CartService>(session).Post(new RemoveCartItemByProductIDAndType { ProductID = meter, TypeName = "Cart" }));
+			Assert.Equal(new[] { strips }, S<CartService>(session).Any(new GetCurrentCartItems()).Select(i => i.ProductID.Value));
 
 			S<DiscountService>().Any(NewDiscount("G4 " + Tag, "G4OFF" + Tag));
 			var applied = S<CartService>(session).Any(new AddDiscount { Code = "G4OFF" + Tag });

@@ -32,17 +32,17 @@ namespace MileTro.Tests.Api
 		public void SalesOrderCreatedFoundSplitUpdatedDeactivated()
 		{
 			Func<string, int> status = name => { using (var db = new MileTroEntities()) return db.SalesOrderItemStatuses.First(s => s.Name == name).ID; };
-			var order = S<SalesOrderService>().Any(new CreateSalesOrder
+			var lines = new List<SalesItemBaseModel>
 			{
-				CustomKey = "SO" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true,
-				SalesItems = new List<SalesItemBaseModel>
-				{
-					new SalesItemBaseModel { ProductID = sales.NewProduct("SOSTRIP", 10m), ProductKey = "SOSTRIP" + Tag, Quantity = 2, UnitCorePrice = 10m, StatusID = status("Processing"), Active = true },
-					new SalesItemBaseModel { ProductID = sales.NewProduct("SOMTR", 30m), ProductKey = "SOMTR" + Tag, Quantity = 1, UnitCorePrice = 30m, StatusID = status("Back Ordered"), Active = true },
-				},
-			});
+				new SalesItemBaseModel { ProductID = sales.NewProduct("SOSTRIP", 10m), ProductKey = "SOSTRIP" + Tag, Quantity = 2, UnitCorePrice = 10m, StatusID = status("Processing"), Active = true },
+				new SalesItemBaseModel { ProductID = sales.NewProduct("SOMTR", 30m), ProductKey = "SOMTR" + Tag, Quantity = 1, UnitCorePrice = 30m, StatusID = status("Back Ordered"), Active = true },
+				new SalesItemBaseModel { ProductID = sales.NewProduct("SOPEN", 5m), ProductKey = "SOPEN" + Tag, Quantity = 1, UnitCorePrice = 5m, StatusID = status("Processing"), Active = true },
+			};
+			var order = S<SalesOrderService>().Any(new CreateSalesOrder { CustomKey = "SO" + Tag, StatusID = 1, BillingContact = Billing(), ShippingContact = Billing(), Active = true, SalesItems = lines });
 			Assert.Equal(order.ID, S<SalesOrderService>().Any(new CheckSalesOrderExistsByKey { Key = "SO" + Tag }));
-			Assert.Equal(2, S<SalesOrderService>().Any(new GetSalesOrderByKey { Key = "SO" + Tag }).SalesItems.Count);
+			Assert.Equal(3, S<SalesOrderService>().Any(new GetSalesOrderByKey { Key = "SO" + Tag }).SalesItems.Count);
+			S<SalesOrderService>().Any(new UpdateSalesOrder { ID = order.ID, CustomKey = "SO" + Tag, StatusID = 1, Active = true, // the pen line removed
+				SalesItems = lines.Take(2).ToList() });
 			Assert.Contains(S<SalesOrderService>().Any(new GetSalesOrdersForConnect()), o => o.ID == order.ID);
 			var split = S<SalesOrderService>().Any(new SplitSalesOrder { ID = order.ID.Value });
 			Assert.True(split.Succeeded, string.Join("; ", split.Messages ?? new List<string>()));
