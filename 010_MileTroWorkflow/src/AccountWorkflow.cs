@@ -146,18 +146,7 @@ namespace MileTro.Workflow
 				return;
 			}
 
-			// Add
-			if (!hasActiveAccountPricePointInEntity)
-			{
-				var addedPricePoint = model.AccountPricePoints.First(app => app.Active);
-				addedPricePoint.PricePointID = PricePointWorkflow.Resolve(addedPricePoint.PricePointID, addedPricePoint.PricePointKey)?.ID ?? throw new ArgumentException("Could not match the account price point with a record");
-		   		AddAccountPricePoint(entity, model, timestamp);
-
-				return;
-			}
-
-			//Deactivate the original PricePoint, Active the New PricePoint.
-			var originalPricePoint = entity.AccountPricePoints.First(app => app.Active);
+			// The model's price point, by ID or key, for both the add and the replace below
 			var newPricePoint = model.AccountPricePoints.First(app => app.Active);
 			var pricePointModel = PricePointWorkflow.Resolve(newPricePoint.PricePointID, newPricePoint.PricePointKey);
 			if (pricePointModel == null || pricePointModel.ID == null)
@@ -165,6 +154,17 @@ namespace MileTro.Workflow
 				throw new ArgumentException("Count not match the account price point with a record");
 			}
 			newPricePoint.PricePointID = pricePointModel.ID.Value;
+
+			// Add
+			if (!hasActiveAccountPricePointInEntity)
+			{
+		   		AddAccountPricePoint(entity, model, timestamp);
+
+				return;
+			}
+
+			//Deactivate the original PricePoint, Active the New PricePoint.
+			var originalPricePoint = entity.AccountPricePoints.First(app => app.Active);
 
 			if (originalPricePoint.PricePointID == newPricePoint.PricePointID)
 			{

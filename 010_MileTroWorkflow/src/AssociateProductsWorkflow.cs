@@ -99,6 +99,10 @@ namespace MileTro.Workflow
 			return p?.ID;
 		}
 
+		private int? GetPrimaryProductID(IProductAssociationModel model) => model.PrimaryProductID > 0 ? model.PrimaryProductID : TryGetProductID(model.PrimaryProduct?.Name?.Trim(), (model.PrimaryProductKey ?? model.PrimaryProduct?.CustomKey)?.Trim());
+
+		private int? GetAssociatedProductID(IProductAssociationModel model) => model.AssociatedProductID > 0 ? model.AssociatedProductID : TryGetProductID(model.AssociatedProduct?.Name?.Trim(), (model.AssociatedProductKey ?? model.AssociatedProduct?.CustomKey)?.Trim());
+
 		/// <summary>
 		/// Create a new object for database insertion
 		/// </summary>
@@ -108,8 +112,8 @@ namespace MileTro.Workflow
 		protected override IProductAssociation ModelToNewObject(IProductAssociationModel model, DateTime timestamp)
 		{
 			var modelTypeID = model.TypeID.HasValue && model.TypeID.Value > 0 ? model.TypeID.Value : model.Type == null ? (int?)null : GetOrAddObjectTypeID(model.Type.Name?.Trim(), model.Type.CustomKey?.Trim(), timestamp);
-			var primaryProductID = model.PrimaryProductID > 0 ? model.PrimaryProductID : TryGetProductID(model.PrimaryProduct?.Name?.Trim(), (model.PrimaryProductKey ?? model.PrimaryProduct?.CustomKey)?.Trim());
-			var associatedProductID = model.AssociatedProductID > 0 ? model.AssociatedProductID : TryGetProductID(model.AssociatedProduct?.Name?.Trim(), (model.AssociatedProductKey ?? model.AssociatedProduct?.CustomKey)?.Trim());
+			var primaryProductID = GetPrimaryProductID(model);
+			var associatedProductID = GetAssociatedProductID(model);
 			if (associatedProductID == null) return null;
 
 			var newentity = RegistryLoader.ContainerInstance.GetInstance<IProductAssociation>();
@@ -164,8 +168,8 @@ namespace MileTro.Workflow
 		protected override bool MatchObjectModelWithObjectEntity(IProductAssociationModel model, IProductAssociation entity)
 		{
 			// the products and the type are found as ModelToNewObject finds them; no primary product given is this product
-			var primaryProductID = model.PrimaryProductID > 0 ? model.PrimaryProductID : TryGetProductID(model.PrimaryProduct?.Name?.Trim(), (model.PrimaryProductKey ?? model.PrimaryProduct?.CustomKey)?.Trim());
-			var associatedProductID = model.AssociatedProductID > 0 ? model.AssociatedProductID : TryGetProductID(model.AssociatedProduct?.Name?.Trim(), (model.AssociatedProductKey ?? model.AssociatedProduct?.CustomKey)?.Trim());
+			var primaryProductID = GetPrimaryProductID(model);
+			var associatedProductID = GetAssociatedProductID(model);
 			return (primaryProductID == null || entity.PrimaryProductID == primaryProductID) &&
 				   entity.AssociatedProductID == associatedProductID &&
 				   entity.Quantity == model.Quantity &&
